@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using Ralbevel.Common;
+
+namespace Ralbevel.Spp
+{      
+    /// <summary>
+    /// Summary description for ChoiceDataSourceEntity.
+    /// </summary>
+    [Serializable]
+    public class ChoiceDataSourceEntity
+    {
+        #region Constructor & Destructor
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public ChoiceDataSourceEntity()
+        {
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public ChoiceDataSourceEntity(object Value)
+        {
+            // Only DisplayMember is set here, so ID and ValueMember stay null, and Equals throws
+            // for such an item.
+            this.displayMember = Value ;
+        }
+
+        /// <summary>
+        /// Overloaded constructor
+        /// </summary>
+        /// <param name="choiceItem"></param>
+        public ChoiceDataSourceEntity(ChoiceDataSourceEntity choiceItem)
+        {
+            this.id				= choiceItem.ID;
+            this.displayMember	= choiceItem.DisplayMember;
+            this.valueMember	= choiceItem.ValueMember;
+            this.isInputPrompt  = choiceItem.IsInputPrompt;
+        }
+
+        public override string ToString()
+        {
+            // Throws when DisplayMember is null.
+            return displayMember.ToString();
+        }
+        #endregion
+
+        #region Properties
+        public bool IsInputPrompt
+        {
+            get { return this.isInputPrompt; }
+            set { this.isInputPrompt = value; }
+        }
+
+        public string ID
+        {
+            get { return this.id; }
+            set { this.id = value; }
+        }
+
+        public object DisplayMember
+        {
+            get { return this.displayMember; }
+            set { this.displayMember = value; }
+        }
+
+        public object ValueMember
+        {
+            get { return this.valueMember; }
+            set { this.valueMember = value; }
+        }
+        #endregion
+		private string id;
+		private object displayMember;
+		private object valueMember;
+		private bool isInputPrompt;
+
+        #region Overriden Gets.
+        /// <summary>
+        /// Two items are equal when their ValueMember strings match or their IDs match. A string is
+        /// equal to an item when it matches the item's ValueMember string. Throws when either
+        /// ValueMember is null.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            if (obj is ChoiceDataSourceEntity)
+            {
+                return (((ChoiceDataSourceEntity)obj).ValueMember.ToString() == this.valueMember.ToString()) || (((ChoiceDataSourceEntity)obj).ID == this.id); // Conver to string for Person List
+            }
+            else if (obj is string)
+            {
+                return (this.valueMember.ToString() == obj.ToString()); // Conver to string for Person List
+            }
+
+            return base.Equals(obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
+using Ralbevel.Common.Entities;
+
+
+
+namespace Ralbevel.Spp
+{
+    [Serializable]
+    public class ProcessSamplingEntity
+    {
+        private Int64 m_Number_Assessed;
+        private Int64 m_Number_Selected;
+        private string m_Process_Id;
+
+        public ProcessSamplingEntity()
+        {
+            Number_Assessed = 0;
+            Number_Selected = 0;
+        }
+
+        public Int64 Number_Assessed
+        {
+            get { return m_Number_Assessed; }
+            set { m_Number_Assessed = value; }
+        }
+        public Int64 Number_Selected
+        {
+            get { return m_Number_Selected; }
+            set { m_Number_Selected = value; }
+        }
+        public string Process_Id
+        {
+            get { return m_Process_Id; }
+            set { m_Process_Id = value; }
+        }
+        ~ProcessSamplingEntity()
+        { }
+    }
+}

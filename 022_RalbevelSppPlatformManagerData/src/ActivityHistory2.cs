@@ -1,0 +1,120 @@
+using System;
+
+namespace Ralbevel.Spp.PlatformManagerData {
+    /// <summary>
+    /// Holds the history of activities
+    /// </summary>
+    [Serializable]
+    public class ActivityHistory2 : IDataObject {
+        #region Constants
+
+        /// <summary>
+        /// Seventeen slots; ActivityHistory3 extends this layout with three more at 17 to 19.
+        /// </summary>
+        private const int nNO_FIELDS = 17;
+
+        #endregion
+        
+        public string ProcessName;              // Name of the process
+        public double Version;                  // Version of the process
+        public string NodeName;                 // Name of the node
+        public string ResName;                  // Name of  the resource
+        public DateTime When;                   // Timings of the activity
+        public Int16 Status;                    // Status of the activity
+        public double Cost;                     // cost of the activity
+        public Int32 TimeSpentInSeconds;        // Time spent on the activity
+        public Int16 NodeId;                    // Node Id
+        public Int16 NodeIdAfterDecision;       // what the decision led the flow to
+        public string ServerName;               // Name of the engine
+        public string ProcessId;                // Proces Id
+        public Int32 WorkingTimeSpent;
+        public string SubJobId;
+        public string StartedSubJobId;
+        public Int16 StartedEPC;
+        public string JobID;                    // Job Id      
+
+        /// <summary>
+        /// Get the number of complex objects this represents
+        /// </summary>
+        public Int32 getNumberOfFields() {
+            return nNO_FIELDS;
+        }
+
+        /// <summary>
+        /// Get the fields of this object as a 
+        /// regular array
+        /// </summary>
+        public Object[] getFieldDataAsArray() {
+            Object[] fieldData = new Object[nNO_FIELDS];
+            fieldData[0] = this.ProcessName;
+            fieldData[1] = this.Version;
+            fieldData[2] = this.NodeName;
+            fieldData[3] = this.ResName;
+            fieldData[4] = this.When;
+            fieldData[5] = this.Status;
+            fieldData[6] = this.Cost;
+            fieldData[7] = this.TimeSpentInSeconds;
+            fieldData[8] = this.NodeId;
+            fieldData[9] = this.NodeIdAfterDecision;
+            fieldData[10] = this.ServerName;
+            fieldData[11] = this.ProcessId;
+            fieldData[12] = this.WorkingTimeSpent;
+            fieldData[13] = this.SubJobId;
+            fieldData[14] = this.StartedSubJobId;
+            fieldData[15] = this.StartedEPC;
+            fieldData[16] = this.JobID;
+            
+            return fieldData;
+        }
+
+        /// <summary>
+        /// Set the fields of this object from an array
+        /// </summary>
+        public void setFieldDataFromArray(Object[] data) {
+            // Slots 0 to 11 are always read.
+            this.ProcessName = (string)data[0];
+            this.Version = (double)data[1];
+            this.NodeName = (string)data[2];
+            this.ResName = (string)data[3];
+            this.When = (DateTime)data[4];
+            this.Status = (Int16)data[5];
+            this.Cost = (double)data[6];
+            this.TimeSpentInSeconds = (Int32)data[7];
+            this.NodeId = (Int16)data[8];
+            this.NodeIdAfterDecision = (Int16)data[9];
+            this.ServerName = (string)data[10];
+            this.ProcessId = (string)data[11];
+            // Slot 16 is read unconditionally, so any array shorter than 17 throws here before the
+            // guarded reads of slots 12 to 15 below.
+            this.JobID = (string)data[16];
+
+            //check to see if the array has 13 fields this way this class will still work
+            //with the old version of the engine
+            if (data.GetLength(0) >= 13) {
+                // The guards below allow no array that the read of slot 16 above has not already
+                // required.
+                this.WorkingTimeSpent = (Int32)data[12];
+            }            
+
+            //check to see if the array has 14 fields this way this class will still work
+            //with the old version of the engine
+            if (data.GetLength(0) >= 14) {
+                    this.SubJobId = (string)data[13];
+            }
+            
+            
+            //check to see if the array has 15 fields this way this class will still work
+            //with the old version of the engine
+            if (data.GetLength(0) >= 15) {
+                this.StartedSubJobId = (string)data[14];
+            }
+
+            
+            //check to see if the array has 16 fields this way this class will still work
+            //with the old version of the engine
+            if (data.GetLength(0) >= 16) {
+                this.StartedEPC = (Int16)data[15];
+            }
+        }
+    } // end class ActivityHistory2
+} // end namespace Ralbevel.Spp.PlatformManagerData

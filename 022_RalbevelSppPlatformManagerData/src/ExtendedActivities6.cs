@@ -1,0 +1,25 @@
+using System;
+using Ralbevel.Spp.BusinessCalendarData;
+
+namespace Ralbevel.Spp.PlatformManagerData
+{
+	/// <summary>
+	/// Summary description for ExtendedActivities6.
+	/// </summary>
+	[Serializable]
+	public class ExtendedActivities6
+	{
+		public String[] JobIds;
+		public ExtendedActivity6[] WorkQActivities;
+		public int WorkLoadTotalSeconds;
+		public TimePeriod WorkLoad;
+		public int ActivityCount;
+
+		public ExtendedActivities6()
+		{
+			// WorkLoad is created up front so its parts can be set directly; JobIds and
+			// WorkQActivities stay null.
+			this.WorkLoad = new TimePeriod();
+		}
+	}
+}
