@@ -120,7 +120,7 @@ namespace Zentavio.Ba.Bpm.Shared
         /// <param name="lastName">Last name.</param>
         /// <returns>Full name.</returns>
         public static string GetFullName(
-            string firstName,
+            this string firstName,
             string lastName)
         {
             var sFirstName = SafeTrim(firstName, handleSpaceAsNull: true);

@@ -28,12 +28,10 @@ namespace Zentavio.Common.Client
         var value = prop.GetValue(obj);
         if (value != null)
         {
-          yield return new Parameter
-          {
-            Name = FirstCharacterToLower(prop.Name),
-            Type = parameterType,
-            Value = prop.GetValue(obj)
-          };
+          yield return new Parameter(
+            FirstCharacterToLower(prop.Name),
+            prop.GetValue(obj),
+            parameterType);
         }
       }
     }

@@ -1,6 +1,6 @@
 using System;
 using log4net;
-using Zentavio.Common.Conversion;
+using Zentavio.Ba.Bpm.Shared;
 
 namespace Zentavio.Common.Logging
 {
