@@ -21,7 +21,7 @@ namespace Zentavio.Ba.Bpm.Common.ServiceModel
 			LoggerAdapter.Info("The scheduler host is being paused.");
 			// Scheduler is set only in StartProcessing, so pausing before the worker has started
 			// throws.
-			Scheduler.PauseAll();
+			Scheduler.PauseAll().GetAwaiter().GetResult();
 			LoggerAdapter.Info("The scheduler host has paused.");
 
 			base.Pause();
@@ -30,7 +30,7 @@ namespace Zentavio.Ba.Bpm.Common.ServiceModel
 		public override void Continue()
 		{
 			LoggerAdapter.Info("The scheduler host is being resumed.");
-			Scheduler.ResumeAll();
+			Scheduler.ResumeAll().GetAwaiter().GetResult();
 			LoggerAdapter.Info("The scheduler host has resumed.");
 
 			base.Continue();
@@ -40,8 +40,8 @@ namespace Zentavio.Ba.Bpm.Common.ServiceModel
 		{
 			LoggerAdapter.Info("The scheduler host is being started.");
 			ISchedulerFactory factory = new StdSchedulerFactory();
-			Scheduler = factory.GetScheduler();
-			Scheduler.Start();
+			Scheduler = factory.GetScheduler().GetAwaiter().GetResult();
+			Scheduler.Start().GetAwaiter().GetResult();
 			LoggerAdapter.Info("The scheduler host has started.");
 		}
 
@@ -49,7 +49,7 @@ namespace Zentavio.Ba.Bpm.Common.ServiceModel
 		{
 			LoggerAdapter.Info("The scheduler host is being stopped.");
 			// Passing true waits for running jobs to complete before shutdown returns.
-			Scheduler.Shutdown(true);
+			Scheduler.Shutdown(true).GetAwaiter().GetResult();
 			LoggerAdapter.Info("The scheduler host has stopped.");
 		}
 	}

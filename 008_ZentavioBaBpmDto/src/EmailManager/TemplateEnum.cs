@@ -119,5 +119,10 @@ namespace Zentavio.Ba.Bpm.Dto.EmailManager
 
         [Template(Name = "PAccExpiryAlert", RenderedContentType = "text/html", Extension = "html")]
         PAccExpiryAlert = 31,
+
+        /// <summary>
+        /// Has no Template attribute: the caller gives subject and body itself.
+        /// </summary>
+        CustomTemplate = 32,
     }
 }

@@ -30,7 +30,7 @@ namespace Zentavio.Ba.Bpm.Common.Templating.Engines
 				if(!modelProperties.Any())
 					throw new ArgumentException("The template model must have publicly accessible properties.", "model");
 
-				var templateData = new Dictionary<string, object>();
+				IDictionary<string, object> templateData = new Dictionary<string, object>();
 				foreach(var modelProperty in modelProperties)
 				{
 					var name = modelProperty.Name;

@@ -44,8 +44,10 @@ namespace Zentavio.Ba.Bpm.Common.Templating.Readers
 
 		public string Read(ITemplateInfo templateInfo)
 		{
-			// File name is name plus extension, so "Welcome" with "cshtml" reads Welcome.cshtml.
-			string filePath = Path.Combine(_templateDirectory, templateInfo.GetName() + "." + templateInfo.GetExtension());
+			// File name is name plus extension, so "Welcome" with "cshtml" reads Welcome.cshtml; a
+			// name without extension (an included template) is the file name itself.
+			var extension = templateInfo.GetExtension();
+			string filePath = Path.Combine(_templateDirectory, templateInfo.GetName() + (string.IsNullOrEmpty(extension) ? "" : "." + extension));
 			if(File.Exists(filePath))
 			{
 				return File.ReadAllText(filePath);
