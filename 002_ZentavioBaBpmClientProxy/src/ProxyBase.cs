@@ -65,6 +65,9 @@ namespace Zentavio.Ba.Bpm.ClientProxy
                 if (!success)
                 {
                     channel.Abort();
+                    // Under Mono, aborting a channel also aborts the factory it came from, so the
+                    // cached factory is dropped and the next call builds a new one.
+                    lock (factories) factories.Remove(factory);
                 }
             }
         }
@@ -88,6 +91,7 @@ namespace Zentavio.Ba.Bpm.ClientProxy
                 if (!success)
                 {
                     channel.Abort();
+                    lock (factories) factories.Remove(factory);
                 }
             }
         }

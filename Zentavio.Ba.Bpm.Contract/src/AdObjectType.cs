@@ -1,0 +1,11 @@
+namespace Zentavio.Ba.Bpm.Contract
+{
+    /// <summary>
+    /// Kind of Active Directory object searched for.
+    /// </summary>
+    public enum AdObjectType
+    {
+        User,
+        Group
+    }
+}
