@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using AwResourceManagerLib;
 using System.Linq;
+using SPPBusinessProcess;
 
 namespace Ralbevel.Spp
 {
@@ -2482,7 +2483,7 @@ namespace Ralbevel.Spp
 		/// Finds team and loaned resources available for a set of activities over whole calendar
 		/// days.
 		/// </summary>
-		public Ralbevel.Spp.ResourceManagerData.AvailableResources GetAvailableResourcesWithSkillLevelForActivities(string SessionID, Ralbevel.Spp.ResourceManagerData.ActivityMinDetails[] Activities,
+		public Ralbevel.Spp.ResourceManagerData.AvailableResources GetAvailableResourcesWithSkillLevelForActivities(string SessionID, Ralbevel.Spp.ActivityMinDetails[] Activities,
 			DateTime StartDate, DateTime EndDate)
 		{
             object LoanedResources;
@@ -3768,7 +3769,7 @@ namespace Ralbevel.Spp
         {
             // Releases the wrapped COM object, so any later call on this instance fails. The field
             // is not set to null and nothing guards against a second Dispose.
-            Marshal.ReleaseComObject(m_ResourceManager);
+            if (Marshal.IsComObject(m_ResourceManager)) Marshal.ReleaseComObject(m_ResourceManager);
         }
 
         #endregion
@@ -3974,9 +3975,9 @@ namespace Ralbevel.Spp
 			}
 		}
 
-		public Ralbevel.Spp.RuntimeManager.Note[] GetResourceNotes(string sessionId, string ownerId, short status)
+		public Ralbevel.Spp.Note[] GetResourceNotes(string sessionId, string ownerId, short status)
 		{
-			Ralbevel.Spp.RuntimeManager.Note[] ReturnValue = null;
+			Ralbevel.Spp.Note[] ReturnValue = null;
 			try
 			{
 				Ralbevel.Spp.RuntimeManager.NotesManager NotesManager = new Ralbevel.Spp.RuntimeManager.NotesManager();
@@ -3996,9 +3997,9 @@ namespace Ralbevel.Spp
 			return ReturnValue;
 		}
 
-		public Ralbevel.Spp.RuntimeManager.Note[] GetResourceNotesUsingFilter(string sessionId, string ownerId, Ralbevel.Spp.RuntimeManager.NoteFilter noteFilter)
+		public Ralbevel.Spp.Note[] GetResourceNotesUsingFilter(string sessionId, string ownerId, Ralbevel.Spp.NoteFilter noteFilter)
 		{
-			Ralbevel.Spp.RuntimeManager.Note[] ReturnValue = null;
+			Ralbevel.Spp.Note[] ReturnValue = null;
 			try
 			{
 				Ralbevel.Spp.RuntimeManager.NotesManager NotesManager = new Ralbevel.Spp.RuntimeManager.NotesManager();

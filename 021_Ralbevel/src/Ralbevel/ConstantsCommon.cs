@@ -8,7 +8,7 @@ using System.IO;
 using System.Text;
 using System.Web;
 using Microsoft.Win32;
-using Ralbevel.Spp.Enumerations;
+using static Ralbevel.Spp.Enumerations;
 
 namespace Ralbevel {
 	public class ConstantsCommon {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Ralbevel.Forms;
 using Ralbevel.Spp;
 
 namespace SPPBusinessProcess

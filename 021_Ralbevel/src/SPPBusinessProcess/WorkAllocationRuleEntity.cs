@@ -1,4 +1,5 @@
 using System;
+using Ralbevel.Spp;
 
 namespace SPPBusinessProcess
 {

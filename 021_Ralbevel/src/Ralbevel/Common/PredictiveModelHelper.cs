@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Ralbevel;
 using Ralbevel.Spp;
-using Ralbevel.Common.Entities;
 using SPPBusinessProcess;
 using Newtonsoft.Json;
 
@@ -276,7 +275,7 @@ namespace Ralbevel.Common
 
             //Compile the C# code in to Assembly
             CompileHelper compiler = new CompileHelper(TargetFramework.NET_4_0);
-            return compiler.Compile(code.Code, out compileErrors, outputAssemblyFileName);
+            return compiler.Compile(code.Code, ref compileErrors, outputAssemblyFileName);
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using Ralbevel.Dashboards;
-using SPPBusinessProcess = Ralbevel.Spp;
+using SPPBusinessProcess;
 
 namespace Ralbevel.Dashboards
 {

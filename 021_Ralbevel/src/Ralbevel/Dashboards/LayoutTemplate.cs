@@ -27,6 +27,7 @@ namespace Ralbevel.Dashboards
             // Each named template gets a fresh 32-character id.
             Ref.Id = Utils.GenerateGuid();
             Ref.Name = name;
+            Rows = new List<LayoutTemplateRow>();
         }
 
         [DataMember]

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Resources;
 using System.Linq;
-using Ralbevel.Security;
 using Ralbevel.Common;
 
 /// <summary>

@@ -4,7 +4,6 @@ using Microsoft.SharePoint.Client;
 using SPPBusinessProcess;
 using Ralbevel.Common;
 using Ralbevel.Spp;
-using Ralbevel.Common.ActionInterface;
 using System.Windows.Forms;
 
 namespace Ralbevel.Spp

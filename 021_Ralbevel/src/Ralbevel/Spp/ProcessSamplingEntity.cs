@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
-using Ralbevel.Common.Entities;
 
 
 

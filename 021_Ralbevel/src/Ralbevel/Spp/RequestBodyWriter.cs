@@ -3,7 +3,6 @@ using System.Xml;
 using System.ServiceModel.Channels;
 
 using Microsoft.IdentityModel.Protocols.WSTrust;
-using Microsoft.IdentityModel.Tokens;
 
 namespace Ralbevel.Spp
 {

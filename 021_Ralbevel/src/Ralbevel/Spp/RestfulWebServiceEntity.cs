@@ -1,6 +1,6 @@
 using System;
 using SPPBusinessProcess;
-using SPPBusinessProcess.SPPEnumerations;
+using static SPPBusinessProcess.SPPEnumerations;
 
 namespace Ralbevel.Spp
 {

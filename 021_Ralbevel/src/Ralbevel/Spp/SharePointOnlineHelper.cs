@@ -521,7 +521,7 @@ namespace Ralbevel.Spp
 
             // Only the first three arguments are passed to AddItemInternal; the document content,
             // name, path and overwrite flag are not used by that overload.
-            documentId = this.AddItemInternal(integrationSite, list, fields, sourceDocFilePath, documentContents, documentName, relativePath, overWrite);
+            documentId = this.AddItemInternal(integrationSite, list, fields);
 
             return documentId;
         }

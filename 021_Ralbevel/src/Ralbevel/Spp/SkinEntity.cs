@@ -1,5 +1,4 @@
 using System;
-using SPPUtil;
 
 namespace Ralbevel.Spp
 {

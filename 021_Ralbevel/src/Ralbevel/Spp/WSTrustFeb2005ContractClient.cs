@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Microsoft.IdentityModel.Tokens;
 using Microsoft.IdentityModel.Protocols.WSTrust;
 
 namespace Ralbevel.Spp

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Xml.Serialization;
+using Ralbevel.Spp.ResourceManagerData;
 
 namespace Ralbevel.Spp.ProcessIntelligence
 {
