@@ -1,7 +1,7 @@
 namespace Zentavio.Ba.Bpm.Model.Edmx
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     public class CudbContext : ObjectContext
     {

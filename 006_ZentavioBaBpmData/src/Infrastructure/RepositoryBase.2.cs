@@ -69,7 +69,7 @@ namespace Zentavio.Ba.Bpm.Data.Infrastructure
         {
             // Find checks entities already tracked by the context before querying, and returns
             // null when no key matches.
-            return Dbset.Find(id);
+            return Dbset.Find((int)id);
         }
 
         public virtual TEntity GetById(string id)

@@ -1,4 +1,4 @@
-using System.Data;
+using System.Data.Entity;
 using Zentavio.Ba.Bpm.Data.Infrastructure;
 using Zentavio.Ba.Bpm.Dto.Entities;
 using Zentavio.Ba.Bpm.Model.Entities;

@@ -58,7 +58,7 @@ namespace Zentavio.Ba.Bpm.Data.Repositories
             ZentavioRequestNumber requestNumber;
             // The request type is matched without regard to case, so "tr" and "TR" share one
             // counter.
-            ZentavioRequestNumber requestNumberDb = DataContext.ZentavioRequestNumberSet.Where(req => req.RequestType.Equals(requestType, System.StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+            ZentavioRequestNumber requestNumberDb = DataContext.ZentavioRequestNumberSet.Where(req => req.RequestType.ToUpper() == requestType.ToUpper()).FirstOrDefault();
             if (requestNumberDb == null)
             {
                 // The first request of a type creates its counter row, starting at 1.

@@ -37,7 +37,7 @@ namespace Zentavio.Ba.Bpm.Data.Repositories
             // The stored UserId has no domain, so the domain prefix is stripped before the
             // compare. Matching ignores case.
             var userName = userId.StripDomain(); 
-            return DataContext.ZentavioUserSet.Where(employee => employee.UserId.Equals(userName, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+            return DataContext.ZentavioUserSet.Where(employee => employee.UserId.ToUpper() == userName.ToUpper()).FirstOrDefault();
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Zentavio.Ba.Bpm.Data.Repositories
         /// <returns>Valid user</returns>
         private ZentavioUser GetUserByEmployeeId(String employeeId)
         {
-            return DataContext.ZentavioUserSet.Where(employees => employees.EmployeeId.Equals(employeeId, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+            return DataContext.ZentavioUserSet.Where(employees => employees.EmployeeId.ToUpper() == employeeId.ToUpper()).FirstOrDefault();
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace Zentavio.Ba.Bpm.Data.Repositories
             // returns null when the user or the manager row is missing.
             return (from employees in DataContext.ZentavioUserSet
                     join lineManagers in DataContext.ZentavioUserSet on employees.ManagerId equals lineManagers.EmployeeId
-                    where employees.UserId.Equals(userName, StringComparison.CurrentCultureIgnoreCase)
+                    where employees.UserId.ToUpper() == userName.ToUpper()
                     select lineManagers).FirstOrDefault();
         }
 

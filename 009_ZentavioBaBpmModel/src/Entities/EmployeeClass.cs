@@ -85,6 +85,17 @@ namespace Zentavio.Ba.Bpm.Model.Entities
             return !Equals(left, right);
         }
 
+        public EmployeeClassDto ToDto()
+        {
+            return new EmployeeClassDto
+            {
+                Id = Id,
+                EmployeeClassDescription = EmployeeClassDescription,
+                CreatedDatetime = CreatedDatetime,
+                UpdatedDatetime = UpdatedDatetime
+            };
+        }
+
         public static EmployeeClass Create(IDSync_Master cudbEntry)
         {
             // Returns null when the source class is null, empty or whitespace, so callers must
