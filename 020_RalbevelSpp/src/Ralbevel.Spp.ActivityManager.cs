@@ -497,7 +497,7 @@ namespace Ralbevel.Spp
 		{
 			// Releases the runtime-callable wrapper right away instead of waiting for
 			// finalization; calling it a second time acts on an already released wrapper.
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ActivityManager);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(m_ActivityManager)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ActivityManager);
 		}
 		/// <summary>
 		/// Uses a separate BusinessProcessManager rather than the held COM instance; that object is

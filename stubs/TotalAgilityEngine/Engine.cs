@@ -23,6 +23,9 @@ namespace TotalAgilityEngine
         public DateTime InvalidDate, InvalidEndDate, LastUpdated = DateTime.Now;
         public string LastUpdatedBy = "";
         public List<string> Members = new List<string>();
+        public int TargetDuration, ActualDuration;
+        /// <summary>Skill level per process id, with the time it was last set.</summary>
+        public Dictionary<string, KeyValuePair<short, DateTime>> ProcessSkills = new Dictionary<string, KeyValuePair<short, DateTime>>(StringComparer.OrdinalIgnoreCase);
         public bool IsGroup { get { return Type == Engine.ResourceTypeGroup; } }
     }
 
@@ -88,6 +91,8 @@ namespace TotalAgilityEngine
         public List<EngineNote> Notes = new List<EngineNote>();
         public List<string[]> Events = new List<string[]>();
         public List<string[]> StateHistory = new List<string[]>();
+        public Dictionary<string, List<string>> Roles = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+        public double Spend;
     }
 
     public class EngineSession
@@ -174,6 +179,11 @@ namespace TotalAgilityEngine
         public readonly Dictionary<string, object> ServerVariables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         public readonly List<string[]> EntityListItems = new List<string[]>();
         public readonly List<string[]> SentMails = new List<string[]>();
+        /// <summary>Audit log: type, time, description, resource id.</summary>
+        public readonly List<object[]> AuditLog = new List<object[]>();
+        public static readonly string[] AuditTypes = { "", "Logon", "Logoff", "Job created", "Activity completed", "Job action" };
+        /// <summary>Skill level changes: resource id, process id, comment, time, changed by.</summary>
+        public readonly List<object[]> SkillHistory = new List<object[]>();
         public string MailPickupDirectory;
         public readonly List<EngineResourceNote> ResourceNotes = new List<EngineResourceNote>();
         /// <summary>Work allocation rule id per group id.</summary>
@@ -187,6 +197,8 @@ namespace TotalAgilityEngine
             ServerId = Att(root, "serverId", NewId());
             ServerName = Att(root, "serverName", "TA-STANDIN");
             MailPickupDirectory = Att(root, "mailPickupDirectory", null);
+            if (MailPickupDirectory != null)
+                MailPickupDirectory = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedPath)), MailPickupDirectory);
             foreach (XElement c in root.Elements("category"))
                 Categories.Add(new[] { Att(c, "id", NewId()), Att(c, "name", ""), Att(c, "parent", "") });
             foreach (XElement r in root.Elements("resource").Concat(root.Elements("group")))
@@ -334,8 +346,6 @@ namespace TotalAgilityEngine
         public EngineActivity Activity(object jobId, object epc, object nodeId)
         {
             EngineJob job = Job(jobId);
-            if (job.Process.Node(I16(nodeId)) == null)
-                throw Error(E_UNKNOWN_NODE, "Node " + I16(nodeId) + " does not exist in job '" + job.Id + "'.");
             EngineActivity a = Activities.FirstOrDefault(x => x.Job == job && x.Node.Id == I16(nodeId) && x.Epc == I16(epc));
             if (a == null)
                 throw Error(E_UNKNOWN_NODE, "Activity " + I16(nodeId) + " of job '" + job.Id + "' is not live.");
@@ -354,6 +364,11 @@ namespace TotalAgilityEngine
             return ids;
         }
 
+        public void Audit(int type, string description, string resourceId)
+        {
+            AuditLog.Add(new object[] { type, DateTime.Now, description, resourceId });
+        }
+
         // ---------- sessions ----------
         public EngineSession Logon(string logonName, short protocol, bool unconditional, string password, bool checkPassword)
         {
@@ -368,6 +383,7 @@ namespace TotalAgilityEngine
                 Sessions.Remove(existing.Id);
             EngineSession session = new EngineSession { Id = NewId(), ResourceId = r.Id, Protocol = protocol, LastActive = DateTime.Now };
             Sessions[session.Id] = session;
+            Audit(1, r.Name + " logged on", r.Id);
             return session;
         }
 
@@ -375,6 +391,7 @@ namespace TotalAgilityEngine
         {
             EngineSession s = Session(sessionId);
             Sessions.Remove(s.Id);
+            Audit(2, ResourceName(s.ResourceId) + " logged off", s.ResourceId);
         }
 
         // ---------- jobs ----------
@@ -386,6 +403,7 @@ namespace TotalAgilityEngine
                 job.Variables[v.Id] = v.Copy();
             SetVariables(job, initVars);
             Jobs[job.Id] = job;
+            Audit(3, "Job " + job.Id + " of " + proc.Name + " created", s.ResourceId);
             EngineNode startNode = proc.Nodes.FirstOrDefault(n => n.Type == NodeStart) ?? proc.Nodes.First();
             AddHistory(job, startNode, s.ResourceId, ActCompleted, 0);
             Progress(job, startNode, 0);
@@ -486,6 +504,7 @@ namespace TotalAgilityEngine
             SetVariables(a.Job, outVars);
             Activities.Remove(a);
             AddHistory(a.Job, a.Node, s.ResourceId, ActCompleted, (int)(DateTime.Now - a.PendingTime).TotalSeconds);
+            Audit(4, a.Node.Name + " of job " + a.Job.Id + " completed", s.ResourceId);
             return Progress(a.Job, a.Node, a.Epc);
         }
 
@@ -502,8 +521,9 @@ namespace TotalAgilityEngine
 
         public void PerformAction(object sessionId, object jobId, short action)
         {
-            Session(sessionId);
+            EngineSession s = Session(sessionId);
             EngineJob job = Job(jobId);
+            Audit(5, "Action " + action + " on job " + job.Id, s.ResourceId);
             switch (action)
             {
                 case 2: CheckLive(job); job.Status = JobSuspended; break;
@@ -688,7 +708,9 @@ namespace TotalAgilityEngine
             if (processId != null) q = q.Where(j => string.Equals(j.Process.Id, processId, StringComparison.OrdinalIgnoreCase)
                 || string.Equals(j.Process.Name, processId, StringComparison.OrdinalIgnoreCase));
             if (version > 0) q = q.Where(j => j.Process.Version == version);
-            if (status >= 0) q = q.Where(j => j.Status == status);
+            // The search's status filter: 0 live jobs, 2 finished jobs (complete or terminated), anything else all jobs.
+            if (status == 0) q = q.Where(j => j.Status != JobComplete && j.Status != JobTerminated);
+            if (status == 2) q = q.Where(j => j.Status == JobComplete || j.Status == JobTerminated);
             if (startFrom.HasValue) q = q.Where(j => j.Created >= startFrom.Value);
             if (startTo.HasValue) q = q.Where(j => j.Created <= startTo.Value);
             if (finishFrom.HasValue) q = q.Where(j => j.Finished >= finishFrom.Value);
@@ -700,6 +722,26 @@ namespace TotalAgilityEngine
             if (categoryId != null) q = q.Where(j => string.Equals(j.Process.CategoryId, categoryId, StringComparison.OrdinalIgnoreCase));
             q = q.OrderBy(j => j.Created);
             if (max > 0) q = q.Take(max);
+            return q.ToList();
+        }
+
+        /// <summary>Live activities matching an administrator's search, by due date.</summary>
+        public List<EngineActivity> SearchActivities(short status, bool useResource, string resourceId, int limit, bool useProcess, string processId,
+            double version, bool useNodeName, string nodeName, bool useStart, DateTime start, bool useEnd, DateTime end, bool useCategory,
+            string categoryId, bool usePriority, short priority, bool useJobState, string jobState)
+        {
+            IEnumerable<EngineActivity> q = Activities.Where(a => a.Job.Status == JobActive);
+            if (status >= 0) q = q.Where(a => a.Status == status);
+            if (useResource) q = q.Where(a => string.Equals(a.Status == ActTaken ? a.TakenBy : a.ResourceId, resourceId, StringComparison.OrdinalIgnoreCase));
+            if (useProcess) q = q.Where(a => (a.Job.Process.Id == processId || a.Job.Process.Name == processId) && (version <= 0 || a.Job.Process.Version == version));
+            if (useNodeName) q = q.Where(a => string.Equals(a.Node.Name, nodeName, StringComparison.OrdinalIgnoreCase));
+            if (useStart) q = q.Where(a => a.DueDate >= start);
+            if (useEnd) q = q.Where(a => a.DueDate <= end);
+            if (useCategory) q = q.Where(a => a.Job.Process.CategoryId == categoryId);
+            if (usePriority) q = q.Where(a => a.Priority == priority);
+            if (useJobState) q = q.Where(a => string.Equals(a.Job.State, jobState, StringComparison.OrdinalIgnoreCase));
+            q = q.OrderBy(a => a.DueDate);
+            if (limit > 0) q = q.Take(limit);
             return q.ToList();
         }
 
@@ -729,7 +771,7 @@ namespace TotalAgilityEngine
                 { "PendingTime", a.PendingTime }, { "ResourcePerformingActivity", a.TakenBy ?? "" },
                 { "OfferedResource", a.ResourceId ?? "" }, { "ResourceId", a.ResourceId ?? "" },
                 { "ResourceName", ResourceName(a.TakenBy ?? a.ResourceId) }, { "ExpectedDuration", a.Node.DurationSecs },
-                { "LiveActivityType", 1 }, { "ActivityType", (short)2 }, { "MonitoringDueDate", a.DueDate }, { "JobState", j.State },
+                { "LiveActivityType", 1 }, { "nActivityExpectedDurationInSecs", a.Node.DurationSecs }, { "iSeconds", a.Node.DurationSecs }, { "nExpectedInSeconds", a.Node.DurationSecs }, { "ActivityType", (short)2 }, { "MonitoringDueDate", a.DueDate }, { "JobState", j.State },
                 { "AssociatedFile", "" }, { "MultipleResources", false }, { "Skill", (short)1 }, { "Security", (short)1 },
                 { "HelpText", a.Node.HelpText }, { "CategoryId", j.Process.CategoryId }, { "CaseRef", j.CaseRef }
             };

@@ -2,9 +2,6 @@ using System.Text;
 using System;
 using System.Collections.Generic;
 using Ralbevel.Spp.RuntimeManager;
-using Ralbevel.Spp.BusinessCalendarManager;
-using Ralbevel.Spp.ResourceManager;
-using Ralbevel.Spp.ActivityManager;
 using System.Collections;
 using Ralbevel.Common;
 
@@ -2081,7 +2078,7 @@ namespace Ralbevel.Spp
 
         if (valid)
         {
-            Ralbevel.Spp.ActivityManager.ActivityManager aMan = new Ralbevel.Spp.ActivityManager.ActivityManager();
+            Ralbevel.Spp.ActivityManager aMan = new Ralbevel.Spp.ActivityManager();
             aMan.ResetTakenActivity(SessionId, JobId, EmbeddedProcessCount, NodeId);
         }
         else
@@ -2106,7 +2103,7 @@ namespace Ralbevel.Spp
 
         if (valid)
         {
-            Ralbevel.Spp.ActivityManager.ActivityManager aMan = new Ralbevel.Spp.ActivityManager.ActivityManager();
+            Ralbevel.Spp.ActivityManager aMan = new Ralbevel.Spp.ActivityManager();
             aMan.ResetTakenActivities(SessionId, ActivitiesToReset);
         }
         else
@@ -2236,7 +2233,7 @@ namespace Ralbevel.Spp
 		// Releases this wrapper's reference to the COM object immediately instead of waiting for
 		// garbage collection. Any later call on this Admin instance then fails because the COM
 		// object has been detached.
-		System.Runtime.InteropServices.Marshal.ReleaseComObject(m_AwAdmin);
+		if (System.Runtime.InteropServices.Marshal.IsComObject(m_AwAdmin)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_AwAdmin);
     }
 }
 }

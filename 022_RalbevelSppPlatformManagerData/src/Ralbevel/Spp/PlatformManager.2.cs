@@ -1,5 +1,6 @@
 using System;
 using AwMtsControllerLib;
+using Ralbevel.Spp.PlatformManagerData;
 
 namespace Ralbevel.Spp
 {

@@ -75,10 +75,10 @@ namespace Ralbevel.Spp
 				mJobScheduleInfo.EndDate =  (DateTime)EndDate;
 				// The element type is taken from a fresh instance, so Variable must keep a public
 				// parameterless constructor or this line stops compiling.
-				Type VarType = new Ralbevel.Spp.PlatformManagerData.Variable().GetType();
+				Type VarType = new Ralbevel.Spp.Variable().GetType();
 				// The returned array is cast to Variable[]. The helper must therefore build an
 				// array of the requested element type, not an object[].
-				mJobScheduleInfo.InitialisationParams = (Ralbevel.Spp.PlatformManagerData.Variable[])DataObjectHelper.GetDataObjectsFromArray(InitialisationParams,VarType);
+				mJobScheduleInfo.InitialisationParams = (Ralbevel.Spp.Variable[])DataObjectHelper.GetDataObjectsFromArray(InitialisationParams,VarType);
 				mJobScheduleInfo.Monthly = (bool)Monthly;
 				mJobScheduleInfo.UseWeekDays = (bool)UseWeekDays;
 				mJobScheduleInfo.DaysOfWeek = (short)DaysOfWeek;
@@ -157,7 +157,7 @@ namespace Ralbevel.Spp
     ///
     /// </summary>
 		public Ralbevel.Spp.PlatformManagerData.CreateNewJobSyncDetails CreateNewJobSync(string SessionId,string ProcessId
-			,Ralbevel.Spp.PlatformManagerData.Variable[] InitParams,string [] ReturnParamsIds)
+			,Ralbevel.Spp.Variable[] InitParams,string [] ReturnParamsIds)
 		{
 			try
 			{

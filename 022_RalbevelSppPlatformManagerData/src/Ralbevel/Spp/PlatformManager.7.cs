@@ -3,8 +3,6 @@ using System.Collections;
 
 using Ralbevel.Common;
 using Ralbevel;
-using Ralbevel.Data;
-using Ralbevel.Spp.Common;
 using Ralbevel.Spp.RuntimeManager;
 
 
@@ -838,10 +836,10 @@ namespace Ralbevel.Spp
 
 		#region CRM  methods
 
-		public Ralbevel.Spp.CRMEntities[] GetCRMEntitiesList(string SessionID,string BusinessUnit)
+		public Ralbevel.Spp.Integration.CRMEntities[] GetCRMEntitiesList(string SessionID,string BusinessUnit)
 		{
 			Ralbevel.Spp.RuntimeManager.DynamicsCRMManager crmManager = new DynamicsCRMManager();
-			Ralbevel.Spp.CRMEntities[] CRMEntitiesList = null;
+			Ralbevel.Spp.Integration.CRMEntities[] CRMEntitiesList = null;
 
 			try
 			{

@@ -10,6 +10,7 @@ using System.Diagnostics;
 using AwMtsControllerLib;
 using Ralbevel.Common;
 using Software.AWL.SPPCommon;
+using SPPBusinessProcess;
 
 namespace Ralbevel.Spp
 {
@@ -272,7 +273,7 @@ namespace Ralbevel.Spp
         {
             // The COM controller is released before admin is disposed. The instance cannot be used
             // after Dispose.
-            Marshal.ReleaseComObject(m_MTSController);
+            if (Marshal.IsComObject(m_MTSController)) Marshal.ReleaseComObject(m_MTSController);
             admin.Dispose();
         }
 
