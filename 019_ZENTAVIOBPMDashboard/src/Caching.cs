@@ -1,7 +1,7 @@
 using System.Web.Services;
 using ZENTAVIO.BPM.Dashboard.BusinessLogic;
 using ZENTAVIO.BPM.Dashboard.WebHelper;
-using ZENTAVIO.BPM.Dashboard.WebHelper.SessionManager;
+using static ZENTAVIO.BPM.Dashboard.WebHelper.SessionManager;
 
 namespace ZENTAVIO.BPM.Dashboard
 {

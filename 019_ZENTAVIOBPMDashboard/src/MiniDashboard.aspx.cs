@@ -42,6 +42,7 @@ namespace ZENTAVIO.BPM.Dashboard
 				// This must be created before LoadTasks, because the DataBind calls raise
 				// repTasks_ItemDataBound, which uses it.
 				_dashboardJS = new DashboardJS();
+				Controls.Add(_dashboardJS);
 				// A failure in LoadTasks leaves both counts at 0 and both panels hidden. A failure
 				// in LoadRequests keeps the task count already set.
 				try

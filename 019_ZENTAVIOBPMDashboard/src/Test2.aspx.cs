@@ -20,7 +20,7 @@ namespace ZENTAVIO.BPM.Dashboard
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            string result = File.ReadAllText("D:\\zentavio\\minidashboard\\Result.txt");
+            string result = File.ReadAllText("e:\\Log_files\\bpmda\\Result.txt");
             List<SailPointAccessReview> lar = JsonConvert.DeserializeObject<List<SailPointAccessReview>>(result);
             CultureInfo provider = CultureInfo.InvariantCulture;
             string format = "ddd MMM dd HH:mm:ss yyyy";

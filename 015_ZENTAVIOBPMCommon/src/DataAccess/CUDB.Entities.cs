@@ -1,6 +1,6 @@
 namespace ZENTAVIO.BPM.Common.DataAccess
 {
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
 
     /// <summary>
     /// No Metadata Documentation available.
@@ -68,7 +68,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// Initialize a new CUDBEntities object.
         /// </summary>
-        public CUDBEntities(System.Data.EntityClient.EntityConnection connection) :
+        public CUDBEntities(System.Data.Entity.Core.EntityClient.EntityConnection connection) :
         base(connection, "CUDBEntities")
         {
             // The caller provides the connection; lazy loading is still turned on, as in the other

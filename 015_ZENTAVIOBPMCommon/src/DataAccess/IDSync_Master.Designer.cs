@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 
 namespace ZENTAVIO.BPM.Common.DataAccess
@@ -1194,48 +1194,48 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int32> Swisscom_costcentre
+        public Nullable<global::System.Int32> Bravelor_costcentre
         {
             get
             {
-                return _Swisscom_costcentre;
+                return _Bravelor_costcentre;
             }
             set
             {
-                Swisscom_costcentreChanging(value);
-                ReportPropertyChanging("Swisscom_costcentre");
-                _Swisscom_costcentre = StructuralObject.SetValidValue(value);
-                ReportPropertyChanged("Swisscom_costcentre");
-                Swisscom_costcentreChanged();
+                Bravelor_costcentreChanging(value);
+                ReportPropertyChanging("Bravelor_costcentre");
+                _Bravelor_costcentre = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("Bravelor_costcentre");
+                Bravelor_costcentreChanged();
             }
         }
-        private Nullable<global::System.Int32> _Swisscom_costcentre;
-        partial void Swisscom_costcentreChanging(Nullable<global::System.Int32> value);
-        partial void Swisscom_costcentreChanged();
+        private Nullable<global::System.Int32> _Bravelor_costcentre;
+        partial void Bravelor_costcentreChanging(Nullable<global::System.Int32> value);
+        partial void Bravelor_costcentreChanged();
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.String Swisscom_costcentre_responsible
+        public global::System.String Bravelor_costcentre_responsible
         {
             get
             {
-                return _Swisscom_costcentre_responsible;
+                return _Bravelor_costcentre_responsible;
             }
             set
             {
-                Swisscom_costcentre_responsibleChanging(value);
-                ReportPropertyChanging("Swisscom_costcentre_responsible");
-                _Swisscom_costcentre_responsible = StructuralObject.SetValidValue(value, true);
-                ReportPropertyChanged("Swisscom_costcentre_responsible");
-                Swisscom_costcentre_responsibleChanged();
+                Bravelor_costcentre_responsibleChanging(value);
+                ReportPropertyChanging("Bravelor_costcentre_responsible");
+                _Bravelor_costcentre_responsible = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("Bravelor_costcentre_responsible");
+                Bravelor_costcentre_responsibleChanged();
             }
         }
-        private global::System.String _Swisscom_costcentre_responsible;
-        partial void Swisscom_costcentre_responsibleChanging(global::System.String value);
-        partial void Swisscom_costcentre_responsibleChanged();
+        private global::System.String _Bravelor_costcentre_responsible;
+        partial void Bravelor_costcentre_responsibleChanging(global::System.String value);
+        partial void Bravelor_costcentre_responsibleChanged();
     
         /// <summary>
         /// No Metadata Documentation available.

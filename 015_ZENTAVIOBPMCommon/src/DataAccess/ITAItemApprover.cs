@@ -3,10 +3,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITAItemApprover")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITAItemApprover")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ITAItemApprover : global::System.Data.Objects.DataClasses.EntityObject
+    public class ITAItemApprover : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -36,7 +36,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -56,7 +56,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                     ReportPropertyChanging("ID");
                     // SetValidValue for an Int32 passes the value through; the call only keeps all
                     // scalar setters in the same form.
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                 }
             }
@@ -66,7 +66,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 RequestedItemID
         {
@@ -83,7 +83,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 // assigned again, so the entity can be marked modified without any real
                 // difference.
                 ReportPropertyChanging("RequestedItemID");
-                _RequestedItemID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RequestedItemID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RequestedItemID");
             }
         }
@@ -92,7 +92,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ApproverID
         {
@@ -105,7 +105,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 ReportPropertyChanging("ApproverID");
                 // Passing false means a null ApproverID throws at assignment time rather than
                 // failing later at save time.
-                _ApproverID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ApproverID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ApproverID");
             }
         }
@@ -114,7 +114,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ApproverName
         {
@@ -126,7 +126,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("ApproverName");
                 // Passing true allows null, which matches IsNullable=true on this property.
-                _ApproverName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ApproverName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ApproverName");
             }
         }
@@ -139,7 +139,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -149,11 +149,11 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 // Reading Value on a detached or not yet loaded reference returns null; callers
                 // must load the reference, or use an Include in the query, before relying on it.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems").Value = value;
             }
         }
     
@@ -162,14 +162,14 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<ITARequestedItems> ITARequestedItemsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ITARequestedItems> ITARequestedItemsReference
         {
             get
             {
                 // The reference object carries load state and the related key, and it is a
                 // DataMember so that the relationship survives WCF serialization even when
                 // ITARequestedItems is skipped by the XML and SOAP serializers.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems");
             }
             set
             {
@@ -177,7 +177,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 // the existing relationship untouched.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITAItemApprover_ITARequestedItems", "ITARequestedItems", value);
                 }
             }
         }

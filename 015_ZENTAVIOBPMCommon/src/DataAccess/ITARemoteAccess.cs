@@ -3,10 +3,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITARemoteAccess")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITARemoteAccess")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ITARemoteAccess : global::System.Data.Objects.DataClasses.EntityObject
+    public class ITARemoteAccess : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -42,7 +42,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -59,7 +59,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 if (_ID != value)
                 {
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                 }
             }
@@ -69,7 +69,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 RequestedItemID
         {
@@ -82,7 +82,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 // Every assignment raises the change events, even when the value stays the same,
                 // which marks the property modified.
                 ReportPropertyChanging("RequestedItemID");
-                _RequestedItemID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RequestedItemID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RequestedItemID");
             }
         }
@@ -91,7 +91,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 RequestType
         {
@@ -104,7 +104,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("RequestType");
-                _RequestType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RequestType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RequestType");
             }
         }
@@ -113,7 +113,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean StandardFlag
         {
@@ -126,7 +126,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("StandardFlag");
-                _StandardFlag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _StandardFlag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("StandardFlag");
             }
         }
@@ -135,7 +135,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> StandardSmartCard
         {
@@ -149,7 +149,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("StandardSmartCard");
                 // The nullable overload accepts null without throwing.
-                _StandardSmartCard = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _StandardSmartCard = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("StandardSmartCard");
             }
         }
@@ -158,7 +158,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String StandardComment
         {
@@ -170,7 +170,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("StandardComment");
                 // True permits a null comment, in line with IsNullable=true.
-                _StandardComment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _StandardComment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("StandardComment");
             }
         }
@@ -179,7 +179,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean CitrixFlag
         {
@@ -192,7 +192,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("CitrixFlag");
-                _CitrixFlag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CitrixFlag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CitrixFlag");
             }
         }
@@ -201,7 +201,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CitrixHolderName
         {
@@ -214,7 +214,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 ReportPropertyChanging("CitrixHolderName");
                 // The holder name and holder user id are stored independently; nothing here keeps
                 // them consistent with each other.
-                _CitrixHolderName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CitrixHolderName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CitrixHolderName");
             }
         }
@@ -223,7 +223,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CitrixHolderUserId
         {
@@ -235,7 +235,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("CitrixHolderUserId");
                 // This accepts null like the other optional Citrix strings.
-                _CitrixHolderUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CitrixHolderUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CitrixHolderUserId");
             }
         }
@@ -244,7 +244,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CitrixNewHolderName
         {
@@ -257,7 +257,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 ReportPropertyChanging("CitrixNewHolderName");
                 // The new holder fields are separate from the current holder fields, so both
                 // values can be held at the same time.
-                _CitrixNewHolderName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CitrixNewHolderName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CitrixNewHolderName");
             }
         }
@@ -266,7 +266,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CitrixNewHolderUserId
         {
@@ -277,7 +277,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("CitrixNewHolderUserId");
-                _CitrixNewHolderUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CitrixNewHolderUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CitrixNewHolderUserId");
             }
         }
@@ -286,7 +286,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CitrixEmail
         {
@@ -298,7 +298,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("CitrixEmail");
                 // No format check is applied here; the model constraints decide what gets stored.
-                _CitrixEmail = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CitrixEmail = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CitrixEmail");
             }
         }
@@ -307,7 +307,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CitrixAddress
         {
@@ -319,7 +319,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("CitrixAddress");
                 // A null address is allowed because SetValidValue is called with true.
-                _CitrixAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CitrixAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CitrixAddress");
             }
         }
@@ -332,7 +332,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -342,11 +342,11 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 // This returns null until the related item is attached or loaded; assigning it
                 // also changes the relationship for RequestedItemID when the context synchronizes.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems").Value = value;
             }
         }
     
@@ -355,14 +355,14 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<ITARequestedItems> ITARequestedItemsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ITARequestedItems> ITARequestedItemsReference
         {
             get
             {
                 // It is serialized as a DataMember so that the relationship key travels with the
                 // entity over WCF, since the navigation property itself is ignored by the XML and
                 // SOAP serializers.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems");
             }
             set
             {
@@ -370,7 +370,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 // never cleared.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<ITARequestedItems>("ZENTAVIOModel.FK_ITARemoteAccess_ITARequestedItems", "ITARequestedItems", value);
                 }
             }
         }

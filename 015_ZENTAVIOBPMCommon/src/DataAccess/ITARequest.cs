@@ -3,10 +3,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITARequest")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITARequest")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ITARequest : global::System.Data.Objects.DataClasses.EntityObject
+    public class ITARequest : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -32,7 +32,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TAJobId
         {
@@ -50,7 +50,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     ReportPropertyChanging("TAJobId");
                     // False makes a null key throw at once; an empty string is still accepted.
-                    _TAJobId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _TAJobId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     ReportPropertyChanged("TAJobId");
                 }
             }
@@ -60,7 +60,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RequestNr
         {
@@ -72,7 +72,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("RequestNr");
-                _RequestNr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _RequestNr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RequestNr");
             }
         }
@@ -81,7 +81,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RequestName
         {
@@ -92,7 +92,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("RequestName");
-                _RequestName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _RequestName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RequestName");
             }
         }
@@ -101,7 +101,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SubmittedBy
         {
@@ -112,7 +112,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("SubmittedBy");
-                _SubmittedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SubmittedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SubmittedBy");
             }
         }
@@ -121,7 +121,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SubmittedDate
         {
@@ -134,7 +134,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("SubmittedDate");
-                _SubmittedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SubmittedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SubmittedDate");
             }
         }
@@ -143,7 +143,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RequestedFor
         {
@@ -154,7 +154,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("RequestedFor");
-                _RequestedFor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _RequestedFor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RequestedFor");
             }
         }
@@ -163,7 +163,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> Approved
         {
@@ -176,7 +176,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("Approved");
-                _Approved = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Approved = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Approved");
             }
         }
@@ -185,7 +185,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ApprovedBy
         {
@@ -198,7 +198,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 ReportPropertyChanging("ApprovedBy");
                 // ApprovedBy, Approved and ApprovedComment are set independently; nothing in this
                 // class forces them to be filled in together.
-                _ApprovedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ApprovedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ApprovedBy");
             }
         }
@@ -207,7 +207,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ApprovedComment
         {
@@ -218,7 +218,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("ApprovedComment");
-                _ApprovedComment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ApprovedComment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ApprovedComment");
             }
         }
@@ -227,7 +227,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BusinessReason
         {
@@ -238,7 +238,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("BusinessReason");
-                _BusinessReason = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _BusinessReason = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("BusinessReason");
             }
         }
@@ -247,7 +247,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DMSLink
         {
@@ -258,7 +258,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("DMSLink");
-                _DMSLink = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _DMSLink = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("DMSLink");
             }
         }
@@ -267,7 +267,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Status
         {
@@ -279,7 +279,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("Status");
-                _Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Status");
             }
         }
@@ -288,7 +288,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClosedBy
         {
@@ -301,7 +301,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 ReportPropertyChanging("ClosedBy");
                 // ClosedBy, ClosedDate and ClosedComment are likewise independent, and none of
                 // them is checked against Status.
-                _ClosedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ClosedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ClosedBy");
             }
         }
@@ -310,7 +310,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ClosedDate
         {
@@ -321,7 +321,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("ClosedDate");
-                _ClosedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ClosedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ClosedDate");
             }
         }
@@ -330,7 +330,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClosedComment
         {
@@ -341,7 +341,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("ClosedComment");
-                _ClosedComment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ClosedComment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ClosedComment");
             }
         }
@@ -350,7 +350,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> RequestedDate
         {
@@ -363,7 +363,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 ReportPropertyChanging("RequestedDate");
                 // RequestedDate is separate from SubmittedDate, and no order between the two dates
                 // is enforced here.
-                _RequestedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RequestedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RequestedDate");
             }
         }
@@ -372,7 +372,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> MaintenanceAccount
         {
@@ -384,7 +384,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("MaintenanceAccount");
                 // A null value means not specified, which is kept apart from false.
-                _MaintenanceAccount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MaintenanceAccount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MaintenanceAccount");
             }
         }
@@ -393,7 +393,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> MultipleUsers
         {
@@ -404,7 +404,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             set
             {
                 ReportPropertyChanging("MultipleUsers");
-                _MultipleUsers = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MultipleUsers = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MultipleUsers");
             }
         }
@@ -413,7 +413,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SoftwareAddRemove
         {
@@ -425,7 +425,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 ReportPropertyChanging("SoftwareAddRemove");
                 // The value is stored as a nullable string; its format is not checked here.
-                _SoftwareAddRemove = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SoftwareAddRemove = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SoftwareAddRemove");
             }
         }
@@ -438,17 +438,17 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK_ITARequestedItems_ITARequest", "ITARequestedItems")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK_ITARequestedItems_ITARequest", "ITARequestedItems")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ITARequestedItems> ITARequestedItems
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ITARequestedItems> ITARequestedItems
         {
             get
             {
                 // The collection comes from the relationship manager and is empty until its
                 // members are loaded or added; it is not null on an entity created by the factory.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ITARequestedItems>("ZENTAVIOModel.FK_ITARequestedItems_ITARequest", "ITARequestedItems");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ITARequestedItems>("ZENTAVIOModel.FK_ITARequestedItems_ITARequest", "ITARequestedItems");
             }
             set
             {
@@ -456,7 +456,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 // is how deserialization restores the set of child items.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ITARequestedItems>("ZENTAVIOModel.FK_ITARequestedItems_ITARequest", "ITARequestedItems", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ITARequestedItems>("ZENTAVIOModel.FK_ITARequestedItems_ITARequest", "ITARequestedItems", value);
                 }
             }
         }

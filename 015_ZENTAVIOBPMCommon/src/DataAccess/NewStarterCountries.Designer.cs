@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace ZENTAVIO.BPM.Common.DataAccess
 {
@@ -9,10 +9,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="NewStarterCountries")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="NewStarterCountries")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class NewStarterCountries : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class NewStarterCountries : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -36,7 +36,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 RowId
         {
@@ -63,7 +63,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CountryName
         {
@@ -87,7 +87,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PSCode
         {
@@ -119,18 +119,18 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2Countries3", "NewStarterSelectedCandidate")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2Countries3", "NewStarterSelectedCandidate")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Countries3", "NewStarterSelectedCandidate");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Countries3", "NewStarterSelectedCandidate");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Countries3", "NewStarterSelectedCandidate", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Countries3", "NewStarterSelectedCandidate", value);
                 }
             }
         }
@@ -140,18 +140,18 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2CountryBirth", "NewStarterSelectedCandidate")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate1
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2CountryBirth", "NewStarterSelectedCandidate")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryBirth", "NewStarterSelectedCandidate");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryBirth", "NewStarterSelectedCandidate");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryBirth", "NewStarterSelectedCandidate", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryBirth", "NewStarterSelectedCandidate", value);
                 }
             }
         }
@@ -161,18 +161,18 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2CountryCitizenship", "NewStarterSelectedCandidate")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate2
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2CountryCitizenship", "NewStarterSelectedCandidate")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate2
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryCitizenship", "NewStarterSelectedCandidate");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryCitizenship", "NewStarterSelectedCandidate");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryCitizenship", "NewStarterSelectedCandidate", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2CountryCitizenship", "NewStarterSelectedCandidate", value);
                 }
             }
         }
@@ -182,18 +182,18 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2HomeCountry", "NewStarterSelectedCandidate")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate3
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2HomeCountry", "NewStarterSelectedCandidate")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate3
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2HomeCountry", "NewStarterSelectedCandidate");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2HomeCountry", "NewStarterSelectedCandidate");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2HomeCountry", "NewStarterSelectedCandidate", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2HomeCountry", "NewStarterSelectedCandidate", value);
                 }
             }
         }
@@ -203,18 +203,18 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2OfficeCountry", "NewStarterSelectedCandidate")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate4
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2OfficeCountry", "NewStarterSelectedCandidate")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate4
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2OfficeCountry", "NewStarterSelectedCandidate");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2OfficeCountry", "NewStarterSelectedCandidate");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2OfficeCountry", "NewStarterSelectedCandidate", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2OfficeCountry", "NewStarterSelectedCandidate", value);
                 }
             }
         }

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace ZENTAVIO.BPM.Common.DataAccess
 {
@@ -9,10 +9,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="NewStarterEmbassy")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="NewStarterEmbassy")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class NewStarterEmbassy : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class NewStarterEmbassy : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -34,7 +34,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 id
         {
@@ -61,7 +61,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Country
         {
@@ -85,7 +85,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Address1
         {
@@ -109,7 +109,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Address2
         {
@@ -133,7 +133,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Address3
         {
@@ -157,7 +157,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Fax
         {
@@ -181,7 +181,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -205,7 +205,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Location
         {
@@ -237,18 +237,18 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2Embassy", "NewStarterSelectedCandidate")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ZENTAVIOModel", "FK__NewStarterSelectedCandidate2Embassy", "NewStarterSelectedCandidate")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate> NewStarterSelectedCandidate
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Embassy", "NewStarterSelectedCandidate");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Embassy", "NewStarterSelectedCandidate");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Embassy", "NewStarterSelectedCandidate", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::ZENTAVIO.BPM.Common.DataAccess.NewStarterSelectedCandidate>("ZENTAVIOModel.FK__NewStarterSelectedCandidate2Embassy", "NewStarterSelectedCandidate", value);
                 }
             }
         }

@@ -5,8 +5,8 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="TXPModel", Name="ZentavioSoftwareApprovers")]
-    public partial class ZentavioSoftwareApprovers : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="TXPModel", Name="ZentavioSoftwareApprovers")]
+    public partial class ZentavioSoftwareApprovers : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -27,7 +27,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 txp_id
         {
@@ -41,7 +41,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     Ontxp_idChanging(value);
                     ReportPropertyChanging("txp_id");
-                    _txp_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _txp_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("txp_id");
                     Ontxp_idChanged();
                 }
@@ -51,7 +51,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void Ontxp_idChanging(global::System.Int32 value);
         partial void Ontxp_idChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemName
         {
@@ -63,7 +63,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnItemNameChanging(value);
                 ReportPropertyChanging("ItemName");
-                _ItemName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ItemName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ItemName");
                 OnItemNameChanged();
             }
@@ -72,7 +72,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnItemNameChanging(global::System.String value);
         partial void OnItemNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ApproverUserId
         {
@@ -86,7 +86,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     OnApproverUserIdChanging(value);
                     ReportPropertyChanging("ApproverUserId");
-                    _ApproverUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _ApproverUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     ReportPropertyChanged("ApproverUserId");
                     OnApproverUserIdChanged();
                 }
@@ -105,8 +105,8 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="TXPModel", Name="ZentavioSoftwareList")]
-    public partial class ZentavioSoftwareList : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="TXPModel", Name="ZentavioSoftwareList")]
+    public partial class ZentavioSoftwareList : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -129,7 +129,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 txp_id
         {
@@ -143,7 +143,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     OntxpidChanging(value);
                     ReportPropertyChanging("txp_id");
-                    _txp_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _txp_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("txp_id");
                     OntxpidChanged();
                 }
@@ -153,7 +153,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OntxpidChanging(global::System.Int32 value);
         partial void OntxpidChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemName
         {
@@ -165,7 +165,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnItemNameChanging(value);
                 ReportPropertyChanging("ItemName");
-                _ItemName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ItemName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ItemName");
                 OnItemNameChanged();
             }
@@ -174,7 +174,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnItemNameChanging(global::System.String value);
         partial void OnItemNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemType
         {
@@ -186,7 +186,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnItemTypeChanging(value);
                 ReportPropertyChanging("ItemType");
-                _ItemType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ItemType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ItemType");
                 OnItemTypeChanged();
             }
@@ -195,7 +195,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnItemTypeChanging(global::System.String value);
         partial void OnItemTypeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ApprovalNeeded
         {
@@ -207,7 +207,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnApprovalNeededChanging(value);
                 ReportPropertyChanging("ApprovalNeeded");
-                _ApprovalNeeded = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ApprovalNeeded = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ApprovalNeeded");
                 OnApprovalNeededChanged();
             }
@@ -216,7 +216,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnApprovalNeededChanging(global::System.Int32 value);
         partial void OnApprovalNeededChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ADGroup
         {
@@ -228,7 +228,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnADGroupChanging(value);
                 ReportPropertyChanging("ADGroup");
-                _ADGroup = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ADGroup = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ADGroup");
                 OnADGroupChanged();
             }
@@ -237,7 +237,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnADGroupChanging(global::System.String value);
         partial void OnADGroupChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Supplier
         {
@@ -249,7 +249,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSupplierChanging(value);
                 ReportPropertyChanging("Supplier");
-                _Supplier = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Supplier = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Supplier");
                 OnSupplierChanged();
             }
@@ -258,7 +258,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSupplierChanging(global::System.String value);
         partial void OnSupplierChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemDescr
         {
@@ -270,7 +270,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnItemDescrChanging(value);
                 ReportPropertyChanging("ItemDescr");
-                _ItemDescr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ItemDescr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ItemDescr");
                 OnItemDescrChanged();
             }
@@ -279,7 +279,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnItemDescrChanging(global::System.String value);
         partial void OnItemDescrChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ParentId
         {
@@ -291,7 +291,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnParentIdChanging(value);
                 ReportPropertyChanging("ParentId");
-                _ParentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ParentId");
                 OnParentIdChanged();
             }
@@ -300,7 +300,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnParentIdChanging(global::System.String value);
         partial void OnParentIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String UserAccess
         {
@@ -312,7 +312,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnUserAccessChanging(value);
                 ReportPropertyChanging("UserAccess");
-                _UserAccess = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _UserAccess = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("UserAccess");
                 OnUserAccessChanged();
             }
@@ -330,7 +330,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    public partial class TXPEntities : global::System.Data.Objects.ObjectContext
+    public partial class TXPEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
     }
 

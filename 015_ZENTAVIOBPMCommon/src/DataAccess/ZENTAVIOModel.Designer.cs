@@ -2,10 +2,10 @@ using System;
 
 namespace ZENTAVIO.BPM.Common.DataAccess
 {
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="DepartureContractors")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="DepartureContractors")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DepartureContractors : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DepartureContractors : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -31,7 +31,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         #endregion
         #region Primitive Properties
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EmployeeId
         {
@@ -45,7 +45,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     OnEmployeeIdChanging(value);
                     ReportPropertyChanging("EmployeeId");
-                    _EmployeeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _EmployeeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     ReportPropertyChanged("EmployeeId");
                     OnEmployeeIdChanged();
                 }
@@ -55,7 +55,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnEmployeeIdChanging(global::System.String value);
         partial void OnEmployeeIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LastName
         {
@@ -67,7 +67,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLastNameChanging(value);
                 ReportPropertyChanging("LastName");
-                _LastName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _LastName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("LastName");
                 OnLastNameChanged();
             }
@@ -76,7 +76,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLastNameChanging(global::System.String value);
         partial void OnLastNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FirstName
         {
@@ -88,7 +88,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnFirstNameChanging(value);
                 ReportPropertyChanging("FirstName");
-                _FirstName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FirstName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FirstName");
                 OnFirstNameChanged();
             }
@@ -97,7 +97,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnFirstNameChanging(global::System.String value);
         partial void OnFirstNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DepartureDate
         {
@@ -109,7 +109,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDepartureDateChanging(value);
                 ReportPropertyChanging("DepartureDate");
-                _DepartureDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DepartureDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepartureDate");
                 OnDepartureDateChanged();
             }
@@ -118,7 +118,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnDepartureDateChanging(global::System.DateTime value);
         partial void OnDepartureDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean DepartureStarted
         {
@@ -130,7 +130,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDepartureStartedChanging(value);
                 ReportPropertyChanging("DepartureStarted");
-                _DepartureStarted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DepartureStarted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepartureStarted");
                 OnDepartureStartedChanged();
             }
@@ -139,7 +139,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnDepartureStartedChanging(global::System.Boolean value);
         partial void OnDepartureStartedChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AdminUserId
         {
@@ -151,7 +151,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnAdminUserIdChanging(value);
                 ReportPropertyChanging("AdminUserId");
-                _AdminUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _AdminUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("AdminUserId");
                 OnAdminUserIdChanged();
             }
@@ -160,7 +160,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnAdminUserIdChanging(global::System.String value);
         partial void OnAdminUserIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LastChangedBy
         {
@@ -172,7 +172,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLastChangedByChanging(value);
                 ReportPropertyChanging("LastChangedBy");
-                _LastChangedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LastChangedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LastChangedBy");
                 OnLastChangedByChanged();
             }
@@ -181,7 +181,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLastChangedByChanging(global::System.String value);
         partial void OnLastChangedByChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastChanged
         {
@@ -193,7 +193,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLastChangedChanging(value);
                 ReportPropertyChanging("LastChanged");
-                _LastChanged = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChanged = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LastChanged");
                 OnLastChangedChanged();
             }
@@ -202,7 +202,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLastChangedChanging(Nullable<global::System.DateTime> value);
         partial void OnLastChangedChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DepartureRequest
         {
@@ -214,7 +214,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDepartureRequestChanging(value);
                 ReportPropertyChanging("DepartureRequest");
-                _DepartureRequest = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _DepartureRequest = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("DepartureRequest");
                 OnDepartureRequestChanged();
             }
@@ -227,10 +227,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
 
     }
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="DeparturePeopleSoft")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="DeparturePeopleSoft")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DeparturePeopleSoft : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DeparturePeopleSoft : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -254,7 +254,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         #endregion
         #region Primitive Properties
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -268,7 +268,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -278,7 +278,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnIDChanging(global::System.Int32 value);
         partial void OnIDChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EmployeeId
         {
@@ -290,7 +290,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnEmployeeIdChanging(value);
                 ReportPropertyChanging("EmployeeId");
-                _EmployeeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _EmployeeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("EmployeeId");
                 OnEmployeeIdChanged();
             }
@@ -299,7 +299,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnEmployeeIdChanging(global::System.String value);
         partial void OnEmployeeIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DepartureDate
         {
@@ -311,7 +311,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDepartureDateChanging(value);
                 ReportPropertyChanging("DepartureDate");
-                _DepartureDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DepartureDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepartureDate");
                 OnDepartureDateChanged();
             }
@@ -320,7 +320,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnDepartureDateChanging(global::System.DateTime value);
         partial void OnDepartureDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean DepartureStarted
         {
@@ -332,7 +332,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDepartureStartedChanging(value);
                 ReportPropertyChanging("DepartureStarted");
-                _DepartureStarted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DepartureStarted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepartureStarted");
                 OnDepartureStartedChanged();
             }
@@ -341,7 +341,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnDepartureStartedChanging(global::System.Boolean value);
         partial void OnDepartureStartedChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LastChangedBy
         {
@@ -353,7 +353,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLastChangedByChanging(value);
                 ReportPropertyChanging("LastChangedBy");
-                _LastChangedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LastChangedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LastChangedBy");
                 OnLastChangedByChanged();
             }
@@ -362,7 +362,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLastChangedByChanging(global::System.String value);
         partial void OnLastChangedByChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastChangedDate
         {
@@ -374,7 +374,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLastChangedDateChanging(value);
                 ReportPropertyChanging("LastChangedDate");
-                _LastChangedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChangedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LastChangedDate");
                 OnLastChangedDateChanged();
             }
@@ -383,7 +383,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLastChangedDateChanging(Nullable<global::System.DateTime> value);
         partial void OnLastChangedDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DepartureRequest
         {
@@ -395,7 +395,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDepartureRequestChanging(value);
                 ReportPropertyChanging("DepartureRequest");
-                _DepartureRequest = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _DepartureRequest = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("DepartureRequest");
                 OnDepartureRequestChanged();
             }
@@ -408,10 +408,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
 
     }
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="GenItRequest")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="GenItRequest")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GenItRequest : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class GenItRequest : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -447,7 +447,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         #endregion
         #region Primitive Properties
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -461,7 +461,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -471,7 +471,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnIDChanging(global::System.Int32 value);
         partial void OnIDChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TAJobId
         {
@@ -483,7 +483,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnTAJobIdChanging(value);
                 ReportPropertyChanging("TAJobId");
-                _TAJobId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _TAJobId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("TAJobId");
                 OnTAJobIdChanged();
             }
@@ -492,7 +492,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnTAJobIdChanging(global::System.String value);
         partial void OnTAJobIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RequestNr
         {
@@ -504,7 +504,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnRequestNrChanging(value);
                 ReportPropertyChanging("RequestNr");
-                _RequestNr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _RequestNr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RequestNr");
                 OnRequestNrChanged();
             }
@@ -513,7 +513,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnRequestNrChanging(global::System.String value);
         partial void OnRequestNrChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RequestName
         {
@@ -525,7 +525,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnRequestNameChanging(value);
                 ReportPropertyChanging("RequestName");
-                _RequestName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _RequestName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RequestName");
                 OnRequestNameChanged();
             }
@@ -534,7 +534,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnRequestNameChanging(global::System.String value);
         partial void OnRequestNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RequestedFor
         {
@@ -546,7 +546,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnRequestedForChanging(value);
                 ReportPropertyChanging("RequestedFor");
-                _RequestedFor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _RequestedFor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("RequestedFor");
                 OnRequestedForChanged();
             }
@@ -555,7 +555,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnRequestedForChanging(global::System.String value);
         partial void OnRequestedForChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SubmittedBy
         {
@@ -567,7 +567,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSubmittedByChanging(value);
                 ReportPropertyChanging("SubmittedBy");
-                _SubmittedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SubmittedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SubmittedBy");
                 OnSubmittedByChanged();
             }
@@ -576,7 +576,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSubmittedByChanging(global::System.String value);
         partial void OnSubmittedByChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime SubmittedDate
         {
@@ -588,7 +588,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSubmittedDateChanging(value);
                 ReportPropertyChanging("SubmittedDate");
-                _SubmittedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SubmittedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SubmittedDate");
                 OnSubmittedDateChanged();
             }
@@ -597,7 +597,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSubmittedDateChanging(global::System.DateTime value);
         partial void OnSubmittedDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Approver
         {
@@ -609,7 +609,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnApproverChanging(value);
                 ReportPropertyChanging("Approver");
-                _Approver = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Approver = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Approver");
                 OnApproverChanged();
             }
@@ -618,7 +618,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnApproverChanging(global::System.String value);
         partial void OnApproverChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DateRequired
         {
@@ -630,7 +630,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDateRequiredChanging(value);
                 ReportPropertyChanging("DateRequired");
-                _DateRequired = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DateRequired = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DateRequired");
                 OnDateRequiredChanged();
             }
@@ -639,7 +639,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnDateRequiredChanging(global::System.DateTime value);
         partial void OnDateRequiredChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ProductService
         {
@@ -651,7 +651,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnProductServiceChanging(value);
                 ReportPropertyChanging("ProductService");
-                _ProductService = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ProductService = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ProductService");
                 OnProductServiceChanged();
             }
@@ -660,7 +660,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnProductServiceChanging(global::System.String value);
         partial void OnProductServiceChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -672,7 +672,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -681,7 +681,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnDescriptionChanging(global::System.String value);
         partial void OnDescriptionChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String D2Link
         {
@@ -693,7 +693,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnD2LinkChanging(value);
                 ReportPropertyChanging("D2Link");
-                _D2Link = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _D2Link = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("D2Link");
                 OnD2LinkChanged();
             }
@@ -702,7 +702,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnD2LinkChanging(global::System.String value);
         partial void OnD2LinkChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ImsContact
         {
@@ -714,7 +714,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnImsContactChanging(value);
                 ReportPropertyChanging("ImsContact");
-                _ImsContact = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ImsContact = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ImsContact");
                 OnImsContactChanged();
             }
@@ -723,7 +723,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnImsContactChanging(global::System.String value);
         partial void OnImsContactChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BusinessReason
         {
@@ -735,7 +735,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnBusinessReasonChanging(value);
                 ReportPropertyChanging("BusinessReason");
-                _BusinessReason = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _BusinessReason = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("BusinessReason");
                 OnBusinessReasonChanged();
             }
@@ -744,7 +744,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnBusinessReasonChanging(global::System.String value);
         partial void OnBusinessReasonChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ProjectCode
         {
@@ -756,7 +756,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnProjectCodeChanging(value);
                 ReportPropertyChanging("ProjectCode");
-                _ProjectCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ProjectCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ProjectCode");
                 OnProjectCodeChanged();
             }
@@ -765,7 +765,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnProjectCodeChanging(global::System.String value);
         partial void OnProjectCodeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SmApprovalFlag
         {
@@ -777,7 +777,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSmApprovalFlagChanging(value);
                 ReportPropertyChanging("SmApprovalFlag");
-                _SmApprovalFlag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SmApprovalFlag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SmApprovalFlag");
                 OnSmApprovalFlagChanged();
             }
@@ -786,7 +786,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSmApprovalFlagChanging(global::System.String value);
         partial void OnSmApprovalFlagChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SmComments
         {
@@ -798,7 +798,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSmCommentsChanging(value);
                 ReportPropertyChanging("SmComments");
-                _SmComments = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SmComments = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SmComments");
                 OnSmCommentsChanged();
             }
@@ -807,7 +807,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSmCommentsChanging(global::System.String value);
         partial void OnSmCommentsChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SmDate
         {
@@ -819,7 +819,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSmDateChanging(value);
                 ReportPropertyChanging("SmDate");
-                _SmDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SmDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SmDate");
                 OnSmDateChanged();
             }
@@ -828,7 +828,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSmDateChanging(Nullable<global::System.DateTime> value);
         partial void OnSmDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SmUserId
         {
@@ -840,7 +840,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSmUserIdChanging(value);
                 ReportPropertyChanging("SmUserId");
-                _SmUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SmUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SmUserId");
                 OnSmUserIdChanged();
             }
@@ -849,7 +849,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSmUserIdChanging(global::System.String value);
         partial void OnSmUserIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LmApprovalFlag
         {
@@ -861,7 +861,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLmApprovalFlagChanging(value);
                 ReportPropertyChanging("LmApprovalFlag");
-                _LmApprovalFlag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LmApprovalFlag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LmApprovalFlag");
                 OnLmApprovalFlagChanged();
             }
@@ -870,7 +870,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLmApprovalFlagChanging(global::System.String value);
         partial void OnLmApprovalFlagChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LmComments
         {
@@ -882,7 +882,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLmCommentsChanging(value);
                 ReportPropertyChanging("LmComments");
-                _LmComments = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LmComments = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LmComments");
                 OnLmCommentsChanged();
             }
@@ -891,7 +891,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLmCommentsChanging(global::System.String value);
         partial void OnLmCommentsChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LmDate
         {
@@ -903,7 +903,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLmDateChanging(value);
                 ReportPropertyChanging("LmDate");
-                _LmDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LmDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LmDate");
                 OnLmDateChanged();
             }
@@ -912,7 +912,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnLmDateChanging(Nullable<global::System.DateTime> value);
         partial void OnLmDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LmUserId
         {
@@ -924,7 +924,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnLmUserIdChanging(value);
                 ReportPropertyChanging("LmUserId");
-                _LmUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LmUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LmUserId");
                 OnLmUserIdChanged();
             }
@@ -937,10 +937,10 @@ namespace ZENTAVIO.BPM.Common.DataAccess
 
     }
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITAdditionalTasks")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ITAdditionalTasks")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ITAdditionalTasks : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ITAdditionalTasks : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -964,7 +964,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         #endregion
         #region Primitive Properties
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -978,7 +978,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -988,7 +988,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnIDChanging(global::System.Int32 value);
         partial void OnIDChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CaseJobID
         {
@@ -1000,7 +1000,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnCaseJobIDChanging(value);
                 ReportPropertyChanging("CaseJobID");
-                _CaseJobID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _CaseJobID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("CaseJobID");
                 OnCaseJobIDChanged();
             }
@@ -1009,7 +1009,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnCaseJobIDChanging(global::System.String value);
         partial void OnCaseJobIDChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ParentJobId
         {
@@ -1021,7 +1021,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnParentJobIdChanging(value);
                 ReportPropertyChanging("ParentJobId");
-                _ParentJobId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ParentJobId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ParentJobId");
                 OnParentJobIdChanged();
             }
@@ -1030,7 +1030,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnParentJobIdChanging(global::System.String value);
         partial void OnParentJobIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Additional_Task_JobId
         {
@@ -1042,7 +1042,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnAdditional_Task_JobIdChanging(value);
                 ReportPropertyChanging("Additional_Task_JobId");
-                _Additional_Task_JobId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Additional_Task_JobId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Additional_Task_JobId");
                 OnAdditional_Task_JobIdChanged();
             }
@@ -1051,7 +1051,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnAdditional_Task_JobIdChanging(global::System.String value);
         partial void OnAdditional_Task_JobIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String State
         {
@@ -1063,7 +1063,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnStateChanging(value);
                 ReportPropertyChanging("State");
-                _State = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _State = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("State");
                 OnStateChanged();
             }
@@ -1072,7 +1072,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnStateChanging(global::System.String value);
         partial void OnStateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SubmittedDate
         {
@@ -1084,7 +1084,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSubmittedDateChanging(value);
                 ReportPropertyChanging("SubmittedDate");
-                _SubmittedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SubmittedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SubmittedDate");
                 OnSubmittedDateChanged();
             }
@@ -1093,7 +1093,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSubmittedDateChanging(Nullable<global::System.DateTime> value);
         partial void OnSubmittedDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SubmittedBy
         {
@@ -1105,7 +1105,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSubmittedByChanging(value);
                 ReportPropertyChanging("SubmittedBy");
-                _SubmittedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SubmittedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SubmittedBy");
                 OnSubmittedByChanged();
             }
@@ -1114,7 +1114,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSubmittedByChanging(global::System.String value);
         partial void OnSubmittedByChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SubmittedTo
         {
@@ -1126,7 +1126,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnSubmittedToChanging(value);
                 ReportPropertyChanging("SubmittedTo");
-                _SubmittedTo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SubmittedTo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SubmittedTo");
                 OnSubmittedToChanged();
             }
@@ -1135,7 +1135,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnSubmittedToChanging(global::System.String value);
         partial void OnSubmittedToChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TaskDescription
         {
@@ -1147,7 +1147,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnTaskDescriptionChanging(value);
                 ReportPropertyChanging("TaskDescription");
-                _TaskDescription = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _TaskDescription = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("TaskDescription");
                 OnTaskDescriptionChanged();
             }
@@ -1156,7 +1156,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnTaskDescriptionChanging(global::System.String value);
         partial void OnTaskDescriptionChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Completed
         {
@@ -1168,7 +1168,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnCompletedChanging(value);
                 ReportPropertyChanging("Completed");
-                _Completed = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Completed = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Completed");
                 OnCompletedChanged();
             }
@@ -1177,7 +1177,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnCompletedChanging(global::System.Boolean value);
         partial void OnCompletedChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CompletedDate
         {
@@ -1189,7 +1189,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnCompletedDateChanging(value);
                 ReportPropertyChanging("CompletedDate");
-                _CompletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CompletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CompletedDate");
                 OnCompletedDateChanged();
             }
@@ -1198,7 +1198,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnCompletedDateChanging(Nullable<global::System.DateTime> value);
         partial void OnCompletedDateChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CompletedBy
         {
@@ -1210,7 +1210,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnCompletedByChanging(value);
                 ReportPropertyChanging("CompletedBy");
-                _CompletedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CompletedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CompletedBy");
                 OnCompletedByChanged();
             }
@@ -1219,7 +1219,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
         partial void OnCompletedByChanging(global::System.String value);
         partial void OnCompletedByChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Comment
         {
@@ -1231,7 +1231,7 @@ namespace ZENTAVIO.BPM.Common.DataAccess
             {
                 OnCommentChanging(value);
                 ReportPropertyChanging("Comment");
-                _Comment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Comment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Comment");
                 OnCommentChanged();
             }

@@ -1,16 +1,16 @@
 namespace ZENTAVIO.BPM.Common.DataAccess
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
 
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
     [Serializable()]
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ZENTAVIORequestNumber")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ZENTAVIOModel", Name="ZENTAVIORequestNumber")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class ZENTAVIORequestNumber : System.Data.Objects.DataClasses.EntityObject
+    public class ZENTAVIORequestNumber : System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>

@@ -342,10 +342,10 @@ AND i1.[User-Id] LIKE @name";
             {
                 SqlCommand cmd = conn.CreateCommand();
                 cmd.CommandText = @"
-SELECT [User-Id], [Given Name] + ' ' + [Last Name] as name, [Owner], [Owner2], [Initials-Id]
+SELECT [User-Id], [Given Name] + ' ' + [Last Name] as name, [Owner], [Owner2], [Initials_Id]
 FROM CSUM_Initials
 WHERE [User-Id] LIKE @name
-ORDER BY [Initials-Id] DESC";
+ORDER BY [Initials_Id] DESC";
                 cmd.Parameters.Add(new SqlParameter("@name", accountName));
                 conn.Open();
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -371,9 +371,8 @@ ORDER BY [Initials-Id] DESC";
             {
                 ITARequest req = be.ITARequest.FirstOrDefault(r => r.TAJobId == taJobId);
                 if (req == null || req.ITARequestedItems == null) return null;
-                // The sequence is built from lazy-loaded collections before the context is
-                // disposed; enumerating it after return may fail.
-                return req.ITARequestedItems.SelectMany(itari => itari.ITASpecialAccount);
+                // Read into a list while the context is open: its collections load lazily.
+                return req.ITARequestedItems.SelectMany(itari => itari.ITASpecialAccount).ToList();
             }
         }
     }

@@ -1,6 +1,4 @@
 using Ralbevel.Spp;
-using Ralbevel.Spp.JobManagerData;
-using Ralbevel.Spp.WorkQProviderData;
 using System.Xml.Serialization;
 
 using System.Security.Cryptography;

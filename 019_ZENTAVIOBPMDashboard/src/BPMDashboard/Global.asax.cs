@@ -1,6 +1,6 @@
 using System;
 using ZENTAVIO.BPM.Dashboard.Util;
-using ZENTAVIO.BPM.Dashboard.WebHelper.SessionManager;
+using static ZENTAVIO.BPM.Dashboard.WebHelper.SessionManager;
 // ReSharper disable All
 
 namespace BPMDashboard

@@ -106,7 +106,7 @@ namespace ZENTAVIO.BPM.Dashboard.DataProviders
                 return requests;
             }
 
-            requests = SearchRequests(new DashboardSearchRequest(user, ReqState.All, user.UserId), maxRows);
+            requests = SearchRequests(new DashboardSearchRequest(user, ReqState.All, user.UserId, "", "", "", "", "", null, null, null), maxRows);
             
             Cache.AddRequestToCache(cacheKey, requests);
             Logger.WriteLog($"[{nameof(TotalAgilityProvider)}] - all users - Requests: {requests.Count}", Logger.LogLevel.Info);

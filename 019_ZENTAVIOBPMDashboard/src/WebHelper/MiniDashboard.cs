@@ -218,6 +218,8 @@ namespace ZENTAVIO.BPM.Dashboard.WebHelper
         public void AddToCache(string key, object data, int secExpired)
         {
             Logger.WriteLog("    Add to cache: " + key, Logger.LogLevel.Debug);
+            // Mono's Cache.Insert throws when it replaces a NotRemovable item, so the old one goes first.
+            HttpContext.Current.Cache.Remove(key);
             HttpContext.Current.Cache.Insert(key,
                      data,
                      null,

@@ -1,7 +1,5 @@
 using System;
 using System.Web.UI;
-using Ralbevel.Spp.JobManagerData;
-using Ralbevel.Spp.SpaceManagerData;
 using ZENTAVIO.BPM.Common.Util;
 
 namespace ZENTAVIO.BPM.Common.TotalAgility.Web

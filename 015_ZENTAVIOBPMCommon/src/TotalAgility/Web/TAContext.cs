@@ -4,8 +4,6 @@ using System.Web;
 using System.Web.UI;
 
 using Ralbevel.Spp;
-using Ralbevel.Spp.JobManagerData;
-using Ralbevel.Spp.SpaceManagerData;
 
 using ZENTAVIO.BPM.Common.CUDB;
 using ZENTAVIO.BPM.Common.Util;

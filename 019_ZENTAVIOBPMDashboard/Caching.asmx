@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="Caching.cs" Class="ZENTAVIO.BPM.Dashboard.Caching" %>

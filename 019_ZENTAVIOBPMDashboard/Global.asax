@@ -1,0 +1,1 @@
+<%@ Application Language="C#" CodeBehind="BPMDashboard/Global.asax.cs" Inherits="BPMDashboard.Global" %>
