@@ -23,7 +23,6 @@ namespace ZENTAVIO.BPM.Common.Tests
 
         public Cluster()
         {
-            System.Data.Entity.DbConfiguration.SetConfiguration(new BufferingConfiguration());
             string output = Run("bash", "stubs/postgres/pg-start.sh", "55815");
             Port = int.Parse(Regex.Match(output, @"PGPORT=(\d+)").Groups[1].Value);
             foreach (ConnectionStringSettings settings in ConfigurationManager.ConnectionStrings)

@@ -7,6 +7,10 @@ using System.Data.Common;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Infrastructure.DependencyResolution;
+using System.Threading;
+using System.Threading.Tasks;
 using Npgsql;
 using NpgsqlTypes;
 
@@ -18,6 +22,14 @@ namespace EntityFramework.Npgsql
 
         /// <summary>EF6 looks the provider up through this static member.</summary>
         public static readonly NpgsqlProviderServices Instance = new NpgsqlProviderServices();
+
+        private NpgsqlProviderServices()
+        {
+            // Npgsql has one open reader per connection, while the code lazy-loads as it reads (SQL
+            // Server's MARS): a strategy that reports retries makes EF6 read each result fully first.
+            AddDependencyResolver(new ExecutionStrategyResolver<BufferingExecutionStrategy>(
+                ProviderInvariantName, null, () => new BufferingExecutionStrategy()));
+        }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
@@ -75,6 +87,16 @@ namespace EntityFramework.Npgsql
     /// <summary>
     /// A prepared statement text with its parameters; every command EF asks for gets fresh copies.
     /// </summary>
+    /// <summary>Runs each operation once; RetriesOnFailure only turns on EF6's result buffering.</summary>
+    public sealed class BufferingExecutionStrategy : IDbExecutionStrategy
+    {
+        public bool RetriesOnFailure { get { return true; } }
+        public void Execute(Action operation) { operation(); }
+        public TResult Execute<TResult>(Func<TResult> operation) { return operation(); }
+        public Task ExecuteAsync(Func<Task> operation, CancellationToken cancellationToken) { return operation(); }
+        public Task<TResult> ExecuteAsync<TResult>(Func<Task<TResult>> operation, CancellationToken cancellationToken) { return operation(); }
+    }
+
     internal sealed class NpgsqlCommandDefinition : DbCommandDefinition
     {
         private readonly string _text;
