@@ -58,7 +58,17 @@ namespace AwMtsControllerLib
 
         public object GetActivitiesSummary(object SessionId, object StatusFilter, object UseResourceId, object ResourceId, object Grouping, object UseProcessDetails, object ProcessId, object ProcessVersion, object UseNodeName, object NodeName, object UseStartDueDate, object StartDueDate, object UseEndDueDate, object EndDueDate, object UseCategoryId, object CategoryId, object WrkQueueDefnName, object objFilter, object fltOp, object UsePriority, object PriorityToRetrieve, object objJobIdsFilter, object UseJobRAGStatus, object JobRAGStatus, object UseJobState, object JobState, object UseActivityRAGStatus, object ActivityRAGStatus, object UseLoanedResource, object LoanedResourceID, object GroupByStandardField, object GroupByMetaDataField, object AggregateStandardField, object AggregateMetaDataField, object AggregateType)
         {
-            throw Engine.Unsupported("GetActivitiesSummary");
+            lock (E)
+            {
+                E.Session(SessionId);
+                IEnumerable<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), 0, B(UseProcessDetails), S(ProcessId), D(ProcessVersion),
+                    B(UseNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
+                object[] jobIds = objJobIdsFilter as object[];
+                if (jobIds != null) list = list.Where(a => jobIds.Any(id => string.Equals(S(id), a.Job.Id, StringComparison.OrdinalIgnoreCase)));
+                return Summarise("ActivitiesSummaryData", list, a => E.ActivityField(a, I16(GroupByStandardField), S(GroupByMetaDataField)),
+                    a => E.ActivityField(a, I16(AggregateStandardField), S(AggregateMetaDataField)), I16(AggregateType));
+            }
         }
 
         public object GetActivitiesUsingSearchCriteria10(object SessionId, object StatusFilter, object UseResourceId, object ResourceId, object Grouping, object RetrievalLimit, object UseBpDetails, object ProcessId, object ProcessVersion, object UseBpNodeName, object NodeName, object UseStartDueDate, object StartDueDate, object UseEndDueDate, object EndDueDate, object UseCategoryId, object CategoryId, object WrkQueueDefnName, object objFilter, object fltOp, object ReturnJobIds, object UsePriority, object PriorityToRetrieve, object objJobIdsFilter, object UseJobRAGStatus, object JobRAGStatus, object UseJobState, object JobState, object UseActivityRAGStatus, object ActivityRAGStatus, object UseLoanedResource, object LoanedResourceID, out object objWorkLoad, out object objActCount, out object objJobIds)
@@ -68,7 +78,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState));
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objWorkLoad = list.Sum(a => a.Node.DurationSecs);
                 objActCount = list.Count;
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
@@ -83,7 +93,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState));
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), filterArg, I16(filterOp));
                 workLoad = list.Sum(a => a.Node.DurationSecs);
                 activityCount = list.Count;
                 jobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
@@ -98,7 +108,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState));
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objWorkLoad = list.Sum(a => a.Node.DurationSecs);
                 objActCount = list.Count;
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
@@ -125,7 +135,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(Status), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "");
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "", S(WrkQueueDefnName), null, I16(fltOp));
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
                 return Shape("ExtendedActivity", list.Select(E.Row));
             }
@@ -138,7 +148,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "");
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "", S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
                 return Shape("ExtendedActivity2", list.Select(E.Row));
             }
@@ -151,7 +161,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState));
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
                 return Shape("ExtendedActivity3", list.Select(E.Row));
             }
@@ -164,7 +174,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState));
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objWorkLoad = list.Sum(a => a.Node.DurationSecs);
                 objActCount = list.Count;
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
@@ -179,7 +189,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState));
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objWorkLoad = list.Sum(a => a.Node.DurationSecs);
                 objActCount = list.Count;
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
@@ -189,7 +199,18 @@ namespace AwMtsControllerLib
 
         public object GetExceptionMapsUsingSearchCriteria(object SessionId, object UseStartTime1, object StartTime1, object UseStartTime2, object StartTime2, object UseProcessId, object ProcessId)
         {
-            throw Engine.Unsupported("GetExceptionMapsUsingSearchCriteria");
+            lock (E)
+            {
+                E.Session(SessionId);
+                return Shape("ExceptionDetails", E.Exceptions.Where(x => (!B(UseStartTime1) || x.Started >= Dt(StartTime1)) && (!B(UseStartTime2) || x.Started <= Dt(StartTime2))
+                    && (!B(UseProcessId) || string.Equals(x.ProcessId, S(ProcessId), StringComparison.OrdinalIgnoreCase))).Select(x =>
+                    {
+                        string processName = E.Processes.Where(p => p.Id == x.ProcessId).Select(p => p.Name).FirstOrDefault() ?? "";
+                        return Row("JobId", x.JobId, "StartTime", x.Started, "FinishTime", x.Finished, "Status", x.Status, "ExceptionMap", x.NodeId,
+                            "ExceptionCode", x.ExceptionCode, "OwnerProcessId", x.ProcessId, "ProcessId", x.ProcessId, "JobCreatorName", E.ResourceName(x.CreatorId),
+                            "ExceptionProcessName", processName, "OwnerProcessName", processName, "ServerName", E.ServerName);
+                    }).ToList());
+            }
         }
 
         public object GetLoggedOnUsers(object SessionId)
@@ -238,7 +259,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, E.Resource(ResourceId).Id, true, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PriorityToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, E.Resource(ResourceId).Id, true, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objJobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 objRtrnLastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
                 objLastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
@@ -252,7 +273,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, E.Resource(ResourceId).Id, true, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PriorityToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, E.Resource(ResourceId).Id, true, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), objFilter, I16(fltOp));
                 objJobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 objRtrnLastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
                 objLastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
@@ -289,7 +310,15 @@ namespace AwMtsControllerLib
 
         public object PopulateMISDB(object SessionId, object DateFrom, object DateTo, object ServerString)
         {
-            throw Engine.Unsupported("PopulateMISDB");
+            lock (E)
+            {
+                E.Session(SessionId);
+                // Copies the finished jobs of the range (and of the server string's list) into the MIS store.
+                foreach (string id in E.MisJobIds(E.Jobs.Values.Where(j => j.Finished > DateTime.MinValue).Select(j => j.Id).ToList(), id => E.Jobs[id].Finished,
+                    Dt(DateFrom), Dt(DateTo), S(ServerString)))
+                    E.MisEntries[id] = E.MisRow(E.Jobs[id]);
+                return null;
+            }
         }
 
         public object ReAssignActivityToResource(object SessionId, object OriginalResourceId, object NewResourceId, object JobId, object EmbeddedProcessCount, object NodeId)
@@ -369,7 +398,13 @@ namespace AwMtsControllerLib
 
         public object RemoveMISEntries(object SessionId, object DateFrom, object DateTo, object ServerString)
         {
-            throw Engine.Unsupported("RemoveMISEntries");
+            lock (E)
+            {
+                E.Session(SessionId);
+                foreach (string id in E.MisJobIds(E.MisEntries.Keys.ToList(), id => (DateTime)E.MisEntries[id]["FinishTime"], Dt(DateFrom), Dt(DateTo), S(ServerString)))
+                    E.MisEntries.Remove(id);
+                return null;
+            }
         }
 
         public object ResetAllTakenActivitiesForResourceToPending(object SessionId, object ResourceId)

@@ -52,6 +52,9 @@ namespace TotalAgilityEngine
         public double Version;
         public List<EngineNode> Nodes = new List<EngineNode>();
         public List<EngineVariable> Variables = new List<EngineVariable>();
+        /// <summary>Milestones of the map: name, node id whose completion reaches it, target seconds after the job's start.</summary>
+        public List<string[]> Milestones = new List<string[]>();
+        public string WorkQueueDefinition = "";
         public EngineNode Node(short id) { return Nodes.FirstOrDefault(n => n.Id == id); }
     }
 
@@ -93,6 +96,24 @@ namespace TotalAgilityEngine
         public List<string[]> StateHistory = new List<string[]>();
         public Dictionary<string, List<string>> Roles = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
         public double Spend;
+        public List<EngineVarChange> VariableHistory = new List<EngineVarChange>();
+        public List<EngineMilestone> Milestones = new List<EngineMilestone>();
+    }
+
+    /// <summary>One change of a job variable: the node (and embedded process count) whose work set it, -1 for none.</summary>
+    public class EngineVarChange
+    {
+        public string VarId;
+        public short Type, NodeId = -1, Epc;
+        public DateTime When;
+        public object Before, After;
+    }
+
+    public class EngineMilestone
+    {
+        public string Name;
+        public short NodeId;
+        public DateTime Target, Actual, LastUpdated;
     }
 
     public class EngineSession
@@ -123,9 +144,9 @@ namespace TotalAgilityEngine
         public DateTime Created, Modified;
     }
 
-    public sealed class Engine
+    public sealed partial class Engine
     {
-        public const short ResourceTypeWorker = 0, ResourceTypeGroup = 3;
+        public const short ResourceTypeWorker = 0, ResourceTypeHardware = 1, ResourceTypeSoftware = 2, ResourceTypeGroup = 3;
         public const short NodeStart = 0, NodeManual = 1, NodeAuto = 2, NodeEnd = 3;
         public const short JobActive = 0, JobComplete = 1, JobTerminated = 2, JobSuspended = 3;
         public const short ActPending = 0, ActTaken = 1, ActCompleted = 2, ActCancelled = 3;
@@ -220,8 +241,11 @@ namespace TotalAgilityEngine
                 EngineProcess proc = new EngineProcess
                 {
                     Id = Att(p, "id", NewId()), Name = Att(p, "name", ""), CategoryId = Att(p, "category", ""),
-                    Version = double.Parse(Att(p, "version", "1"), CultureInfo.InvariantCulture)
+                    Version = double.Parse(Att(p, "version", "1"), CultureInfo.InvariantCulture),
+                    WorkQueueDefinition = Att(p, "workQueueDefinition", "")
                 };
+                foreach (XElement m in p.Elements("milestone"))
+                    proc.Milestones.Add(new[] { Att(m, "name", ""), Att(m, "node", "-1"), Att(m, "target", "0") });
                 foreach (XElement v in p.Elements("variable"))
                     proc.Variables.Add(new EngineVariable
                     {
@@ -263,11 +287,6 @@ namespace TotalAgilityEngine
         public static string NewId() { return Guid.NewGuid().ToString("N").ToUpperInvariant(); }
 
         public static COMException Error(int code, string message) { return new COMException(message, code); }
-
-        public static COMException Unsupported(string member)
-        {
-            return Error(E_UNSUPPORTED, "The stand-in TotalAgility engine does not support " + member + ".");
-        }
 
         /// <summary>Variable types: 0 string, 1 number (double), 2 date, 3 bool, 4 int.</summary>
         public static object Typed(short type, object value)
@@ -401,6 +420,8 @@ namespace TotalAgilityEngine
             EngineJob job = new EngineJob { Id = NewId(), Process = proc, CreatorId = s.ResourceId, OwnerId = s.ResourceId, Created = start, DueDate = start.AddDays(7) };
             foreach (EngineVariable v in proc.Variables)
                 job.Variables[v.Id] = v.Copy();
+            foreach (string[] m in proc.Milestones)
+                job.Milestones.Add(new EngineMilestone { Name = m[0], NodeId = short.Parse(m[1]), Target = start.AddSeconds(int.Parse(m[2])), LastUpdated = DateTime.Now });
             SetVariables(job, initVars);
             Jobs[job.Id] = job;
             Audit(3, "Job " + job.Id + " of " + proc.Name + " created", s.ResourceId);
@@ -411,10 +432,11 @@ namespace TotalAgilityEngine
         }
 
         /// <summary>Sets variables from a COM variable array object[3 or more, n] (Name, Type, Value[, ...]).</summary>
-        public void SetVariables(EngineJob job, object vars)
+        public void SetVariables(EngineJob job, object vars, short nodeId = -1, short epc = 0)
         {
             object[,] arr = vars as object[,];
             if (arr == null) return;
+            DateTime now = ChangeTime(job);
             for (int i = 0; i < arr.GetLength(1); i++)
             {
                 string name = S(arr[0, i]);
@@ -425,8 +447,24 @@ namespace TotalAgilityEngine
                     v = new EngineVariable { Id = name, Name = name, DisplayName = name, Type = I16(arr[1, i]) };
                     job.Variables[name] = v;
                 }
-                v.Value = Typed(v.Type, arr[2, i]);
+                Assign(job, v, Typed(v.Type, arr[2, i]), nodeId, epc, now);
             }
+        }
+
+        /// <summary>Sets a job variable, keeping the change in the job's variable history.</summary>
+        public void Assign(EngineJob job, EngineVariable v, object value, short nodeId = -1, short epc = 0, DateTime? when = null)
+        {
+            job.VariableHistory.Add(new EngineVarChange { VarId = v.Id, Type = v.Type, NodeId = nodeId, Epc = epc, When = when ?? ChangeTime(job), Before = v.Value, After = value });
+            v.Value = value;
+        }
+
+        /// <summary>The time of a new set of variable changes, to the millisecond and after every earlier set, so that a set is named by its time.</summary>
+        public static DateTime ChangeTime(EngineJob job)
+        {
+            DateTime now = DateTime.Now;
+            now = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerMillisecond));
+            EngineVarChange last = job.VariableHistory.LastOrDefault();
+            return last != null && last.When >= now ? last.When.AddMilliseconds(1) : now;
         }
 
         public void AddHistory(EngineJob job, EngineNode node, string resourceId, short status, int seconds)
@@ -436,6 +474,12 @@ namespace TotalAgilityEngine
                 NodeName = node.Name, NodeId = node.Id, Status = status, ResourceName = ResourceName(resourceId),
                 ProcessId = job.Process.Id, ProcessName = job.Process.Name, Version = job.Process.Version, When = DateTime.Now, Seconds = seconds
             });
+            if (status == ActCompleted)
+                foreach (EngineMilestone m in job.Milestones.Where(m => m.NodeId == node.Id && m.Actual == DateTime.MinValue))
+                {
+                    m.Actual = DateTime.Now;
+                    m.LastUpdated = DateTime.Now;
+                }
         }
 
         /// <summary>Moves the job on from a finished node: makes the following nodes live, runs automatic ones, ends at an end node.</summary>
@@ -501,7 +545,7 @@ namespace TotalAgilityEngine
             CheckLive(a.Job);
             if (mustBeTaken && (a.Status != ActTaken || !string.Equals(a.TakenBy, s.ResourceId, StringComparison.OrdinalIgnoreCase)))
                 throw Error(E_BAD_STATE, "Activity '" + a.Node.Name + "' is not taken by the caller.");
-            SetVariables(a.Job, outVars);
+            SetVariables(a.Job, outVars, a.Node.Id, a.Epc);
             Activities.Remove(a);
             AddHistory(a.Job, a.Node, s.ResourceId, ActCompleted, (int)(DateTime.Now - a.PendingTime).TotalSeconds);
             Audit(4, a.Node.Name + " of job " + a.Job.Id + " completed", s.ResourceId);
@@ -685,7 +729,7 @@ namespace TotalAgilityEngine
         // ---------- queues and searches ----------
         /// <summary>Live activities offered to a resource (its own, and with combined, those of its groups and delegators), by due date.</summary>
         public List<EngineActivity> WorkQueue(EngineSession s, string resourceId, bool combined, int max, bool useStart, DateTime start,
-            string activityName, bool usePriority, short priority)
+            string activityName, bool usePriority, short priority, string wqDefName = null, object fieldFilter = null, short filterOp = 0)
         {
             string who = string.IsNullOrEmpty(resourceId) ? s.ResourceId : resourceId;
             HashSet<string> offeredTo = combined ? ActingFor(who) : new HashSet<string>(StringComparer.OrdinalIgnoreCase) { who };
@@ -695,13 +739,14 @@ namespace TotalAgilityEngine
             if (useStart) q = q.Where(a => a.DueDate >= start);
             if (!string.IsNullOrEmpty(activityName)) q = q.Where(a => string.Equals(a.Node.Name, activityName, StringComparison.OrdinalIgnoreCase));
             if (usePriority) q = q.Where(a => a.Priority == priority);
-            q = q.OrderBy(a => a.DueDate);
+            q = q.Where(a => Matches(a.Job, wqDefName, fieldFilter, filterOp)).OrderBy(a => a.DueDate);
             if (max > 0) q = q.Take(max);
             return q.ToList();
         }
 
         public List<EngineJob> SearchJobs(string creatorId, string processId, double version, short status, DateTime? startFrom, DateTime? startTo,
-            DateTime? finishFrom, DateTime? finishTo, string caseRef, string ownerId, string jobState, short? priority, string categoryId, int max)
+            DateTime? finishFrom, DateTime? finishTo, string caseRef, string ownerId, string jobState, short? priority, string categoryId, int max,
+            string wqDefName = null, object fieldFilter = null, short filterOp = 0)
         {
             IEnumerable<EngineJob> q = Jobs.Values;
             if (creatorId != null) q = q.Where(j => string.Equals(j.CreatorId, creatorId, StringComparison.OrdinalIgnoreCase));
@@ -720,7 +765,7 @@ namespace TotalAgilityEngine
             if (jobState != null) q = q.Where(j => string.Equals(j.State, jobState, StringComparison.OrdinalIgnoreCase));
             if (priority.HasValue) q = q.Where(j => j.Priority == priority.Value);
             if (categoryId != null) q = q.Where(j => string.Equals(j.Process.CategoryId, categoryId, StringComparison.OrdinalIgnoreCase));
-            q = q.OrderBy(j => j.Created);
+            q = q.Where(j => Matches(j, wqDefName, fieldFilter, filterOp)).OrderBy(j => j.Created);
             if (max > 0) q = q.Take(max);
             return q.ToList();
         }
@@ -728,7 +773,7 @@ namespace TotalAgilityEngine
         /// <summary>Live activities matching an administrator's search, by due date.</summary>
         public List<EngineActivity> SearchActivities(short status, bool useResource, string resourceId, int limit, bool useProcess, string processId,
             double version, bool useNodeName, string nodeName, bool useStart, DateTime start, bool useEnd, DateTime end, bool useCategory,
-            string categoryId, bool usePriority, short priority, bool useJobState, string jobState)
+            string categoryId, bool usePriority, short priority, bool useJobState, string jobState, string wqDefName = null, object fieldFilter = null, short filterOp = 0)
         {
             IEnumerable<EngineActivity> q = Activities.Where(a => a.Job.Status == JobActive);
             if (status >= 0) q = q.Where(a => a.Status == status);
@@ -740,7 +785,7 @@ namespace TotalAgilityEngine
             if (useCategory) q = q.Where(a => a.Job.Process.CategoryId == categoryId);
             if (usePriority) q = q.Where(a => a.Priority == priority);
             if (useJobState) q = q.Where(a => string.Equals(a.Job.State, jobState, StringComparison.OrdinalIgnoreCase));
-            q = q.OrderBy(a => a.DueDate);
+            q = q.Where(a => Matches(a.Job, wqDefName, fieldFilter, filterOp)).OrderBy(a => a.DueDate);
             if (limit > 0) q = q.Take(limit);
             return q.ToList();
         }

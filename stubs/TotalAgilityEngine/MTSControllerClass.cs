@@ -122,7 +122,7 @@ namespace AwMtsControllerLib
                 EngineVariable v = E.Job(OwnerId).Variables.Values.FirstOrDefault(x => string.Equals(x.Id, S(VarId), StringComparison.OrdinalIgnoreCase)
                     || string.Equals(x.Name, S(VarId), StringComparison.OrdinalIgnoreCase));
                 if (v == null || !(v.Value is double || v.Value is int)) throw Error(E_UNKNOWN_NODE, "Numeric variable '" + S(VarId) + "' does not exist in job '" + S(OwnerId) + "'.");
-                v.Value = Typed(v.Type, D(v.Value) + D(VarValueToAdd));
+                E.Assign(E.Job(OwnerId), v, Typed(v.Type, D(v.Value) + D(VarValueToAdd)));
                 return null;
             }
         }
@@ -547,7 +547,11 @@ namespace AwMtsControllerLib
 
         public object GetEmbeddedXMLMapControlData(object SessionId, object ProcessId, object Version, object loadLatest)
         {
-            throw Engine.Unsupported("GetEmbeddedXMLMapControlData");
+            lock (E)
+            {
+                E.Session(SessionId);
+                return E.MapXml(I16(loadLatest) != 0 ? E.Process(ProcessId) : E.Process(ProcessId, Version), null, true).ToString();
+            }
         }
 
         public object GetEngineList(object SessionId)
@@ -618,7 +622,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, null, false, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, I16(UsePriority) != 0, I16(PriorityToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, null, false, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), SearchFields, I16(nFilterOperator));
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDateValue = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
                 LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
@@ -632,7 +636,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, null, false, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, I16(UsePriority) != 0, I16(PriorityToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, null, false, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), SearchFields, I16(nFilterOperator));
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDateValue = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
                 LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
@@ -760,7 +764,7 @@ namespace AwMtsControllerLib
                 JobPercent = (short)(job.Status == JobComplete ? 100 : 100 * job.History.Count(h => h.Status == ActCompleted) / Math.Max(1, job.Process.Nodes.Count));
                 AssociatedCaseID = "";
                 Budget = 0d;
-                milestones = Shape("Milestones", new Dictionary<string, object>[0]);
+                milestones = Shape("Milestones", job.Milestones.Select(m => Row("Milestone", m.Name, "TargetTime", m.Target, "ActualTime", m.Actual)));
                 HoldTime = "";
                 ActivationTime = "";
                 ExpectedFinishDate = job.DueDate;
@@ -779,7 +783,17 @@ namespace AwMtsControllerLib
 
         public object GetJobVariableHistory(object SessionId, object JobID, object NodeID, object EPC, object UsePerformDate, object PerformDate)
         {
-            throw Engine.Unsupported("GetJobVariableHistory");
+            lock (E)
+            {
+                E.Session(SessionId);
+                EngineJob job = E.Job(JobID);
+                // A node id below 0 takes the changes of every node; with UsePerformDate only the changes made from PerformDate on.
+                return Shape("JobVarHistoryDetails", job.VariableHistory.Where(c => (I16(NodeID) < 0 || (c.NodeId == I16(NodeID) && c.Epc == I16(EPC)))
+                    && (!B(UsePerformDate) || c.When >= Dt(PerformDate))).Select(c => Row("VAR_ID", c.VarId, "VAR_TYPE", c.Type,
+                    "SET_TIME", c.When.AddTicks(-(c.When.Ticks % TimeSpan.TicksPerSecond)), "SET_MILLI_SECOND", c.When.Millisecond,
+                    "VAR_VALUE_BEFORE", c.Before is DateTime ? ((DateTime)c.Before).ToString("s") : S(c.Before),
+                    "VAR_VALUE_AFTER", c.After is DateTime ? ((DateTime)c.After).ToString("s") : S(c.After))));
+            }
         }
 
         public object GetJobVariableValue(object SessionId, object JobId, object VarId)
@@ -806,7 +820,27 @@ namespace AwMtsControllerLib
 
         public object GetJobsSummary(object SessionId, object CaseRef, object UseCaseRef, object StartTimeFrom, object UseStartTimeFrom, object StartTimeTo, object UseStartTimeTo, object FinishTimeFrom, object UseFinishTimeFrom, object FinishTimeTo, object UseFinishTimeTo, object CreatorId, object UseCreatorId, object WorkerResource, object Status, object ProcessId, object UseProcessId, object Version, object UseVersion, object OriginServerId, object UseOriginServerId, object CategoryId, object UseCategoryId, object SearchInSubCategories, object JobPriority, object UseJobPriority, object DueDateFrom, object UseDueDateFrom, object DueDateTo, object UseDueDateTo, object WorkQueDefnName, object objFieldFilterArray, object objFieldFilterOp, object UseJobOwner, object JobOwnerID, object UseJobState, object JobStateName, object UseJobType, object JobType, object objTheTemplate, object GroupByStandardField, object GroupByMetaDataField, object AggregateStandardField, object AggregateMetaDataField, object AggregateType)
         {
-            throw Engine.Unsupported("GetJobsSummary");
+            lock (E)
+            {
+                E.Session(SessionId);
+                HashSet<string> categories = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { S(CategoryId) };
+                for (int added = 1; B(SearchInSubCategories) && added > 0; )
+                {
+                    List<string> subs = E.Categories.Where(c => categories.Contains(c[2]) && !categories.Contains(c[0])).Select(c => c[0]).ToList();
+                    subs.ForEach(c => categories.Add(c));
+                    added = subs.Count;
+                }
+                IEnumerable<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
+                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
+                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
+                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null,
+                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, null, 0, S(WorkQueDefnName), objFieldFilterArray, I16(objFieldFilterOp));
+                jobs = jobs.Where(j => (!B(UseCategoryId) || categories.Contains(j.Process.CategoryId)) && (!B(UseDueDateFrom) || j.DueDate >= Dt(DueDateFrom))
+                    && (!B(UseDueDateTo) || j.DueDate <= Dt(DueDateTo)) && (!B(UseJobType) || I16(JobType) == 0)
+                    && (!B(UseOriginServerId) || string.Equals(S(OriginServerId), E.ServerId, StringComparison.OrdinalIgnoreCase)));
+                return Summarise("JobsSummaryData", jobs, j => E.JobField(j, I16(GroupByStandardField), S(GroupByMetaDataField)),
+                    j => E.JobField(j, I16(AggregateStandardField), S(AggregateMetaDataField)), I16(AggregateType));
+            }
         }
 
         public object GetJobsUsingSearchCriteria2(object SessionId, object StartTimeFrom, object UseStartTimeFrom, object StartTimeTo, object UseStartTimeTo, object FinishTimeFrom, object UseFinishTimeFrom, object FinishTimeTo, object UseFinishTimeTo, object CreatorId, object UseCreatorId, object WorkerResource, object Status, object ProcessId, object UseProcessId, object Version, object UseVersion, object OriginServerId, object UseOriginServerId, object MaxNumToRetrieve, object ProcTemplateArray, object CategoryId, object UseCategoryId)
@@ -830,7 +864,7 @@ namespace AwMtsControllerLib
                 List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
                     I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
                     B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, null, null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                    null, null, null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), SearchFields, I16(nFilterOperator));
                 jobIds = Strings(jobs.Select(j => j.Id));
                 jobDetails = Shape("ExtendedJobDetails", jobs.Select(E.Row).ToList());
                 return null;
@@ -845,7 +879,7 @@ namespace AwMtsControllerLib
                 List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
                     I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
                     B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), SearchFields, I16(nFilterOperator));
                 jobIds = Strings(jobs.Select(j => j.Id));
                 jobDetails = Shape("ExtendedJobDetails", jobs.Select(E.Row).ToList());
                 return null;
@@ -860,7 +894,7 @@ namespace AwMtsControllerLib
                 List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
                     I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
                     B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
                 MetaFieldDetails = null;
                 jobDetails = Shape("ExtendedJobDetails", jobs.Select(E.Row).ToList());
                 return null;
@@ -875,7 +909,7 @@ namespace AwMtsControllerLib
                 List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
                     I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
                     B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
                 MetaFieldDetails = null;
                 jobDetails = Shape("ExtendedJobDetails2", jobs.Select(E.Row).ToList());
                 return null;
@@ -890,7 +924,7 @@ namespace AwMtsControllerLib
                 List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
                     I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
                     B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
                 MetaFieldDetails = null;
                 jobDetails = Shape("ExtendedJobDetails3", jobs.Select(E.Row).ToList());
                 jobCount = jobs.Count;
@@ -907,7 +941,7 @@ namespace AwMtsControllerLib
                     I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
                     B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
                     B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null,
-                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
                 MetaFieldDetails = Shape("ExtendedMetaFieldDetails", new Dictionary<string, object>[0]);
                 jobDetails = Shape("ExtendedJobDetails3", jobs.Select(E.Row));
                 jobCount = jobs.Count;
@@ -924,7 +958,7 @@ namespace AwMtsControllerLib
                     I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
                     B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
                     B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null,
-                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
                 MetaFieldDetails = Shape("ExtendedMetaFieldDetails", new Dictionary<string, object>[0]);
                 jobDetails = Shape("ExtendedJobDetails4", jobs.Select(E.Row));
                 jobCount = jobs.Count;
@@ -965,8 +999,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                E.Job(JobID);
-                return null;
+                return Shape("Milestones", E.Job(JobID).Milestones.Select(m => Row("Milestone", m.Name, "TargetTime", m.Target, "ActualTime", m.Actual)));
             }
         }
 
@@ -1025,7 +1058,15 @@ namespace AwMtsControllerLib
 
         public object GetProcessInitialisation(object SessionId, object ProcessId, ref object sections, ref object form)
         {
-            throw Engine.Unsupported("GetProcessInitialisation");
+            lock (E)
+            {
+                E.Session(SessionId);
+                EngineProcess proc = E.Process(ProcessId);
+                // The stand-in's maps carry no forms: the initialisation is the map's variables with their start values.
+                sections = "";
+                form = "";
+                return Shape("VariableDisplayName", proc.Variables.Select(v => Row("Name", v.Name, "Type", v.Type, "DisplayName", v.DisplayName, "Value", v.Value)));
+            }
         }
 
         public object GetRoles(object SessionId, object JobID)
@@ -1077,7 +1118,17 @@ namespace AwMtsControllerLib
 
         public object GetSubJobDetails(object SessionID, object JobID, object SubJobID, object SubProcessID, object SubJobVersion, object JobDatabase, ref object Variables, ref object ActivityHistory)
         {
-            throw Engine.Unsupported("GetSubJobDetails");
+            lock (E)
+            {
+                E.Session(SessionID);
+                E.Job(JobID);
+                EngineJob sub = E.Job(S(SubJobID).Length > 0 ? SubJobID : JobID);
+                if (S(SubProcessID).Length > 0 && !string.Equals(sub.Process.Id, S(SubProcessID), StringComparison.OrdinalIgnoreCase))
+                    throw Error(E_UNKNOWN_PROCESS, "Job '" + sub.Id + "' is not of process '" + S(SubProcessID) + "'.");
+                Variables = Shape("Variable", sub.Variables.Values.Select(v => Row("Name", v.Name, "Type", v.Type, "Value", v.Value)));
+                ActivityHistory = Shape("ActivityHistory", sub.History.Select(h => E.Row(h, sub)));
+                return null;
+            }
         }
 
         public object GetSubJobID(object SessionId, object JobId, object EmbeddedProcessCount, out object outParameter)
@@ -1092,7 +1143,12 @@ namespace AwMtsControllerLib
 
         public object GetSubJobXMLMapControlData(object SessionId, object SubjobID, object ProcessID, object Version)
         {
-            throw Engine.Unsupported("GetSubJobXMLMapControlData");
+            lock (E)
+            {
+                E.Session(SessionId);
+                EngineJob job = E.Job(SubjobID);
+                return E.MapXml(E.Process(ProcessID, Version), job, true).ToString();
+            }
         }
 
         public object GetTrustedDomains()
@@ -1105,7 +1161,12 @@ namespace AwMtsControllerLib
 
         public object GetUpdatedMilestones(object LastUpdatedDateTime, object p1)
         {
-            throw Engine.Unsupported("GetUpdatedMilestones");
+            lock (E)
+            {
+                return Shape("Milestone", E.Jobs.Values.SelectMany(j => j.Milestones.Where(m => m.LastUpdated > Dt(LastUpdatedDateTime))
+                    .Select(m => Row("OwnerID", j.Id, "Name", m.Name, "LastUpdatedTime", m.LastUpdated, "JobType", (short)0, "RootJobID", j.Id,
+                        "AssociatedCaseID", j.CaseRef, "TargetTime", m.Target, "ActualTime", m.Actual))).ToList());
+            }
         }
 
         public object GetUserCount(object SessionId)
@@ -1146,7 +1207,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(FilterOperator));
                 if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
@@ -1166,7 +1227,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, null, true, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, null, true, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 DueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
                 LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
@@ -1180,7 +1241,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
                 LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
@@ -1197,7 +1258,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
@@ -1215,7 +1276,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
@@ -1233,7 +1294,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
@@ -1253,7 +1314,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
@@ -1273,7 +1334,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
@@ -1294,7 +1355,7 @@ namespace AwMtsControllerLib
             {
                 EngineSession s = E.Session(SessionId);
                 List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate),
-                    S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve));
+                    S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
                 if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
@@ -1326,7 +1387,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, null, true, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PriorityToRetrieve));
+                List<EngineActivity> q = E.WorkQueue(s, null, true, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), SearchFields, I16(nFilterOperator));
                 JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
                 LastDueDateValue = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
                 LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
@@ -1445,12 +1506,22 @@ namespace AwMtsControllerLib
 
         public object GetXMLMapControlData(object SessionId, object JobId)
         {
-            throw Engine.Unsupported("GetXMLMapControlData");
+            lock (E)
+            {
+                E.Session(SessionId);
+                EngineJob job = E.Job(JobId);
+                return E.MapXml(job.Process, job, true).ToString();
+            }
         }
 
         public object GetXMLMapControlJobDataOnly(object SessionId, object JobId)
         {
-            throw Engine.Unsupported("GetXMLMapControlJobDataOnly");
+            lock (E)
+            {
+                E.Session(SessionId);
+                EngineJob job = E.Job(JobId);
+                return E.MapXml(job.Process, job, false).ToString();
+            }
         }
 
         public object Logoff(object SessionId)
@@ -1491,8 +1562,11 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                E.Job(JobID);
-                throw Error(E_UNKNOWN_NODE, "Job '" + S(JobID) + "' has no milestone '" + S(MilestoneName) + "'.");
+                EngineMilestone m = E.Job(JobID).Milestones.FirstOrDefault(x => string.Equals(x.Name, S(MilestoneName), StringComparison.OrdinalIgnoreCase));
+                if (m == null) throw Error(E_UNKNOWN_NODE, "Job '" + S(JobID) + "' has no milestone '" + S(MilestoneName) + "'.");
+                m.Target = Dt(NewTargetDate);
+                m.LastUpdated = DateTime.Now;
+                return null;
             }
         }
 
@@ -1553,17 +1627,29 @@ namespace AwMtsControllerLib
 
         public object PerformAutoWorkAllocation(object StartDate, object EndDate)
         {
-            throw Engine.Unsupported("PerformAutoWorkAllocation");
+            lock (E)
+            {
+                E.AutoAllocate(Dt(StartDate), Dt(EndDate), 2);
+                return null;
+            }
         }
 
         public object PerformAutoWorkAllocation2(object StartDate, object EndDate, object SkillLevelSettings, object UseDesigntimeResources)
         {
-            throw Engine.Unsupported("PerformAutoWorkAllocation2");
+            lock (E)
+            {
+                E.AutoAllocate(Dt(StartDate), Dt(EndDate), I16(SkillLevelSettings));
+                return null;
+            }
         }
 
         public object PerformAutoWorkAllocation3(object StartDate, object EndDate, object SkillLevelSettings, object UseDesigntimeResources, object LyncSupport, object UCMAPresenceServiceURL)
         {
-            throw Engine.Unsupported("PerformAutoWorkAllocation3");
+            lock (E)
+            {
+                E.AutoAllocate(Dt(StartDate), Dt(EndDate), I16(SkillLevelSettings));
+                return null;
+            }
         }
 
         public object PlaceJobOnHold(object SessionID, object JobID, object HoldType, object ActivationDate, object ActivationPeriodWeeks, object ActivationPeriodDays, object ActivationPeriodHours, object ReasonForHold)
@@ -1581,7 +1667,21 @@ namespace AwMtsControllerLib
 
         public object ProcessAutomaticActivityFailure(object ExceptionCode, object JobId, object NodeId, object EmbeddedProcessCount, object AutoActivityType, object CancelActivity)
         {
-            throw Engine.Unsupported("ProcessAutomaticActivityFailure");
+            lock (E)
+            {
+                EngineJob job = E.Job(JobId);
+                EngineNode node = job.Process.Node(I16(NodeId));
+                if (node == null) throw Error(E_UNKNOWN_NODE, "Process '" + job.Process.Name + "' has no node " + I16(NodeId) + ".");
+                // The failure is kept as an exception of the job; unless cancelled, the activity is offered to the job's owner to redo.
+                E.Exceptions.Add(new EngineException { Id = NewId(), JobId = job.Id, ExceptionCode = S(ExceptionCode), ProcessId = job.Process.Id, CreatorId = job.CreatorId,
+                    NodeId = node.Id, Status = B(CancelActivity) ? JobComplete : JobActive, Started = DateTime.Now, Finished = B(CancelActivity) ? DateTime.Now : DateTime.MinValue });
+                E.AddHistory(job, node, "", ActCancelled, 0);
+                job.Events.Add(new[] { "Exception " + S(ExceptionCode), node.Name, DateTime.Now.ToString("o") });
+                E.Activities.RemoveAll(a => a.Job == job && a.Node == node && a.Epc == I16(EmbeddedProcessCount));
+                if (!B(CancelActivity) && job.Status == JobActive)
+                    E.MakeLive(job, node, I16(EmbeddedProcessCount), job.OwnerId);
+                return null;
+            }
         }
 
         public object RaiseEvent(object SessionId, object jobid, object @Event, object EventSource)
@@ -1628,7 +1728,25 @@ namespace AwMtsControllerLib
 
         public object ReevaluateSkin(object SessionId, object JobId, object UpdateVariableValues, object UpdateLiveActivities)
         {
-            throw Engine.Unsupported("ReevaluateSkin");
+            lock (E)
+            {
+                E.Session(SessionId);
+                EngineJob job = E.Job(JobId);
+                EngineProcess proc = job.Process;
+                // Re-applies the job's map: variables the map has and the job lacks get their start values; live activities
+                // take the priority, offered resource and due date their nodes give now.
+                if (B(UpdateVariableValues))
+                    foreach (EngineVariable v in proc.Variables.Where(v => !job.Variables.ContainsKey(v.Id)))
+                        job.Variables[v.Id] = v.Copy();
+                if (B(UpdateLiveActivities))
+                    foreach (EngineActivity a in E.Activities.Where(a => a.Job == job && a.Status == ActPending))
+                    {
+                        a.Priority = a.Node.Priority;
+                        a.ResourceId = string.IsNullOrEmpty(a.Node.ResourceId) ? job.CreatorId : a.Node.ResourceId;
+                        a.DueDate = a.PendingTime.AddSeconds(a.Node.DurationSecs);
+                    }
+                return null;
+            }
         }
 
         public object ReplaceRoleMembers(object SessionId, object JobID, object RoleID, object resourceIDs)
@@ -1644,7 +1762,23 @@ namespace AwMtsControllerLib
 
         public object ResetJobVariables(object SessionID, object JobID, object SubJobID, object NodeID, object EmbeddedProcessCount, object UseLatestHistory, object SetTime, object SetTimeMilliSecs)
         {
-            throw Engine.Unsupported("ResetJobVariables");
+            lock (E)
+            {
+                E.Session(SessionID);
+                EngineJob job = E.Job(S(SubJobID).Length > 0 ? SubJobID : JobID);
+                // Undoes, newest first, the changes made from the given time on (or from the latest change made by the node),
+                // restoring each variable's earlier value; the restoring is itself kept in the history.
+                List<EngineVarChange> ofNode = job.VariableHistory.Where(c => I16(NodeID) < 0 || (c.NodeId == I16(NodeID) && c.Epc == I16(EmbeddedProcessCount))).ToList();
+                DateTime from = B(UseLatestHistory) ? (ofNode.Count > 0 ? ofNode[ofNode.Count - 1].When : DateTime.MaxValue)
+                    : Dt(SetTime).AddTicks(-(Dt(SetTime).Ticks % TimeSpan.TicksPerSecond)).AddMilliseconds(I16(SetTimeMilliSecs));
+                DateTime now = ChangeTime(job);
+                foreach (EngineVarChange c in ofNode.Where(c => c.When >= from).Reverse().ToList())
+                {
+                    EngineVariable v;
+                    if (job.Variables.TryGetValue(c.VarId, out v)) E.Assign(job, v, c.Before, -1, 0, now);
+                }
+                return null;
+            }
         }
 
         public object RetrieveSchedule2(object SessionId, object ScheduleId, ref object Reserved, ref object BusinessProcessId, ref object TimeSpan, ref object TimeSpanPeriod, ref object NoOfOccurances, ref object NoOfJobsToCreate, ref object ScheduleActive, ref object NoOfOccurancesProcessed, ref object NextDueDate, ref object UseStartDate, ref object StartDate, ref object UseEndDate, ref object EndDate, ref object InitialisationParams, ref object Monthly, ref object UseWeekDays, ref object DaysOfWeek, ref object OneActiveAtTime, ref object UseBusinessCalendar, ref object LastModifiedDate)
@@ -1698,7 +1832,24 @@ namespace AwMtsControllerLib
 
         public object RevaluatePreconditon(object SessionId, object jobid)
         {
-            throw Engine.Unsupported("RevaluatePreconditon");
+            lock (E)
+            {
+                E.Session(SessionId);
+                EngineJob job = E.Job(jobid);
+                E.CheckLive(job);
+                // A node whose preceding node completed after the node last did (a failed or cancelled run does not count), and
+                // which is not live, becomes live again.
+                foreach (EngineNode node in job.Process.Nodes.Where(n => n.Type == NodeManual))
+                {
+                    DateTime reached = job.History.Where(h => h.Status == ActCompleted && job.Process.Nodes.Any(p => p.Id == h.NodeId && p.Next.Contains(node.Id)))
+                        .Select(h => h.When).DefaultIfEmpty(DateTime.MinValue).Max();
+                    DateTime done = job.History.Where(h => h.NodeId == node.Id && h.Status == ActCompleted)
+                        .Select(h => h.When).DefaultIfEmpty(DateTime.MinValue).Max();
+                    if (reached > DateTime.MinValue && reached >= done && !E.Activities.Any(a => a.Job == job && a.Node == node))
+                        E.MakeLive(job, node, 0);
+                }
+                return null;
+            }
         }
 
         public object SaveActivity(object SessionId, object JobId, object NodeId, object EmbeddedProcessCount, object in1, object out1)
@@ -1707,7 +1858,7 @@ namespace AwMtsControllerLib
             {
                 E.Session(SessionId);
                 EngineActivity a = E.Activity(JobId, EmbeddedProcessCount, NodeId);
-                E.SetVariables(a.Job, out1);
+                E.SetVariables(a.Job, out1, a.Node.Id, a.Epc);
                 return null;
             }
         }
@@ -1947,7 +2098,20 @@ namespace AwMtsControllerLib
 
         public object UpdateJobOwnerUsingSearchCriteria(object SessionId, object StartTimeFrom, object UseStartTimeFrom, object StartTimeTo, object UseStartTimeTo, object FinishTimeFrom, object UseFinishTimeFrom, object FinishTimeTo, object UseFinishTimeTo, object CreatorId, object UseCreatorId, object WorkerResource, object Status, object ProcessId, object UseProcessId, object Version, object UseVersion, object OriginServerId, object UseOriginServerId, object MaxNumToRetrieve, object CategoryId, object UseCategoryId, object JobPriority, object UseJobPriority, object DueDateFrom, object UseDueDateFrom, object DueDateTo, object UseDueDateTo, object WorkQueDefnName, object SearchFields, object nFilterOperator, ref object MetaFieldDetails, object UseJobOwner, object JobOwnerID, object UseJobState, object JobStateName, object newJobOwnerID)
         {
-            throw Engine.Unsupported("UpdateJobOwnerUsingSearchCriteria");
+            lock (E)
+            {
+                E.Session(SessionId);
+                string owner = E.Resource(newJobOwnerID).Id;
+                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
+                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
+                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
+                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null,
+                    B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), SearchFields, I16(nFilterOperator));
+                foreach (EngineJob j in jobs.Where(j => (!B(UseDueDateFrom) || j.DueDate >= Dt(DueDateFrom)) && (!B(UseDueDateTo) || j.DueDate <= Dt(DueDateTo))))
+                    j.OwnerId = owner;
+                MetaFieldDetails = Shape("ExtendedMetaFieldDetails", new Dictionary<string, object>[0]);
+                return null;
+            }
         }
 
         public object UpdateJobOwners(object SessionId, object objArray, object ResourceID)
@@ -2019,7 +2183,7 @@ namespace AwMtsControllerLib
                         EngineVariable v = job.Variables.Values.FirstOrDefault(x => string.Equals(x.Id, S(arr[0, i]), StringComparison.OrdinalIgnoreCase)
                             || string.Equals(x.Name, S(arr[0, i]), StringComparison.OrdinalIgnoreCase));
                         if (v == null) throw Error(E_UNKNOWN_NODE, "Variable '" + S(arr[0, i]) + "' does not exist in job '" + job.Id + "'.");
-                        v.Value = Typed(v.Type, arr[1, i]);
+                        E.Assign(job, v, Typed(v.Type, arr[1, i]));
                     }
                 }
                 else
@@ -2070,7 +2234,24 @@ namespace AwMtsControllerLib
 
         public object XMLUpdateVariables(object xml)
         {
-            throw Engine.Unsupported("XMLUpdateVariables");
+            lock (E)
+            {
+                // <Variables JobId="..."><Variable Name="..." Value="..."/>...</Variables> (Id may stand for Name, element text for Value).
+                System.Xml.Linq.XElement root;
+                try { root = System.Xml.Linq.XElement.Parse(S(xml)); }
+                catch (System.Xml.XmlException ex) { throw Error(E_BAD_STATE, "The variable XML is not valid: " + ex.Message); }
+                EngineJob job = E.Job((string)root.Attribute("JobId"));
+                DateTime now = ChangeTime(job);
+                foreach (System.Xml.Linq.XElement x in root.Elements("Variable"))
+                {
+                    string name = (string)x.Attribute("Name") ?? (string)x.Attribute("Id") ?? "";
+                    EngineVariable v = job.Variables.Values.FirstOrDefault(y => string.Equals(y.Name, name, StringComparison.OrdinalIgnoreCase)
+                        || string.Equals(y.Id, name, StringComparison.OrdinalIgnoreCase));
+                    if (v == null) throw Error(E_UNKNOWN_NODE, "Variable '" + name + "' does not exist in job '" + job.Id + "'.");
+                    E.Assign(job, v, Typed(v.Type, (string)x.Attribute("Value") ?? x.Value), -1, 0, now);
+                }
+                return null;
+            }
         }
 
     }

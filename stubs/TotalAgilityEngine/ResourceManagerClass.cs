@@ -26,7 +26,14 @@ namespace AwResourceManagerLib
 
         public object AddExternalResource(object ResourceName, object Password, object Email, object CategoryId, object CaseParticipantResourceType, object InvalidDateSet, object InvalidDate, object InvalidEndDateSet, object InvalidEndDate)
         {
-            throw Engine.Unsupported("AddExternalResource");
+            lock (E)
+            {
+                return E.AddResource(new EngineResource
+                {
+                    Name = S(ResourceName), NtName = "", Password = S(Password), Email = S(Email), CategoryId = S(CategoryId), Type = I16(CaseParticipantResourceType),
+                    InvalidDateSet = B(InvalidDateSet), InvalidDate = Dt(InvalidDate), InvalidEndDateSet = B(InvalidEndDateSet), InvalidEndDate = Dt(InvalidEndDate)
+                }).Id;
+            }
         }
 
         public object AddGroupResource3(object ResourceName, object ResourceId, object GroupType, object SecurityLevel, object SkillLevelMin, object SkillLevelMax, object arr, object ServerId, object EmailAddress, object CategoryId)
@@ -81,12 +88,23 @@ namespace AwResourceManagerLib
 
         public object AddHardwareResource2(object ResourceName, object ResourceId, object PeriodType, object VarRate, object FixedRate, object ServerId, object CategoryId)
         {
-            throw Engine.Unsupported("AddHardwareResource2");
+            lock (E)
+            {
+                E.AddResource(new EngineResource { Id = S(ResourceId), Name = S(ResourceName), Type = ResourceTypeHardware, PeriodType = I16(PeriodType), VarRate = D(VarRate),
+                    FixedRate = D(FixedRate), ServerId = S(ServerId), CategoryId = S(CategoryId), NtName = "", Password = "" });
+                return null;
+            }
         }
 
         public object AddNTGroup(object ResourceName, object NtGroupName, object DomainName, object GroupType, object ServerId)
         {
-            throw Engine.Unsupported("AddNTGroup");
+            lock (E)
+            {
+                // A group standing for a Windows group: its logon name is DOMAIN\group; its members are added as for any group.
+                E.AddResource(new EngineResource { Name = S(ResourceName), NtName = S(DomainName).Length > 0 ? S(DomainName) + "\\" + S(NtGroupName) : S(NtGroupName),
+                    Type = ResourceTypeGroup, GroupType = I16(GroupType), ServerId = S(ServerId), Password = "" });
+                return null;
+            }
         }
 
         public object AddResourceToGroup(object ResourceId, object GroupId)
@@ -123,7 +141,12 @@ namespace AwResourceManagerLib
 
         public object AddSoftwareResource2(object ResourceName, object ResourceId, object PeriodType, object VarRate, object FixedRate, object ServerId, object CategoryId)
         {
-            throw Engine.Unsupported("AddSoftwareResource2");
+            lock (E)
+            {
+                E.AddResource(new EngineResource { Id = S(ResourceId), Name = S(ResourceName), Type = ResourceTypeSoftware, PeriodType = I16(PeriodType), VarRate = D(VarRate),
+                    FixedRate = D(FixedRate), ServerId = S(ServerId), CategoryId = S(CategoryId), NtName = "", Password = "" });
+                return null;
+            }
         }
 
         public object AddUserResource3(object ResourceName, object NtUserName, object ResourceId, object PeriodType, object VarRate, object FixedRate, object SecurityLevel, object SkillLevelMin, object SkillLevelMax, object SupervisorId, object ManagerialLevel, object ServerId, object ValidateNtUser, object Password, object EmailAddress, object CategoryId, object WorkingCategoryId)
@@ -192,7 +215,12 @@ namespace AwResourceManagerLib
 
         public object BatchTransfer(object ServerId)
         {
-            throw Engine.Unsupported("BatchTransfer");
+            lock (E)
+            {
+                E.PendingTransfers.RemoveAll(t => string.Equals(t[2], S(ServerId), StringComparison.OrdinalIgnoreCase));
+                E.SyncedServers[S(ServerId)] = DateTime.Now;
+                return null;
+            }
         }
 
         public object CancelActivity(object ResourceId, object Duration)
@@ -217,9 +245,41 @@ namespace AwResourceManagerLib
             }
         }
 
+        private void ModifyNonHuman(short type, object ResourceId, object ResourceName, object PeriodType, object VarRate, object FixedRate, object CategoryId)
+        {
+            EngineResource r = E.Resource(ResourceId);
+            if (r.Type != type) throw Error(E_BAD_STATE, r.Name + " is not a " + (type == ResourceTypeHardware ? "hardware" : "software") + " resource.");
+            r.Name = S(ResourceName);
+            r.PeriodType = I16(PeriodType);
+            r.VarRate = D(VarRate);
+            r.FixedRate = D(FixedRate);
+            r.CategoryId = S(CategoryId);
+            r.LastUpdated = DateTime.Now;
+        }
+
+        private void NonHumanInfo(short type, object ResourceId, ref object name, ref object periodType, ref object varRate, ref object fixedRate, ref object serverName, ref object categoryId)
+        {
+            EngineResource r = E.Resource(ResourceId);
+            if (r.Type != type) throw Error(E_BAD_STATE, r.Name + " is not a " + (type == ResourceTypeHardware ? "hardware" : "software") + " resource.");
+            name = r.Name;
+            periodType = r.PeriodType;
+            varRate = r.VarRate;
+            fixedRate = r.FixedRate;
+            serverName = E.ServerName;
+            categoryId = r.CategoryId;
+        }
+
         public object DeleteResourceofOrigin(object OriginId)
         {
-            throw Engine.Unsupported("DeleteResourceofOrigin");
+            lock (E)
+            {
+                foreach (EngineResource r in E.Resources.Values.Where(r => string.Equals(r.ServerId, S(OriginId), StringComparison.OrdinalIgnoreCase)).ToList())
+                {
+                    E.Resources.Remove(r.Id);
+                    foreach (EngineResource g in E.Resources.Values) g.Members.Remove(r.Id);
+                }
+                return null;
+            }
         }
 
         public object ExcludeFromManualWorkAllocation(object ResourceId)
@@ -250,12 +310,39 @@ namespace AwResourceManagerLib
 
         public object GetAvailableResourcesWithSkillLevelForActivities(object SessionID, object ActivitiesInArray, object StartDate, object EndDate, out object LoanedResources, out object TeamMemberResources)
         {
-            throw Engine.Unsupported("GetAvailableResourcesWithSkillLevelForActivities");
+            lock (E)
+            {
+                EngineSession s = E.Session(SessionID);
+                // The caller's team: the workers sharing a group with it or supervised by it (at any depth); those able to do every
+                // listed activity (offered to them or a group of theirs, or to no one) come back with their free time in the range.
+                HashSet<string> team = new HashSet<string>(E.GroupsOf(s.ResourceId).SelectMany(g => g.Members).Concat(E.Subordinates(s.ResourceId, true).Select(r => r.Id)), StringComparer.OrdinalIgnoreCase);
+                object[,] acts = ActivitiesInArray as object[,];
+                List<EngineNode> nodes = new List<EngineNode>();
+                for (int i = 0; acts != null && i < acts.GetLength(1); i++)
+                {
+                    EngineNode n = E.Process(acts[0, i], acts[1, i]).Node(I16(acts[2, i]));
+                    if (n == null) throw Error(E_UNKNOWN_NODE, "Process '" + S(acts[0, i]) + "' has no node " + I16(acts[2, i]) + ".");
+                    nodes.Add(n);
+                }
+                TeamMemberResources = Shape("ResourceAvailability", team.Where(E.Resources.ContainsKey).Select(id => E.Resources[id])
+                    .Where(r => r.Type == ResourceTypeWorker && nodes.All(n => string.IsNullOrEmpty(n.ResourceId) || E.ActingFor(r.Id).Contains(n.ResourceId)))
+                    .Select(r => E.Availability(r, Dt(StartDate), Dt(EndDate))).OrderByDescending(r => (int)r["TimeAvailableTotalSeconds"]).ToList());
+                // The stand-in keeps no loans between teams.
+                LoanedResources = null;
+                return null;
+            }
         }
 
         public object GetAvailableResourcesWithSkillLevelForProcess(object bUseOnLoanGroupResourceID, object OnLoanGroupResourceID, object ProcessId, object SkillLevel, object StartDate, object EndDate)
         {
-            throw Engine.Unsupported("GetAvailableResourcesWithSkillLevelForProcess");
+            lock (E)
+            {
+                string pid = E.Process(ProcessId).Id;
+                IEnumerable<EngineResource> pool = B(bUseOnLoanGroupResourceID)
+                    ? E.Resource(OnLoanGroupResourceID).Members.Where(E.Resources.ContainsKey).Select(m => E.Resources[m]) : E.Resources.Values;
+                return Shape("ResourceAvailability", pool.Where(r => r.Type == ResourceTypeWorker && E.SkillFor(r, pid) >= I16(SkillLevel))
+                    .Select(r => E.Availability(r, Dt(StartDate), Dt(EndDate))).OrderByDescending(r => (int)r["TimeAvailableTotalSeconds"]).ToList());
+            }
         }
 
         public object GetCategoryForResource2(object ResourceId, ref object CategoryId, ref object CategoryName)
@@ -430,7 +517,11 @@ namespace AwResourceManagerLib
 
         public object GetHardwareResourceInfo2(object ResourceId, ref object pResourceName, ref object pPeriodType, ref object pVarRate, ref object pFixedRate, ref object pServerName, ref object pCategoryId)
         {
-            throw Engine.Unsupported("GetHardwareResourceInfo2");
+            lock (E)
+            {
+                NonHumanInfo(ResourceTypeHardware, ResourceId, ref pResourceName, ref pPeriodType, ref pVarRate, ref pFixedRate, ref pServerName, ref pCategoryId);
+                return null;
+            }
         }
 
         public object GetIDFromResourceName(object ResourceName)
@@ -801,12 +892,25 @@ namespace AwResourceManagerLib
 
         public object GetSkillLevelProcessRatioForLevelAndType(object ProcessID, object SkillLevel, object p2, ref object CurrentObj, ref object LastModifiedDateTime)
         {
-            throw Engine.Unsupported("GetSkillLevelProcessRatioForLevelAndType");
+            lock (E)
+            {
+                KeyValuePair<double, DateTime> ratio;
+                bool found = E.SkillRatios.TryGetValue(E.Process(ProcessID).Id + "|" + I16(SkillLevel) + "|" + I16(p2), out ratio);
+                CurrentObj = found ? (object)ratio.Key : null;
+                LastModifiedDateTime = found ? (object)ratio.Value : null;
+                return null;
+            }
         }
 
         public object GetSkillLevelProcessRatios(object ProcessID, object p1)
         {
-            throw Engine.Unsupported("GetSkillLevelProcessRatios");
+            lock (E)
+            {
+                string pid = E.Process(ProcessID).Id;
+                return Shape("SkillLevelProcessRatio", E.SkillRatios.Where(x => x.Key.StartsWith(pid + "|", StringComparison.OrdinalIgnoreCase) && x.Key.EndsWith("|" + I16(p1)))
+                    .Select(x => Row("SkillLevel", x.Key.Split('|')[1], "RatioType", I16(p1), "Value", x.Value.Key, "LastModifiedDateTime", x.Value.Value))
+                    .OrderBy(r => Convert.ToInt16(r["SkillLevel"])).ToList());
+            }
         }
 
         public object GetSkillLevelUpdateInfoForResourceAndProcess(object sessionId, object resourceId, object processId)
@@ -829,7 +933,11 @@ namespace AwResourceManagerLib
 
         public object GetSoftwareResourceInfo2(object ResourceId, ref object pResourceName, ref object pPeriodType, ref object pVarRate, ref object pFixedRate, ref object pServerName, ref object pCategoryId)
         {
-            throw Engine.Unsupported("GetSoftwareResourceInfo2");
+            lock (E)
+            {
+                NonHumanInfo(ResourceTypeSoftware, ResourceId, ref pResourceName, ref pPeriodType, ref pVarRate, ref pFixedRate, ref pServerName, ref pCategoryId);
+                return null;
+            }
         }
 
         public object GetSubordinateGroups(object GroupResourceID, object bRecursiveGroups)
@@ -1186,7 +1294,22 @@ namespace AwResourceManagerLib
 
         public object ModifyExternalResource(object ResourceId, object ResourceName, object PasswordChanged, object Password, object Email, object CategoryId, object CaseParticipantResourceType, object InvalidDateSet, object InvalidDate, object InvalidEndDateSet, object InvalidEndDate)
         {
-            throw Engine.Unsupported("ModifyExternalResource");
+            lock (E)
+            {
+                EngineResource r = E.Resource(ResourceId);
+                if (r.IsGroup || r.Type == ResourceTypeWorker) throw Error(E_BAD_STATE, r.Name + " is not an external resource.");
+                r.Name = S(ResourceName);
+                if (B(PasswordChanged)) r.Password = S(Password);
+                r.Email = S(Email);
+                r.CategoryId = S(CategoryId);
+                r.Type = I16(CaseParticipantResourceType);
+                r.InvalidDateSet = B(InvalidDateSet);
+                r.InvalidDate = Dt(InvalidDate);
+                r.InvalidEndDateSet = B(InvalidEndDateSet);
+                r.InvalidEndDate = Dt(InvalidEndDate);
+                r.LastUpdated = DateTime.Now;
+                return null;
+            }
         }
 
         public object ModifyGroupResource3(object ResourceId, object ResourceName, object NtName, object SecurityLevel, object SkillLevelMin, object SkillLevelMax, object arr, object EmailAddress, object CategoryId)
@@ -1233,12 +1356,20 @@ namespace AwResourceManagerLib
 
         public object ModifyHardwareResource2(object ResourceId, object ResourceName, object PeriodType, object VarRate, object FixedRate, object CategoryId)
         {
-            throw Engine.Unsupported("ModifyHardwareResource2");
+            lock (E)
+            {
+                ModifyNonHuman(ResourceTypeHardware, ResourceId, ResourceName, PeriodType, VarRate, FixedRate, CategoryId);
+                return null;
+            }
         }
 
         public object ModifySoftwareResource2(object ResourceId, object ResourceName, object PeriodType, object VarRate, object FixedRate, object CategoryId)
         {
-            throw Engine.Unsupported("ModifySoftwareResource2");
+            lock (E)
+            {
+                ModifyNonHuman(ResourceTypeSoftware, ResourceId, ResourceName, PeriodType, VarRate, FixedRate, CategoryId);
+                return null;
+            }
         }
 
         public object ModifyWorkerResource3(object ResourceId, object ResourceName, object NtResourceName, object SecurityLevel, object SkillLevelMin, object SkillLevelMax, object PeriodType, object VarRate, object FixedRate, object SupervisorId, object ManagerialLevel, object PasswordChanged, object Password, object EmailAddress, object CategoryId, object WorkingCategoryId)
@@ -1315,7 +1446,12 @@ namespace AwResourceManagerLib
 
         public object RemoveProcessSkillLevelRatio(object ProcessID, object SkillLevel, object p2)
         {
-            throw Engine.Unsupported("RemoveProcessSkillLevelRatio");
+            lock (E)
+            {
+                if (!E.SkillRatios.Remove(E.Process(ProcessID).Id + "|" + I16(SkillLevel) + "|" + I16(p2)))
+                    throw Error(E_UNKNOWN_NODE, "Process '" + S(ProcessID) + "' has no ratio for skill level " + I16(SkillLevel) + ".");
+                return null;
+            }
         }
 
         public object RemoveResourceFromGroup(object ResourceId, object GroupId)
@@ -1382,12 +1518,23 @@ namespace AwResourceManagerLib
 
         public object Synchronise(object RemoteServerId, object SyncStyle)
         {
-            throw Engine.Unsupported("Synchronise");
+            lock (E)
+            {
+                E.PendingTransfers.RemoveAll(t => string.Equals(t[2], S(RemoteServerId), StringComparison.OrdinalIgnoreCase));
+                E.SyncedServers[S(RemoteServerId)] = DateTime.Now;
+                return null;
+            }
         }
 
         public object Transfer(object ResourceId, object TransferAction, object DestinationResourceManager)
         {
-            throw Engine.Unsupported("Transfer");
+            lock (E)
+            {
+                // Queues the resource for the destination server (a server id, or this server's when not given) until a batch transfer.
+                E.Resource(ResourceId);
+                E.PendingTransfers.Add(new[] { S(ResourceId), I16(TransferAction).ToString(), DestinationResourceManager is string ? S(DestinationResourceManager) : E.ServerId });
+                return null;
+            }
         }
 
         public object UpdateLastActiveTime(object ResourceId, object LastActiveTime)
@@ -1413,12 +1560,29 @@ namespace AwResourceManagerLib
 
         public object UpdateProcessSkillLevelRatio(object SessionID, object ProcessID, object SkillLevel, object p3, object Value, object OverWrite, object LastModifiedDateTime)
         {
-            throw Engine.Unsupported("UpdateProcessSkillLevelRatio");
+            lock (E)
+            {
+                E.Session(SessionID);
+                string key = E.Process(ProcessID).Id + "|" + I16(SkillLevel) + "|" + I16(p3);
+                KeyValuePair<double, DateTime> current;
+                if (E.SkillRatios.TryGetValue(key, out current) && !B(OverWrite) && Math.Abs((current.Value - Dt(LastModifiedDateTime)).TotalSeconds) >= 1)
+                    throw Error(E_BAD_STATE, "The ratio of skill level " + I16(SkillLevel) + " was changed by someone else.");
+                DateTime now = DateTime.Now;
+                E.SkillRatios[key] = new KeyValuePair<double, DateTime>(D(Value), now);
+                return now;
+            }
         }
 
         public object VerifySynchronise(object DestinationServerID)
         {
-            throw Engine.Unsupported("VerifySynchronise");
+            lock (E)
+            {
+                // In step when synchronised, with no transfer waiting and no resource changed since.
+                DateTime synced;
+                return E.SyncedServers.TryGetValue(S(DestinationServerID), out synced)
+                    && !E.PendingTransfers.Any(t => string.Equals(t[2], S(DestinationServerID), StringComparison.OrdinalIgnoreCase))
+                    && !E.Resources.Values.Any(r => r.LastUpdated >= synced);
+            }
         }
 
     }

@@ -75,6 +75,45 @@ namespace Ralbevel.Spp.Tests
         }
 
         [Fact]
+        public void LoggedOnUsers_FollowLogonAndLogoff()
+        {
+            string ben = SessionOf(@"ZENTAVIO\ben");
+            string ada = SessionOf(@"ZENTAVIO\ada");
+            using (PlatformManager pm = new PlatformManager())
+            using (Admin admin = new Admin())
+            {
+                LoggedOnUserInfo2[] users = admin.GetLoggedOnUsers2(ada);
+                Assert.Equal(new[] { ben, ada }, users.Select(u => u.SessionId).ToArray());
+                Assert.Equal("Ben Approver", users[0].ResourceName);
+
+                pm.LogOff(ben);
+                Assert.Equal(Ada, admin.GetLoggedOnUsers2(ada).Single().UserId);
+                Assert.Throws<SPPException>(() => admin.GetLoggedOnUsers2(ben));
+            }
+        }
+
+        [Fact]
+        public void MisCopy_TakesFinishedJobsOfTheRangeAndIsRemoved()
+        {
+            string ben = SessionOf(@"ZENTAVIO\ben");
+            using (PlatformManager pm = new PlatformManager())
+            using (Admin admin = new Admin())
+            {
+                string live = pm.CreateNewJob(ben, AccessRequest, null);
+                string finished = pm.CreateNewJob(ben, AccessRequest, null);
+                pm.PerformAction(ben, finished, 4);
+
+                admin.PopulateMisDb(ben, DateTime.Today, DateTime.Today.AddDays(1), "");
+                Assert.Equal(new[] { finished }, TotalAgilityEngine.Engine.Instance.MisEntries.Keys.ToArray());
+
+                admin.RemoveMisEntries(ben, DateTime.Today.AddDays(1), DateTime.Today.AddDays(2), "");
+                Assert.Single(TotalAgilityEngine.Engine.Instance.MisEntries);
+                admin.RemoveMisEntries(ben, DateTime.Today, DateTime.Today.AddDays(1), live + ";" + finished);
+                Assert.Empty(TotalAgilityEngine.Engine.Instance.MisEntries);
+            }
+        }
+
+        [Fact]
         public void ReassignAndPurge()
         {
             string ben = SessionOf(@"ZENTAVIO\ben");

@@ -85,5 +85,96 @@ namespace Ralbevel.Spp.Tests
                 Assert.Throws<SPPException>(() => am.ResetTakenActivity(ben, created.JobId, first.EmbeddedProcessCount, first.NodeId));
             }
         }
+
+        [Fact]
+        public void NonHumanExternalAndNtGroupResources()
+        {
+            using (ResourceManager rm = new ResourceManager())
+            {
+                rm.AddHardwareResource("Scanner", "H0000000000000000000000000000001", 1, 2.5, 10, "", "C0000000000000000000000000000002");
+                rm.ModifyHardwareResource("H0000000000000000000000000000001", "Colour scanner", 1, 3, 10, "C0000000000000000000000000000002");
+                NonHumanResourceInfo scanner = rm.GetHardwareResourceInfo("H0000000000000000000000000000001");
+                Assert.Equal("Colour scanner", scanner.ResourceName);
+                Assert.Equal(3d, scanner.VarRate);
+                Assert.Throws<SPPException>(() => rm.GetSoftwareResourceInfo("H0000000000000000000000000000001"));
+
+                string guest = rm.AddCaseParticipant("Gina Guest", "pw", "gina@example.local", "", null, null);
+                rm.ModifyCaseParticipant(guest, "Gina Guest-Smith", false, "", "gina@example.local", "", null, null);
+                Assert.Equal(guest, rm.GetResourceId2("Gina Guest-Smith", 32));
+
+                rm.AddNtGroup("Domain admins", "Admins", "ZENTAVIO", 0, "");
+                Assert.Equal(rm.GetResourceId2("Domain admins", 3), rm.GetResourceId2(@"ZENTAVIO\Admins", 3));
+            }
+        }
+
+        [Fact]
+        public void SkillLevelRatios_SetReadAndRemoved()
+        {
+            string ada = SessionOf(@"ZENTAVIO\ada");
+            using (ResourceManager rm = new ResourceManager())
+            {
+                DateTime set = rm.UpdateProcessSkillLevelRatio(ada, AccessRequest, 2, RatioType.SamplingRatio, 0.25, false, DateTime.MinValue);
+                rm.UpdateProcessSkillLevelRatio(ada, AccessRequest, 1, RatioType.SamplingRatio, 0.5, false, DateTime.MinValue);
+                Assert.Equal(new short[] { 1, 2 }, rm.GetSkillLevelProcessRatios(AccessRequest, RatioType.SamplingRatio).Select(r => r.SkillLevel).ToArray());
+                Assert.Null(rm.GetSkillLevelProcessRatios(AccessRequest, RatioType.CheckingRatio));
+                Assert.Equal(0.25, rm.GetSkillLevelProcessRatioForLevelAndType(AccessRequest, 2, RatioType.SamplingRatio).Value);
+
+                Assert.Throws<SPPException>(() => rm.UpdateProcessSkillLevelRatio(ada, AccessRequest, 2, RatioType.SamplingRatio, 0.3, false, set.AddMinutes(-5)));
+                rm.RemoveProcessSkillLevelRatio(AccessRequest, 2, RatioType.SamplingRatio);
+                Assert.Null(rm.GetSkillLevelProcessRatioForLevelAndType(AccessRequest, 2, RatioType.SamplingRatio));
+            }
+        }
+
+        [Fact]
+        public void AvailableResources_LessTheWorkTheyHold()
+        {
+            string ben = SessionOf(@"ZENTAVIO\ben");
+            string cleo = SessionOf(@"ZENTAVIO\cleo");
+            string ada = SessionOf(@"ZENTAVIO\ada");
+            using (PlatformManager pm = new PlatformManager())
+            using (ResourceManager rm = new ResourceManager())
+            {
+                ProgressDetails created = pm.CreateNewJobAndProgress(ben, AccessRequest, null);
+                pm.TakePendingActivity7(ben, created.JobId, 0, 1);
+                pm.ActivityComplete(ben, created.JobId, null, 0, 1);
+                pm.TakePendingActivity7(cleo, created.JobId, 0, 2);
+
+                ResourceAvailability[] group = rm.GetAvailableResourcesWithSkillLevelForProcess(true, Approvers, AccessRequest, 1, DateTime.Today, DateTime.Today.AddDays(14));
+                Assert.Equal(new[] { Ben, Cleo }, group.Select(r => r.ResourceID).ToArray());
+                Assert.Equal(86400, group[1].IndividualWorkLoadTotalSeconds);
+                Assert.Equal(86400, group[0].TimeAvailableTotalSeconds - group[1].TimeAvailableTotalSeconds);
+                Assert.Null(rm.GetAvailableResourcesWithSkillLevelForProcess(true, Approvers, AccessRequest, 2, DateTime.Today, DateTime.Today.AddDays(14)));
+
+                ActivityMinDetails approve = new ActivityMinDetails();
+                approve.ProcessId = AccessRequest;
+                approve.Version = 1.0;
+                approve.NodeId = 2;
+                AvailableResources team = rm.GetAvailableResourcesWithSkillLevelForActivities(ada, new[] { approve }, DateTime.Today, DateTime.Today.AddDays(14));
+                Assert.Equal(new[] { Ben, Cleo }, team.AvailableTeamResources.Select(r => r.ResourceID).ToArray());
+                Assert.Null(team.OnLoanResources);
+            }
+        }
+
+        [Fact]
+        public void TransferAndSynchronise_WithARemoteServer()
+        {
+            string ada = SessionOf(@"ZENTAVIO\ada");
+            using (ResourceManager rm = new ResourceManager())
+            {
+                Assert.False(rm.VerifySynchronise("S2"));
+                rm.Synchronise("S2", 0);
+                Assert.True(rm.VerifySynchronise("S2"));
+                rm.Transfer(Cleo, 1, "S2");
+                Assert.False(rm.VerifySynchronise("S2"));
+                rm.BatchTransfer("S2");
+                Assert.True(rm.VerifySynchronise("S2"));
+
+                string remote = rm.AddUserResource6(ada, "Rae Remote", @"REMOTE\rae", "", 0, 0, 0, 1, 1, 10, "", 99, "S2", false, "", "", "", "", "", null, null);
+                Assert.False(rm.VerifySynchronise("S2"));
+                rm.DeleteResourcesofOrigin("S2");
+                Assert.Throws<SPPException>(() => rm.GetWorkerResourceInfo6(remote));
+                Assert.Equal(Cleo, rm.GetResourceId(@"ZENTAVIO\cleo"));
+            }
+        }
     }
 }

@@ -11,10 +11,13 @@ namespace Ralbevel.Spp.RuntimeManager
 
         public string GetActivityHelpText(string ProcessID, double Version, short NodeID)
         {
-            EngineNode node = engine.Process(ProcessID, Version).Node(NodeID);
-            if (node == null)
-                throw Engine.Error(Engine.E_UNKNOWN_NODE, "Node " + NodeID + " does not exist in process '" + ProcessID + "'.");
-            return node.HelpText;
+            lock (engine)
+            {
+                EngineNode node = engine.Process(ProcessID, Version).Node(NodeID);
+                if (node == null)
+                    throw Engine.Error(Engine.E_UNKNOWN_NODE, "Node " + NodeID + " does not exist in process '" + ProcessID + "'.");
+                return node.HelpText;
+            }
         }
     }
 }

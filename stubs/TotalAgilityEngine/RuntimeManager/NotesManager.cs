@@ -15,64 +15,88 @@ namespace Ralbevel.Spp.RuntimeManager
 
         public string AddNote(string sessionId, string ownerId, string subject, string noteText)
         {
-            try { return engine.AddResourceNote(sessionId, ownerId, subject, noteText).Id; }
-            catch (COMException e) { throw new Ralbevel.Common.UserException(e.ErrorCode, e.Message); }
+            lock (engine)
+            {
+                try { return engine.AddResourceNote(sessionId, ownerId, subject, noteText).Id; }
+                catch (COMException e) { throw new Ralbevel.Common.UserException(e.ErrorCode, e.Message); }
+            }
         }
 
         public string AddBroadcastNote(string sessionId, string ownerId, string subject, string[] resourceIds, string noteText)
         {
-            try
+            lock (engine)
             {
-                string firstId = null;
-                foreach (string resourceId in resourceIds)
+                try
                 {
-                    string id = engine.AddResourceNote(sessionId, resourceId, subject, noteText).Id;
-                    firstId = firstId ?? id;
+                    string firstId = null;
+                    foreach (string resourceId in resourceIds)
+                    {
+                        string id = engine.AddResourceNote(sessionId, resourceId, subject, noteText).Id;
+                        firstId = firstId ?? id;
+                    }
+                    return firstId;
                 }
-                return firstId;
+                catch (COMException e) { throw new Ralbevel.Common.UserException(e.ErrorCode, e.Message); }
             }
-            catch (COMException e) { throw new Ralbevel.Common.UserException(e.ErrorCode, e.Message); }
         }
 
         public void DeleteNotes(string sessionId, string[] noteIds)
         {
-            Check(sessionId);
-            engine.ResourceNotes.RemoveAll(n => noteIds.Contains(n.Id, StringComparer.OrdinalIgnoreCase));
+            lock (engine)
+            {
+                Check(sessionId);
+                engine.ResourceNotes.RemoveAll(n => noteIds.Contains(n.Id, StringComparer.OrdinalIgnoreCase));
+            }
         }
 
         public void DeleteNotesUsingStatus(string sessionId, string ownerId, short status)
         {
-            Check(sessionId);
-            engine.ResourceNotes.RemoveAll(n => n.OwnerId == ownerId && (status == 0 || n.Status == status));
+            lock (engine)
+            {
+                Check(sessionId);
+                engine.ResourceNotes.RemoveAll(n => n.OwnerId == ownerId && (status == 0 || n.Status == status));
+            }
         }
 
         public Note[] GetNotes(string sessionId, string ownerId, short status)
         {
-            Check(sessionId);
-            return engine.ResourceNotes.Where(n => n.OwnerId == ownerId && (status == 0 || n.Status == status)).Select(ToNote).ToArray();
+            lock (engine)
+            {
+                Check(sessionId);
+                return engine.ResourceNotes.Where(n => n.OwnerId == ownerId && (status == 0 || n.Status == status)).Select(ToNote).ToArray();
+            }
         }
 
         public Note[] GetNotesUsingFilter(string sessionId, string ownerId, NoteFilter noteFilter)
         {
-            Check(sessionId);
-            return engine.ResourceNotes.Where(n => n.OwnerId == ownerId
-                && (noteFilter.NoteStatus == NoteFilter.ResourceNoteStatus.All || n.Status == (short)noteFilter.NoteStatus)
-                && (!noteFilter.From.HasValue || n.Created >= noteFilter.From.Value)
-                && (!noteFilter.To.HasValue || n.Created <= noteFilter.To.Value)).Select(ToNote).ToArray();
+            lock (engine)
+            {
+                Check(sessionId);
+                return engine.ResourceNotes.Where(n => n.OwnerId == ownerId
+                    && (noteFilter.NoteStatus == NoteFilter.ResourceNoteStatus.All || n.Status == (short)noteFilter.NoteStatus)
+                    && (!noteFilter.From.HasValue || n.Created >= noteFilter.From.Value)
+                    && (!noteFilter.To.HasValue || n.Created <= noteFilter.To.Value)).Select(ToNote).ToArray();
+            }
         }
 
         public int GetNoteCount(string sessionId, string ownerId, short status)
         {
-            return GetNotes(sessionId, ownerId, status).Length;
+            lock (engine)
+            {
+                return GetNotes(sessionId, ownerId, status).Length;
+            }
         }
 
         public void UpdateNotes(string sessionId, string[] noteIds, short status)
         {
-            Check(sessionId);
-            foreach (EngineResourceNote n in engine.ResourceNotes.Where(n => noteIds.Contains(n.Id, StringComparer.OrdinalIgnoreCase)))
+            lock (engine)
             {
-                n.Status = status;
-                n.Modified = DateTime.Now;
+                Check(sessionId);
+                foreach (EngineResourceNote n in engine.ResourceNotes.Where(n => noteIds.Contains(n.Id, StringComparer.OrdinalIgnoreCase)))
+                {
+                    n.Status = status;
+                    n.Modified = DateTime.Now;
+                }
             }
         }
 

@@ -15,40 +15,55 @@ namespace Ralbevel.Spp.RuntimeManager
         /// <summary>The session the resource with this logon name already holds, or null when it holds none.</summary>
         public SessionDetailsEntity GetSessionId(string logonName, short logonType)
         {
-            EngineSession session = engine.ExistingSession(logonName);
-            if (session == null)
-                return null;
-            SessionDetailsEntity details = new SessionDetailsEntity();
-            details.SessionID = session.Id;
-            details.ResourceID = session.ResourceId;
-            return details;
+            lock (engine)
+            {
+                EngineSession session = engine.ExistingSession(logonName);
+                if (session == null)
+                    return null;
+                SessionDetailsEntity details = new SessionDetailsEntity();
+                details.SessionID = session.Id;
+                details.ResourceID = session.ResourceId;
+                return details;
+            }
         }
 
         public void AddEntityListItem(string SessionID, string InstanceID, string EntityListName, EntityListItemAttribute[] EntityListItemAttributes)
         {
-            engine.Session(SessionID);
-            foreach (EntityListItemAttribute attribute in EntityListItemAttributes ?? new EntityListItemAttribute[0])
-                engine.EntityListItems.Add(new[] { InstanceID, EntityListName, attribute.Name, Engine.S(attribute.Value) });
+            lock (engine)
+            {
+                engine.Session(SessionID);
+                foreach (EntityListItemAttribute attribute in EntityListItemAttributes ?? new EntityListItemAttribute[0])
+                    engine.EntityListItems.Add(new[] { InstanceID, EntityListName, attribute.Name, Engine.S(attribute.Value) });
+            }
         }
 
         public void DeleteEntityListItem(string SessionID, string InstanceID, string EntityListName, EntityListItemAttribute[] EntityListItemAttributes)
         {
-            engine.Session(SessionID);
-            foreach (EntityListItemAttribute attribute in EntityListItemAttributes ?? new EntityListItemAttribute[0])
-                engine.EntityListItems.RemoveAll(i => i[0] == InstanceID && i[1] == EntityListName && i[2] == attribute.Name
-                    && i[3] == Engine.S(attribute.Value));
+            lock (engine)
+            {
+                engine.Session(SessionID);
+                foreach (EntityListItemAttribute attribute in EntityListItemAttributes ?? new EntityListItemAttribute[0])
+                    engine.EntityListItems.RemoveAll(i => i[0] == InstanceID && i[1] == EntityListName && i[2] == attribute.Name
+                        && i[3] == Engine.S(attribute.Value));
+            }
         }
 
         /// <summary>The engine holds no business rule definitions, so every rule is unknown to it.</summary>
         public BusinessRuleOutput[] EvaluateRule3(string RuleID, double Version, BusinessRuleInput[] RuleInputs)
         {
-            throw Engine.Error(Engine.E_UNKNOWN_NODE, "Business rule '" + RuleID + "' version " + Version + " does not exist.");
+            lock (engine)
+            {
+                throw Engine.Error(Engine.E_UNKNOWN_NODE, "Business rule '" + RuleID + "' version " + Version + " does not exist.");
+            }
         }
 
         public void SendEmail(EmailProperties emailProperties, string[] attachments, string smtpServer)
         {
-            engine.SendMail(emailProperties.FromField, emailProperties.ToField, emailProperties.CCField, emailProperties.BCCField,
-                emailProperties.SubjectField, emailProperties.BodyField, string.Equals(emailProperties.FormatField, "HTML", StringComparison.OrdinalIgnoreCase));
+            lock (engine)
+            {
+                engine.SendMail(emailProperties.FromField, emailProperties.ToField, emailProperties.CCField, emailProperties.BCCField,
+                    emailProperties.SubjectField, emailProperties.BodyField, string.Equals(emailProperties.FormatField, "HTML", StringComparison.OrdinalIgnoreCase));
+            }
         }
 
         public void SendEmail2(EmailProperties2 emailProperties, RecipientEntity[] FromField, RecipientEntity[] ToField,
@@ -68,16 +83,22 @@ namespace Ralbevel.Spp.RuntimeManager
 
         public void PurgeJobs(string SessionId, bool UseFromDate, DateTime FromDate, bool UseToDate, DateTime ToDate, bool PurgeLiveData, bool PurgeFinishedData)
         {
-            engine.PurgeJobs(SessionId, UseFromDate, FromDate, UseToDate, ToDate, PurgeLiveData, PurgeFinishedData);
+            lock (engine)
+            {
+                engine.PurgeJobs(SessionId, UseFromDate, FromDate, UseToDate, ToDate, PurgeLiveData, PurgeFinishedData);
+            }
         }
 
         public WorkQActivity[] RetrieveAllTakenActivitiesForResource(string SessionId, string ResourceId)
         {
-            engine.Session(SessionId);
-            engine.Resource(ResourceId);
-            object[,] rows = Engine.Shape("WorkQActivity", engine.Activities
-                .Where(a => a.Status == Engine.ActTaken && string.Equals(a.TakenBy, ResourceId, StringComparison.OrdinalIgnoreCase)).Select(engine.Row));
-            return (WorkQActivity[])DataObjectHelper.GetDataObjectsFromArray(rows, typeof(WorkQActivity)) ?? new WorkQActivity[0];
+            lock (engine)
+            {
+                engine.Session(SessionId);
+                engine.Resource(ResourceId);
+                object[,] rows = Engine.Shape("WorkQActivity", engine.Activities
+                    .Where(a => a.Status == Engine.ActTaken && string.Equals(a.TakenBy, ResourceId, StringComparison.OrdinalIgnoreCase)).Select(engine.Row));
+                return (WorkQActivity[])DataObjectHelper.GetDataObjectsFromArray(rows, typeof(WorkQActivity)) ?? new WorkQActivity[0];
+            }
         }
 
         private static string Addresses(RecipientEntity[] recipients)

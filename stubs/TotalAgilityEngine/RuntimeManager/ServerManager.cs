@@ -12,10 +12,13 @@ namespace Ralbevel.Spp.RuntimeManager
 
         public string GetWorkQueueDefinitionName(string workType)
         {
-            string name;
-            if (!engine.WorkQueueDefinitions.TryGetValue(workType ?? "", out name))
-                throw Engine.Error(Engine.E_UNKNOWN_NODE, "No work queue definition exists for work type '" + workType + "'.");
-            return name;
+            lock (engine)
+            {
+                string name;
+                if (!engine.WorkQueueDefinitions.TryGetValue(workType ?? "", out name))
+                    throw Engine.Error(Engine.E_UNKNOWN_NODE, "No work queue definition exists for work type '" + workType + "'.");
+                return name;
+            }
         }
 
         public void Dispose()
