@@ -58,7 +58,7 @@ namespace Zentavio.Ba.Bpm.CoreService
             catch (AdOperationException wex)
             {
                 LoggerAdapter.Warn(String.Format("Warning when adding user '{0}' to group '{1}'", userName, groupName), wex);
-                throw new FaultException(new FaultReason(ErrorCode.AdAddJobDuplicateUserProcessGroup.ToString()));
+                throw new FaultException(new FaultReason(ErrorCode.AdUserAlreadyExist.ToString()));
             }
             catch (Exception ex)
             {
@@ -98,7 +98,7 @@ namespace Zentavio.Ba.Bpm.CoreService
             catch (AdOperationException wex)
             {
                 LoggerAdapter.Warn(String.Format("Warning when removing user '{0}' from group '{1}'", userName, groupName), wex);
-                throw new FaultException(new FaultReason(ErrorCode.AdRemoveJobUserProcessGroupNotFound.ToString()));
+                throw new FaultException(new FaultReason(ErrorCode.AdUserDoesNotExist.ToString()));
             }
             catch (Exception ex)
             {
@@ -154,7 +154,7 @@ namespace Zentavio.Ba.Bpm.CoreService
             try
             {
                 searchRoot = new DirectoryEntry(Settings.Default.ActiveDirectoryLdapUrl);
-                directorySearcher = new DirectorySearcher(searchRoot.Path);
+                directorySearcher = new DirectorySearcher(searchRoot);
                 directorySearcher.Filter = objectType == AdObjectType.Group ? "(&(objectCategory=group)" : "(&(objectCategory=user)";
 
                 if (!string.IsNullOrWhiteSpace(objectName))

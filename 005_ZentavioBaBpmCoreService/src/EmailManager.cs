@@ -36,7 +36,7 @@ namespace Zentavio.Ba.Bpm.CoreService
             }
 
             _client = new SmtpClientAdapter(_configuration.UtilSettings.MailSettings.Server);
-            _emailBodyTemplateEngine = new RazorTemplateEngine(new FileSystemTemplateReader(@"EmailManager\Templates"));
+            _emailBodyTemplateEngine = new RazorTemplateEngine(new FileSystemTemplateReader(System.IO.Path.Combine("EmailManager", "Templates")));
             _emailSubjectTemplateEngine = new DelimitedTemplateEngine(new ResourceTemplateReader("Zentavio.Ba.Bpm.Model.EmailManager.Templates.SubjectTemplates", typeof(Zentavio.Ba.Bpm.Model.EmailManager.Templates.SubjectTemplates).Assembly));
             _loggerAdapter = LogManager.Instance.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         }

@@ -10,6 +10,7 @@ using Zentavio.Ba.Bpm.Shared;
 using Zentavio.Ba.Bpm.Shared.ProcessPhases;
 using Zentavio.Ba.Bpm.TotalAgility;
 using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 using System.Reflection;
 
@@ -42,8 +43,8 @@ namespace Zentavio.Ba.Bpm.CoreService
             {
                 // The full request context is serialized into the log on every call, so anything
                 // it carries ends up in the info log.
-                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(
-                    SerializationHelper<ProcessRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto), processPhase.ToString()));
+                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(new List<string>() {
+                    SerializationHelper<ProcessRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto), processPhase.ToString() }));
 
                 // The DTO is converted to the domain entity first because the parameter handler
                 // below is derived from the entity for the given business user and phase.
@@ -92,8 +93,8 @@ namespace Zentavio.Ba.Bpm.CoreService
         {
             try
             {
-                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(
-                    SerializationHelper<TakeActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto)));
+                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(new List<string>() {
+                    SerializationHelper<TakeActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto) }));
 
                 // Opening needs only the activity identity; no request data is passed, because the
                 // data is read from the engine.
@@ -131,8 +132,8 @@ namespace Zentavio.Ba.Bpm.CoreService
         {
             try
             {
-                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(
-                    SerializationHelper<TakeActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto)));
+                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(new List<string>() {
+                    SerializationHelper<TakeActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto) }));
 
                 // Unlike OpenRequest, the caller's request data is converted and passed along with
                 // the activity identity.
@@ -173,8 +174,8 @@ namespace Zentavio.Ba.Bpm.CoreService
         {
             try
             {
-                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(
-                    SerializationHelper<CompleteActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto), processPhase.ToString()));
+                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(new List<string>() {
+                    SerializationHelper<CompleteActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto), processPhase.ToString() }));
 
                 ItAdditionalTask requestData = ItAdditionalTask.FromDto(requestContextDto.RequestData);
 
@@ -220,8 +221,8 @@ namespace Zentavio.Ba.Bpm.CoreService
         {
             try
             {
-                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(
-                    SerializationHelper<CompleteActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto), processPhase.ToString(), nodeNameToProgress));
+                LoggerAdapter.Info(MethodBase.GetCurrentMethod().GetEnteringMessage(new List<string>() {
+                    SerializationHelper<CompleteActivityRequestContextDto<ItAdditionalTaskDto>>.Serialize(requestContextDto), processPhase.ToString(), nodeNameToProgress }));
 
                 ItAdditionalTask requestData = ItAdditionalTask.FromDto(requestContextDto.RequestData);
 

@@ -33,8 +33,8 @@ namespace Zentavio.Ba.Bpm.Model.Entities
         }
 
         /// <summary>
-        /// Links the account to the employee history; no account gives no link. The link joins the
-        /// account's usages at once, the history takes it when its dependants are wired.
+        /// Links the account to the employee history; no account gives no link. The history takes
+        /// the link when its dependants are wired, so an unwired history leaves none behind.
         /// </summary>
         public static EmployeeAccount Create(Account account, EmployeeHistory employeeHistory)
         {
@@ -51,7 +51,6 @@ namespace Zentavio.Ba.Bpm.Model.Entities
                 CreatedDatetime = now,
                 UpdatedDatetime = now
             };
-            account.EmployeeAccounts.Add(employeeAccount);
             return employeeAccount;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using Zentavio.Ba.Bpm.Common.Logging;
 using Zentavio.Ba.Bpm.DataService;
 using Zentavio.Ba.Bpm.Model.Edmx;
@@ -22,7 +23,7 @@ namespace Zentavio.Ba.Bpm.Processing.Jobs
 
         private ILoggerAdapter LoggerAdapter { get; set; }
 
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             CudbContext cudbContext = null;
 
@@ -45,6 +46,7 @@ namespace Zentavio.Ba.Bpm.Processing.Jobs
                 // Perform all the actions needed when a user is changed
                 var employeeHistoryService = EmployeeHistoryService.Create();
                 employeeHistoryService.SyncEmployeeData(employeeList);
+                return Task.CompletedTask;
             }
             catch (Exception e)
             {

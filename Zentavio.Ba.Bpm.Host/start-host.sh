@@ -1,0 +1,35 @@
+#!/usr/bin/env bash
+# Starts the BPM core service with the stand-ins its App.config points at: PostgreSQL
+# (stubs/postgres/pg-start.sh, a fresh cluster on 127.0.0.1:55432), slapd (stubs/ldap/ldap-start.sh,
+# 127.0.0.1:3890), the SMTP pickup stand-in (stubs/SmtpPickup, 127.0.0.1:2525, mail to
+# /tmp/zentavio-bpm/mail), then the host in this terminal (Enter or Ctrl+C stops it).
+#   bash Zentavio.Ba.Bpm.Host/start-host.sh            # from a terminal
+#   bash Zentavio.Ba.Bpm.Host/start-host.sh --service  # under mono-service; stop it with
+#                                                      # kill "$(cat /tmp/zentavio-bpm/host.lock)"
+set -euo pipefail
+
+ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
+BIN="$ROOT/Zentavio.Ba.Bpm.Host/bin/Debug/net48"
+
+dotnet build "$ROOT/Zentavio.Ba.Bpm.Host/Zentavio.Ba.Bpm.Host.csproj" -v q -nologo >/dev/null
+dotnet build "$ROOT/stubs/SmtpPickup/SmtpPickup.csproj" -v q -nologo >/dev/null
+
+eval "$(PGPORT=55432 bash "$ROOT/stubs/postgres/pg-start.sh")"
+if [ "$PGPORT" != "55432" ]; then
+  echo "start-host: port 55432 is taken; App.config's connection strings expect PostgreSQL there" >&2
+  exit 1
+fi
+bash "$ROOT/stubs/ldap/ldap-start.sh"
+
+mkdir -p /tmp/zentavio-bpm/mail
+mono "$ROOT/stubs/SmtpPickup/bin/Debug/net48/SmtpPickup.exe" 2525 /tmp/zentavio-bpm/mail </dev/null >/dev/null 2>&1 &
+smtp=$!
+echo "start-host: SMTP pickup stand-in on 127.0.0.1:2525 (pid $smtp), mail in /tmp/zentavio-bpm/mail" >&2
+
+if [ "${1:-}" = "--service" ]; then
+  mono-service -d:"$BIN" -l:/tmp/zentavio-bpm/host.lock Zentavio.Ba.Bpm.Host.exe
+  echo "start-host: service started (pid $(cat /tmp/zentavio-bpm/host.lock 2>/dev/null || echo '?'))" >&2
+else
+  (cd "$BIN" && mono Zentavio.Ba.Bpm.Host.exe --console) || true
+  kill "$smtp" 2>/dev/null || true
+fi
