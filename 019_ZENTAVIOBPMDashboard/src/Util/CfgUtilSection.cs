@@ -12,9 +12,9 @@ namespace ZENTAVIO.BPM.Dashboard.Util
         }
 
         [ConfigurationProperty("loggerSettings", IsRequired = true)]
-        public CfgLoggerSettingsElement loggerSettings
+        public ZENTAVIO.BPM.Common.Util.CfgLoggerSettingsElement loggerSettings
         {
-            get { return (CfgLoggerSettingsElement)base["loggerSettings"]; }
+            get { return (ZENTAVIO.BPM.Common.Util.CfgLoggerSettingsElement)base["loggerSettings"]; }
             set { base["loggerSettings"] = value; }
         }
 
