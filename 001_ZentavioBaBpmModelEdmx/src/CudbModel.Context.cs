@@ -10,19 +10,19 @@ namespace Zentavio.Ba.Bpm.Model.Edmx
         /// argument names the default container.
         /// </summary>
         public CudbContext()
-            : base("name=CudbContext", "CudbContext")
+            : base("name=CudbContext", "CUDBEntities")
         {
             ContextOptions.LazyLoadingEnabled = true;
         }
     
         public CudbContext(string connectionString)
-            : base(connectionString, "CudbContext")
+            : base(connectionString, "CUDBEntities")
         {
             ContextOptions.LazyLoadingEnabled = true;
         }
     
         public CudbContext(EntityConnection connection)
-            : base(connection, "CudbContext")
+            : base(connection, "CUDBEntities")
         {
             ContextOptions.LazyLoadingEnabled = true;
         }

@@ -1,6 +1,7 @@
 // IDSync_Master of the CUDB employee source table, taken from 015's DataAccess/IDSync_Master.Designer.cs
-// into Model.Edmx (where CudbContext and 009 look for it), on EF6's namespaces; its costcentre
-// columns carry the Bravelor_costcentre* names that 009 reads, the cost centre as text.
+// into Model.Edmx (where CudbContext and 009 look for it, and 015's CUDBEntities reads it from), on
+// EF6's namespaces; its costcentre columns carry the Bravelor_costcentre* names that 009 and 015
+// read, the cost centre as text.
 #pragma warning disable 1591
 
 using System;

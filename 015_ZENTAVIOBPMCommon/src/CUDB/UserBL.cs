@@ -6,6 +6,7 @@ using System.Linq;
 using ZENTAVIO.BPM.Common.DataAccess;
 using ZENTAVIO.BPM.Common.TotalAgility;
 using ZENTAVIO.BPM.Common.Util;
+using Zentavio.Ba.Bpm.Model.Edmx;
 
 namespace ZENTAVIO.BPM.Common.CUDB
 {
@@ -162,7 +163,7 @@ namespace ZENTAVIO.BPM.Common.CUDB
             zentavioEmp.Master = cudbEmp.Master;
             zentavioEmp.Mobile = cudbEmp.Mobile_phone;
             zentavioEmp.PreferedFirstName = cudbEmp.Prefered_first_name;
-            zentavioEmp.BravelorCC = cudbEmp.Bravelor_costcentre.ToString();
+            zentavioEmp.BravelorCC = cudbEmp.Bravelor_costcentre?.ToString();
             zentavioEmp.BravelorCCResp = cudbEmp.Bravelor_costcentre_responsible;
             // Display form is "Last, First"; the canonical form has no space so it matches
             // FormatFullText.

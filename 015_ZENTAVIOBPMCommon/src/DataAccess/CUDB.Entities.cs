@@ -1,6 +1,7 @@
 namespace ZENTAVIO.BPM.Common.DataAccess
 {
     using System.Data.Entity.Core.Objects;
+    using Zentavio.Ba.Bpm.Model.Edmx;
 
     /// <summary>
     /// No Metadata Documentation available.

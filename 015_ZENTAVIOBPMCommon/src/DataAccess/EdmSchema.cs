@@ -1,6 +1,6 @@
 // Model attributes the EF6 object loader needs to tie the entity classes of this folder to the
-// conceptual models (ZENTAVIOModel.csdl, CUDBModel.csdl, TXPModel.csdl): the schema marker and
-// the associations their navigation properties name.
+// conceptual models (ZENTAVIOModel.csdl, TXPModel.csdl): the schema marker and the associations
+// their navigation properties name. CUDBEntities' IDSync_Master and model are 001's (Model.Edmx).
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Core.Objects.DataClasses;
 using ZENTAVIO.BPM.Common.DataAccess;
