@@ -27,7 +27,7 @@ namespace PlatformManagerExample
                     Console.WriteLine("Logged on {0}: resource {1}, session {2}", logonName, session.ResourceID, session.SessionID);
 
                     ProgressDetails job = pm.CreateNewJobAndProgress(session.SessionID, process,
-                        new[] { new Variable("Requester", 0, logonName) });
+                        new[] { new Variable("Requester", 8, logonName) });
                     Console.WriteLine("Created job {0} (status {1})", job.JobId, job.JobStatus);
                     if (job.cnjActivityDetails == null)
                     {

@@ -135,7 +135,7 @@ namespace AwMtsControllerLib
                 E.Session(SessionId);
                 List<EngineActivity> list = E.SearchActivities(I16(Status), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
                     B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "", S(WrkQueueDefnName), null, I16(fltOp));
+                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "", S(WrkQueueDefnName), objPagingSettings, I16(fltOp));
                 objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
                 return Shape("ExtendedActivity", list.Select(E.Row));
             }

@@ -29,7 +29,7 @@ namespace AwActivityManagerLib
         {
             lock (E)
             {
-                IEnumerable<EngineActivity> q = E.Activities.Where(a => a.Job.Status == JobActive && a.Status == I16(Status));
+                IEnumerable<EngineActivity> q = E.Activities.Where(a => a.Job.Status == JobActive && StatusMatches(a, I16(Status)));
                 if (S(ResourceId).Length > 0) q = q.Where(a => string.Equals(a.Status == ActTaken ? a.TakenBy : a.ResourceId, S(ResourceId), StringComparison.OrdinalIgnoreCase));
                 if (B(UseBpDetails)) q = q.Where(a => a.Job.Process.Id == S(ProcessId) && (D(ProcessVersion) <= 0 || a.Job.Process.Version == D(ProcessVersion)));
                 if (B(UseBpNodeId)) q = q.Where(a => a.Node.Id == I16(NodeId));

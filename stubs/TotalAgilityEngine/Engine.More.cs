@@ -186,9 +186,9 @@ namespace TotalAgilityEngine
                     {
                         EngineActivity live = Activities.FirstOrDefault(a => a.Job == job && a.Node == n);
                         string state = live != null ? (live.Status == ActTaken ? "taken" : "pending")
-                            : job.History.Any(h => h.NodeId == n.Id && h.Status == ActCompleted) ? "completed" : "notStarted";
+                            : job.History.Any(h => h.NodeId == n.Id && h.Status == HistCompleted) ? "completed" : "notStarted";
                         return new XElement("Node", new XAttribute("Id", n.Id), new XAttribute("State", state),
-                            new XAttribute("Completed", job.History.Count(h => h.NodeId == n.Id && h.Status == ActCompleted)));
+                            new XAttribute("Completed", job.History.Count(h => h.NodeId == n.Id && h.Status == HistCompleted)));
                     })));
             return root;
         }
@@ -214,7 +214,7 @@ namespace TotalAgilityEngine
         {
             Dictionary<string, object> row = Row(j);
             row["CopiedAt"] = DateTime.Now;
-            row["ActivitiesCompleted"] = j.History.Count(h => h.Status == ActCompleted);
+            row["ActivitiesCompleted"] = j.History.Count(h => h.Status == HistCompleted);
             row["Variables"] = j.Variables.Values.ToDictionary(v => v.Name, v => v.Value);
             return row;
         }

@@ -87,7 +87,7 @@ namespace TotalAgilityEngine
     {
         public string Id, CreatorId, OwnerId, State = "", CaseRef = "";
         public EngineProcess Process;
-        public short Status, Priority = 2;
+        public short Status, Priority = 5;
         public DateTime Created, Finished, DueDate;
         public Dictionary<string, EngineVariable> Variables = new Dictionary<string, EngineVariable>(StringComparer.OrdinalIgnoreCase);
         public List<EngineHistory> History = new List<EngineHistory>();
@@ -149,7 +149,17 @@ namespace TotalAgilityEngine
         public const short ResourceTypeWorker = 0, ResourceTypeHardware = 1, ResourceTypeSoftware = 2, ResourceTypeGroup = 3;
         public const short NodeStart = 0, NodeManual = 1, NodeAuto = 2, NodeEnd = 3;
         public const short JobActive = 0, JobComplete = 1, JobTerminated = 2, JobSuspended = 3;
-        public const short ActPending = 0, ActTaken = 1, ActCompleted = 2, ActCancelled = 3;
+        /// <summary>Live activity status (the SDK's eNodeStatus: Pending 0, Active 1).</summary>
+        public const short ActPending = 0, ActTaken = 1;
+        /// <summary>Activity search status meaning every live status (015 SearchPendingActivities passes it); so does a negative one.</summary>
+        public const short SearchAllStatuses = 128;
+        /// <summary>History entry status: 1 a completed step (what 015 reads as done); 3 a taken activity released (no SDK code).</summary>
+        public const short HistCompleted = 1, HistCancelled = 3;
+        /// <summary>Resource name of the steps the engine performs itself (start, automatic and end nodes).</summary>
+        public const string SystemResourceName = "TotalAgility";
+        /// <summary>Variable types: the SDK's eSimpleVariableType (COM variant codes).</summary>
+        public const short VarSystem = 1, VarShort = 2, VarLong = 3, VarFloat = 4, VarDouble = 5, VarCurrency = 6, VarDate = 7, VarString = 8,
+            VarBool = 11, VarDecimal = 14, VarByte = 17, VarNullableString = 32762, VarNullableDate = 32763, VarXml = 32767;
         public const int E_INVALID_SESSION = unchecked((int)0x80040E01), E_UNKNOWN_JOB = unchecked((int)0x80040E02),
             E_UNKNOWN_NODE = unchecked((int)0x80040E03), E_UNKNOWN_PROCESS = unchecked((int)0x80040E04),
             E_UNKNOWN_RESOURCE = unchecked((int)0x80040E05), E_BAD_STATE = unchecked((int)0x80040E06),
@@ -250,7 +260,7 @@ namespace TotalAgilityEngine
                     proc.Variables.Add(new EngineVariable
                     {
                         Id = Att(v, "id", Att(v, "name", "")), Name = Att(v, "name", ""), DisplayName = Att(v, "display", Att(v, "name", "")),
-                        Type = short.Parse(Att(v, "type", "0")), Value = Typed(short.Parse(Att(v, "type", "0")), Att(v, "value", null))
+                        Type = short.Parse(Att(v, "type", "8")), Value = Typed(short.Parse(Att(v, "type", "8")), Att(v, "value", null))
                     });
                 foreach (XElement n in p.Elements("node"))
                 {
@@ -259,7 +269,7 @@ namespace TotalAgilityEngine
                     {
                         Id = short.Parse(Att(n, "id", "0")), Name = Att(n, "name", ""), Description = Att(n, "description", ""),
                         Type = type == "start" ? NodeStart : type == "end" ? NodeEnd : type == "auto" ? NodeAuto : NodeManual,
-                        ResourceId = Att(n, "resource", ""), Priority = short.Parse(Att(n, "priority", "2")),
+                        ResourceId = Att(n, "resource", ""), Priority = short.Parse(Att(n, "priority", "5")),
                         DurationSecs = int.Parse(Att(n, "duration", "3600")), HelpText = Att(n, "help", "")
                     };
                     node.Next.AddRange(Att(n, "next", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(short.Parse));
@@ -288,18 +298,31 @@ namespace TotalAgilityEngine
 
         public static COMException Error(int code, string message) { return new COMException(message, code); }
 
-        /// <summary>Variable types: 0 string, 1 number (double), 2 date, 3 bool, 4 int.</summary>
+        /// <summary>
+        /// A value as the variable type holds it (eSimpleVariableType): Short Int16, Long Int32, Float Single, Double,
+        /// Currency and Decimal decimal, Date DateTime, Bool, Byte, String/XML/NullableString string, NullableDate DateTime
+        /// or null; System and the complex types keep the value as given.
+        /// </summary>
         public static object Typed(short type, object value)
         {
             if (value == null || value is Array) return value;
             string s = Convert.ToString(value, CultureInfo.InvariantCulture);
             switch (type)
             {
-                case 1: return s.Length == 0 ? 0d : Convert.ToDouble(value, CultureInfo.InvariantCulture);
-                case 2: return s.Length == 0 ? DateTime.MinValue : Convert.ToDateTime(value, CultureInfo.InvariantCulture);
-                case 3: return s.Length == 0 ? false : Convert.ToBoolean(value, CultureInfo.InvariantCulture);
-                case 4: return s.Length == 0 ? 0 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
-                default: return s;
+                case VarShort: return s.Length == 0 ? (short)0 : Convert.ToInt16(value, CultureInfo.InvariantCulture);
+                case VarLong: return s.Length == 0 ? 0 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
+                case VarFloat: return s.Length == 0 ? 0f : Convert.ToSingle(value, CultureInfo.InvariantCulture);
+                case VarDouble: return s.Length == 0 ? 0d : Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                case VarCurrency:
+                case VarDecimal: return s.Length == 0 ? 0m : Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+                case VarDate: return s.Length == 0 ? DateTime.MinValue : Convert.ToDateTime(value, CultureInfo.InvariantCulture);
+                case VarNullableDate: return s.Length == 0 ? null : (object)Convert.ToDateTime(value, CultureInfo.InvariantCulture);
+                case VarBool: return s.Length == 0 ? false : Convert.ToBoolean(value, CultureInfo.InvariantCulture);
+                case VarByte: return s.Length == 0 ? (byte)0 : Convert.ToByte(value, CultureInfo.InvariantCulture);
+                case VarString:
+                case VarXml:
+                case VarNullableString: return s;
+                default: return value;
             }
         }
 
@@ -426,7 +449,7 @@ namespace TotalAgilityEngine
             Jobs[job.Id] = job;
             Audit(3, "Job " + job.Id + " of " + proc.Name + " created", s.ResourceId);
             EngineNode startNode = proc.Nodes.FirstOrDefault(n => n.Type == NodeStart) ?? proc.Nodes.First();
-            AddHistory(job, startNode, s.ResourceId, ActCompleted, 0);
+            AddHistory(job, startNode, null, HistCompleted, 0);
             Progress(job, startNode, 0);
             return job;
         }
@@ -471,10 +494,10 @@ namespace TotalAgilityEngine
         {
             job.History.Add(new EngineHistory
             {
-                NodeName = node.Name, NodeId = node.Id, Status = status, ResourceName = ResourceName(resourceId),
+                NodeName = node.Name, NodeId = node.Id, Status = status, ResourceName = resourceId == null ? SystemResourceName : ResourceName(resourceId),
                 ProcessId = job.Process.Id, ProcessName = job.Process.Name, Version = job.Process.Version, When = DateTime.Now, Seconds = seconds
             });
-            if (status == ActCompleted)
+            if (status == HistCompleted)
                 foreach (EngineMilestone m in job.Milestones.Where(m => m.NodeId == node.Id && m.Actual == DateTime.MinValue))
                 {
                     m.Actual = DateTime.Now;
@@ -492,7 +515,7 @@ namespace TotalAgilityEngine
                 if (next == null) continue;
                 if (next.Type == NodeEnd)
                 {
-                    AddHistory(job, next, job.CreatorId, ActCompleted, 0);
+                    AddHistory(job, next, null, HistCompleted, 0);
                     job.Status = JobComplete;
                     job.Finished = DateTime.Now;
                     foreach (EngineActivity a in Activities.Where(a => a.Job == job).ToList())
@@ -500,7 +523,7 @@ namespace TotalAgilityEngine
                 }
                 else if (next.Type == NodeAuto || next.Type == NodeStart)
                 {
-                    AddHistory(job, next, "", ActCompleted, 0);
+                    AddHistory(job, next, null, HistCompleted, 0);
                     created.AddRange(Progress(job, next, epc));
                 }
                 else if (!Activities.Any(a => a.Job == job && a.Node == next && a.Epc == epc))
@@ -547,7 +570,7 @@ namespace TotalAgilityEngine
                 throw Error(E_BAD_STATE, "Activity '" + a.Node.Name + "' is not taken by the caller.");
             SetVariables(a.Job, outVars, a.Node.Id, a.Epc);
             Activities.Remove(a);
-            AddHistory(a.Job, a.Node, s.ResourceId, ActCompleted, (int)(DateTime.Now - a.PendingTime).TotalSeconds);
+            AddHistory(a.Job, a.Node, s.ResourceId, HistCompleted, (int)(DateTime.Now - a.PendingTime).TotalSeconds);
             Audit(4, a.Node.Name + " of job " + a.Job.Id + " completed", s.ResourceId);
             return Progress(a.Job, a.Node, a.Epc);
         }
@@ -560,7 +583,7 @@ namespace TotalAgilityEngine
                 throw Error(E_BAD_STATE, "Activity '" + a.Node.Name + "' is not taken.");
             a.Status = ActPending;
             a.TakenBy = null;
-            AddHistory(a.Job, a.Node, s.ResourceId, ActCancelled, 0);
+            AddHistory(a.Job, a.Node, s.ResourceId, HistCancelled, 0);
         }
 
         public void PerformAction(object sessionId, object jobId, short action)
@@ -776,7 +799,7 @@ namespace TotalAgilityEngine
             string categoryId, bool usePriority, short priority, bool useJobState, string jobState, string wqDefName = null, object fieldFilter = null, short filterOp = 0)
         {
             IEnumerable<EngineActivity> q = Activities.Where(a => a.Job.Status == JobActive);
-            if (status >= 0) q = q.Where(a => a.Status == status);
+            q = q.Where(a => StatusMatches(a, status));
             if (useResource) q = q.Where(a => string.Equals(a.Status == ActTaken ? a.TakenBy : a.ResourceId, resourceId, StringComparison.OrdinalIgnoreCase));
             if (useProcess) q = q.Where(a => (a.Job.Process.Id == processId || a.Job.Process.Name == processId) && (version <= 0 || a.Job.Process.Version == version));
             if (useNodeName) q = q.Where(a => string.Equals(a.Node.Name, nodeName, StringComparison.OrdinalIgnoreCase));
@@ -788,6 +811,12 @@ namespace TotalAgilityEngine
             q = q.Where(a => Matches(a.Job, wqDefName, fieldFilter, filterOp)).OrderBy(a => a.DueDate);
             if (limit > 0) q = q.Take(limit);
             return q.ToList();
+        }
+
+        /// <summary>Whether a live activity has the status an activity search asks for (all for SearchAllStatuses or negative).</summary>
+        public static bool StatusMatches(EngineActivity a, short status)
+        {
+            return status < 0 || status >= SearchAllStatuses || a.Status == status;
         }
 
         /// <summary>Activities (rows of CNJActivityDetails) that the session's resource may go on with.</summary>

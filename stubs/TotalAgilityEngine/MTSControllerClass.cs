@@ -472,7 +472,7 @@ namespace AwMtsControllerLib
             {
                 E.Session(SessionId);
                 string name = E.Resource(ResourceId).Name;
-                return Shape("ActivityHistory", E.Jobs.Values.SelectMany(j => j.History.Where(h => h.Status == ActCompleted && h.ResourceName == name).Select(h => E.Row(h, j))).ToList());
+                return Shape("ActivityHistory", E.Jobs.Values.SelectMany(j => j.History.Where(h => h.Status == HistCompleted && h.ResourceName == name).Select(h => E.Row(h, j))).ToList());
             }
         }
 
@@ -761,7 +761,7 @@ namespace AwMtsControllerLib
                 WorkingTimeSpentInSecs = TimeSpentInSecs;
                 JobOwnerID = job.OwnerId;
                 JobState = job.State;
-                JobPercent = (short)(job.Status == JobComplete ? 100 : 100 * job.History.Count(h => h.Status == ActCompleted) / Math.Max(1, job.Process.Nodes.Count));
+                JobPercent = (short)(job.Status == JobComplete ? 100 : 100 * job.History.Count(h => h.Status == HistCompleted) / Math.Max(1, job.Process.Nodes.Count));
                 AssociatedCaseID = "";
                 Budget = 0d;
                 milestones = Shape("Milestones", job.Milestones.Select(m => Row("Milestone", m.Name, "TargetTime", m.Target, "ActualTime", m.Actual)));
@@ -1675,7 +1675,7 @@ namespace AwMtsControllerLib
                 // The failure is kept as an exception of the job; unless cancelled, the activity is offered to the job's owner to redo.
                 E.Exceptions.Add(new EngineException { Id = NewId(), JobId = job.Id, ExceptionCode = S(ExceptionCode), ProcessId = job.Process.Id, CreatorId = job.CreatorId,
                     NodeId = node.Id, Status = B(CancelActivity) ? JobComplete : JobActive, Started = DateTime.Now, Finished = B(CancelActivity) ? DateTime.Now : DateTime.MinValue });
-                E.AddHistory(job, node, "", ActCancelled, 0);
+                E.AddHistory(job, node, null, HistCancelled, 0);
                 job.Events.Add(new[] { "Exception " + S(ExceptionCode), node.Name, DateTime.Now.ToString("o") });
                 E.Activities.RemoveAll(a => a.Job == job && a.Node == node && a.Epc == I16(EmbeddedProcessCount));
                 if (!B(CancelActivity) && job.Status == JobActive)
@@ -1841,9 +1841,9 @@ namespace AwMtsControllerLib
                 // which is not live, becomes live again.
                 foreach (EngineNode node in job.Process.Nodes.Where(n => n.Type == NodeManual))
                 {
-                    DateTime reached = job.History.Where(h => h.Status == ActCompleted && job.Process.Nodes.Any(p => p.Id == h.NodeId && p.Next.Contains(node.Id)))
+                    DateTime reached = job.History.Where(h => h.Status == HistCompleted && job.Process.Nodes.Any(p => p.Id == h.NodeId && p.Next.Contains(node.Id)))
                         .Select(h => h.When).DefaultIfEmpty(DateTime.MinValue).Max();
-                    DateTime done = job.History.Where(h => h.NodeId == node.Id && h.Status == ActCompleted)
+                    DateTime done = job.History.Where(h => h.NodeId == node.Id && h.Status == HistCompleted)
                         .Select(h => h.When).DefaultIfEmpty(DateTime.MinValue).Max();
                     if (reached > DateTime.MinValue && reached >= done && !E.Activities.Any(a => a.Job == job && a.Node == node))
                         E.MakeLive(job, node, 0);

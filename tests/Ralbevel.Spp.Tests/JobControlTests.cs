@@ -42,7 +42,7 @@ namespace Ralbevel.Spp.Tests
             string ben = SessionOf(@"ZENTAVIO\ben");
             using (PlatformManager pm = new PlatformManager())
             {
-                string jobId = pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 0, "SAP") });
+                string jobId = pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 8, "SAP") });
                 pm.UpdateVariables(ben, jobId, new[] { new VariableUpdate("SystemName", "CRM") });
                 pm.XMLUpdateVariables("<Variables JobId=\"" + jobId + "\"><Variable Name=\"SystemName\" Value=\"ERP\" /></Variables>");
                 Assert.Equal("ERP", pm.GetJobProps9(ben, jobId, false).vars.Single(v => v.Name == "SystemName").Value);
@@ -80,8 +80,8 @@ namespace Ralbevel.Spp.Tests
             string ben = SessionOf(@"ZENTAVIO\ben");
             using (PlatformManager pm = new PlatformManager())
             {
-                string sap = pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 0, "SAP") });
-                pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 0, "CRM") });
+                string sap = pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 8, "SAP") });
+                pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 8, "CRM") });
                 FieldFilterConfig2 filter = new FieldFilterConfig2();
                 filter.Filter = new[] { new FieldFilterInfo2 { Name = "SystemName", Operator = "=", Value = "sap", UseField = true } };
 
@@ -108,7 +108,7 @@ namespace Ralbevel.Spp.Tests
                 JobsSummaryData[] count = pm.GetJobsSummary(ben, 3, "", 0, "", 0, null);
                 Assert.Equal(new object[] { "Ben Approver", "Cleo Clerk" }, count.Select(s => s.GroupByValue).ToArray());
                 Assert.Equal(new object[] { 2, 1 }, count.Select(s => s.AggregateValue).ToArray());
-                Assert.Equal(7d, pm.GetJobsSummary(ben, 3, "", 8, "", 1, null)[0].AggregateValue);
+                Assert.Equal(10d, pm.GetJobsSummary(ben, 3, "", 8, "", 1, null)[0].AggregateValue);
 
                 ActivitiesSummaryData byName = admin.GetActivitiesSummary(ben, 5, "", 0, "", 0, null).Single();
                 Assert.Equal("Enter request", byName.GroupByValue);
@@ -122,7 +122,7 @@ namespace Ralbevel.Spp.Tests
             string ben = SessionOf(@"ZENTAVIO\ben");
             using (PlatformManager pm = new PlatformManager())
             {
-                ProgressDetails created = pm.CreateNewJobAndProgress(ben, AccessRequest, new[] { Var("Requester", 0, "ben") });
+                ProgressDetails created = pm.CreateNewJobAndProgress(ben, AccessRequest, new[] { Var("Requester", 8, "ben") });
                 pm.TakePendingActivity7(ben, created.JobId, 0, 1);
 
                 string map = pm.GetXMLMapControlData(ben, created.JobId);

@@ -43,7 +43,7 @@ namespace Ralbevel.Spp.Tests
                 Variable[] init = pm.GetInitVarList(session, AccessRequest);
                 Assert.Equal(new[] { "Requester", "SystemName", "Approved" }, init.Select(v => v.Name).ToArray());
 
-                string jobId = pm.CreateNewJob(session, AccessRequest, new[] { Var("Requester", 0, "ben"), Var("SystemName", 0, "SAP") });
+                string jobId = pm.CreateNewJob(session, AccessRequest, new[] { Var("Requester", 8, "ben"), Var("SystemName", 8, "SAP") });
 
                 JobProperties9 props = pm.GetJobProps9(session, jobId, false);
                 Assert.Equal("IT Access Request", props.PrimProcessName);
@@ -67,7 +67,7 @@ namespace Ralbevel.Spp.Tests
             string cleo = SessionOf(@"ZENTAVIO\cleo");
             using (PlatformManager pm = new PlatformManager())
             {
-                ProgressDetails created = pm.CreateNewJobAndProgress(ben, AccessRequest, new[] { Var("Requester", 0, "ben") });
+                ProgressDetails created = pm.CreateNewJobAndProgress(ben, AccessRequest, new[] { Var("Requester", 8, "ben") });
                 CNJActivityDetails first = created.cnjActivityDetails.Single();
                 Assert.Equal("Enter request", first.NodeName);
 
@@ -75,13 +75,13 @@ namespace Ralbevel.Spp.Tests
                 Assert.Equal("Enter request", taken.ActivityName);
                 Assert.Equal(new[] { "Requester", "SystemName" }, taken.InputVariables.Select(v => v.Name).ToArray());
                 Assert.Equal("ben", taken.InputVariables[0].Value);
-                pm.ActivityComplete(ben, created.JobId, new[] { Var("SystemName", 0, "SAP") }, first.EmbeddedProcessCount, first.NodeId);
+                pm.ActivityComplete(ben, created.JobId, new[] { Var("SystemName", 8, "SAP") }, first.EmbeddedProcessCount, first.NodeId);
 
                 // The next activity goes to the approvers' group, of which cleo is a member.
                 ActivitiesForStatus3 approve = pm.GetActivitiesInJobWithStatus3(ben, created.JobId, 0).Single();
                 Assert.Equal(Approvers, approve.OfferedResource);
                 pm.TakePendingActivity7(cleo, created.JobId, approve.EmbeddedProcessCount, approve.NodeId);
-                ProgressDetails done = pm.ActivityCompleteAndProgress(cleo, created.JobId, new[] { Var("Approved", 3, true) },
+                ProgressDetails done = pm.ActivityCompleteAndProgress(cleo, created.JobId, new[] { Var("Approved", 11, true) },
                     approve.EmbeddedProcessCount, approve.NodeId);
 
                 Assert.Equal(1, done.JobStatus);

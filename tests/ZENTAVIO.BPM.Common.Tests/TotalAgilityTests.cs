@@ -106,6 +106,43 @@ namespace ZENTAVIO.BPM.Common.Tests
         }
 
         [Fact]
+        public void Bool_variable_is_set_through_InitNew_and_read_back()
+        {
+            string resourceId;
+            string session = Login(@"bisad\kellerj", out resourceId);
+            var job = new TAJob(session);
+            job.InitNew(Process);
+            Assert.Equal(false, job.JobVariables["Urgent"]);
+            job.JobVariables["Urgent"] = true;
+            job.CreateJob();
+
+            var read = new TAJob(session);
+            read.InitExisting(job.JobId);
+            Assert.Equal(true, read.JobVariables["Urgent"]);
+        }
+
+        [Fact]
+        public void History_lists_completed_steps_with_who_completed_them()
+        {
+            string resourceId;
+            string session = Login(@"bisad\kellerj", out resourceId);
+            var job = NewJob(session, "Tom");
+            var activity = new TAActivity(session, job.JobId, 1, 0);
+            activity.TakeActivity(true);
+            activity.CancelActivity();
+            activity = new TAActivity(session, job.JobId, 1, 0);
+            activity.TakeActivity();
+            activity.CompleteActivity();
+
+            var read = new TAJob(session);
+            read.InitExisting(job.JobId);
+            // The engine's own start step and the released take are not listed.
+            Assert.Equal(new[] { "Enter request/Keller, Jonas" }, read.JobHistory.Select(a => a.Name + "/" + a.ResourceName).ToArray());
+            using (var wq = new ZENTAVIOWorkqueue())
+                Assert.StartsWith("Task 'Enter request' was completed by Keller, Jonas on ", wq.GetActivityInfo(session, resourceId, job.JobId, 1, 0).Status);
+        }
+
+        [Fact]
         public void Taking_an_activity_of_a_finished_step_fails_as_a_task_error()
         {
             string resourceId;
@@ -149,6 +186,23 @@ namespace ZENTAVIO.BPM.Common.Tests
                 Assert.Equal("Enter request", wq.GetActivityInfo(session, resourceId, job.JobId, 1, 0).TaskName);
                 Assert.Equal("Open", wq.GetJob(session, job.JobId).Status);
                 Assert.Null(wq.GetJob(session, "no-such-job"));
+            }
+        }
+
+        [Fact]
+        public void SearchPendingActivities_lists_the_resources_live_activities()
+        {
+            string resourceId;
+            string session = Login(@"bisad\kellerj", out resourceId);
+            var pending = NewJob(session, "Lea");
+            var taken = NewJob(session, "Max");
+            new TAActivity(session, taken.JobId, 1, 0).TakeActivity(true);
+
+            using (var wq = new ZENTAVIOWorkqueue())
+            {
+                var found = wq.SearchPendingActivities(session, resourceId);
+                Assert.Equal("Enter request", found.Single(a => a.JobId == pending.JobId).TaskName);
+                Assert.Contains(found, a => a.JobId == taken.JobId && a.NodeId == 1);
             }
         }
 
