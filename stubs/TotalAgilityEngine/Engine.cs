@@ -305,8 +305,10 @@ namespace TotalAgilityEngine
         /// </summary>
         public static object Typed(short type, object value)
         {
-            if (value == null || value is Array) return value;
-            string s = Convert.ToString(value, CultureInfo.InvariantCulture);
+            // No value gives the type's empty value (false, 0, ...); text and nullable types keep null.
+            if (value is Array) return value;
+            string s = Convert.ToString(value, CultureInfo.InvariantCulture) ?? "";
+            if (value == null && (type == VarString || type == VarXml || type == VarNullableString || type == VarNullableDate)) return null;
             switch (type)
             {
                 case VarShort: return s.Length == 0 ? (short)0 : Convert.ToInt16(value, CultureInfo.InvariantCulture);
