@@ -15,8 +15,11 @@ dotnet build -nologo -v q "$site/ZENTAVIO.BPM.Dashboard.csproj"
 dotnet build -nologo -v q "$here/DashboardSystems.csproj"
 dotnet build -nologo -v q "$root/stubs/Xsp4/Xsp4.csproj"
 
+# slapd (stubs/ldap, 127.0.0.1:3890) answers web.config's LdapPath for logins missing from CIS.
+bash "$root/stubs/ldap/ldap-start.sh"
+
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT INT TERM
+trap 'kill "${pids[@]}" 2>/dev/null || true; bash "$root/stubs/ldap/ldap-start.sh" stop' EXIT INT TERM
 
 mono "$here/bin/Debug/net48/DashboardSystems.exe" "$here/seed.json" 18461 18462 &
 pids+=($!)

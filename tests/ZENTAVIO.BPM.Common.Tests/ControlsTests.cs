@@ -14,8 +14,8 @@ using Xunit;
 namespace ZENTAVIO.BPM.Common.Tests
 {
     /// <summary>
-    /// The example page of 016's pickers and the users service stand-in, run together by the xsp4
-    /// stand-in on a free local port, over the tests' PostgreSQL.
+    /// The example pages (016's pickers, a form on 015's master page) and the users service
+    /// stand-in, run together by the xsp4 stand-in on a free local port, over the tests' PostgreSQL.
     /// </summary>
     public class Site : IDisposable
     {
@@ -158,6 +158,35 @@ namespace ZENTAVIO.BPM.Common.Tests
 
             Assert.Matches("<input[^>]*name=\"UserSelector\\$txtBox\"[^>]*style=\"background-color:Red;\"", html);
             Assert.Equal("", Text(html, "UserId"));
+        }
+
+        [Fact]
+        public void Master_page_starts_the_session_timer_of_its_script()
+        {
+            string html = site.Get("/Form.aspx");
+
+            Assert.Contains("TAForms.current.init({errorPage: 'Error.aspx', timeoutMinutes: 20 });", html);
+            Assert.Contains("function CallServer(arg,context){__doPostBack('ctl00','EVENT_TIMEOUT');}", html);
+            Assert.Contains(Regex.Matches(html, "src=\"(/ScriptResource.axd[^\"]+)\"").Cast<Match>(),
+                m => site.Get(WebUtility.HtmlDecode(m.Groups[1].Value)).Contains("var TAForms = {"));
+        }
+
+        [Fact]
+        public void A_postback_without_a_session_goes_to_the_error_page_as_a_timeout()
+        {
+            var request = (HttpWebRequest)WebRequest.Create(site.Url + "/Form.aspx");
+            // Keeps the session that GoError fills across the redirect to the error page.
+            request.CookieContainer = new CookieContainer();
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            using (var body = new StreamWriter(request.GetRequestStream())) body.Write("__EVENTTARGET=ctl00&__EVENTARGUMENT=EVENT_TIMEOUT");
+
+            using (var response = (HttpWebResponse)request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+            {
+                Assert.Equal("/Error.aspx", response.ResponseUri.AbsolutePath);
+                Assert.Contains("<span id=\"errorMessage\">The session has timed out.</span>", reader.ReadToEnd());
+            }
         }
 
         [Fact]

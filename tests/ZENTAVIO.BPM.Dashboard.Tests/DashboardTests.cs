@@ -90,5 +90,14 @@ namespace ZENTAVIO.BPM.Dashboard.Tests
             Assert.Equal(new[] { "RITM0010001" }, tasks.Select(t => t.RequestID));
             Assert.StartsWith("Error: Retrieving data from HR failed.", Assert.Single(dashboard.Exceptions));
         }
+
+        [Fact]
+        public void UserMissingFromCis_IsLookedUpInActiveDirectory()
+        {
+            // dbrown is in slapd of stubs/ldap (started by .ci/run on 127.0.0.1:3890), not in CIS.
+            var user = new UserProvider(new MemoryCache()).GetUserByUserId("ZENTAVIO\\dbrown");
+
+            Assert.Equal("Brown, Dan|dan.brown@mail.example|012348", user.FullName + "|" + user.EmailAddress + "|" + user.EmployeeId);
+        }
     }
 }
