@@ -6,6 +6,7 @@ using System.IO;
 using System.ServiceModel;
 using System.Threading;
 using Newtonsoft.Json.Linq;
+using ZENTAVIO.BPM.Dashboard.RequestSearchService;
 
 namespace DashboardSystems
 {

@@ -1,23 +1,16 @@
 // Stands in for the RequestSearchService (WCF, namespace http://Dravotra.Service.Contract.Wcf) that
 // the dashboard's TotalAgilityProvider calls: pending tasks of a user, ticket search and a ticket's
-// tasks, computed from the "totalAgility" part of the seed file.
+// tasks, computed from the "totalAgility" part of the seed file. It implements the dashboard's own
+// contract and result types (019 RequestSearchService).
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.ServiceModel;
 using Newtonsoft.Json.Linq;
+using ZENTAVIO.BPM.Dashboard.RequestSearchService;
 
 namespace DashboardSystems
 {
-    [ServiceContract(Namespace = "http://Dravotra.Service.Contract.Wcf")]
-    public interface IRequestSearchService
-    {
-        [OperationContract] TaskResult[] PendingTasksForUser(string userId, int maxRows);
-        [OperationContract] TicketResult[] SearchTickets(SearchParameters parameters, int maxRows);
-        [OperationContract] TaskResult[] TasksForTicket(string ticketNumber);
-    }
-
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
     public class RequestSearchService : IRequestSearchService
     {
@@ -103,56 +96,5 @@ namespace DashboardSystems
         /// </summary>
         public static string UiBase = "http://127.0.0.1:18461/";
         private static string Ui(string path) { return UiBase + "ui/" + path; }
-    }
-
-    [DataContract(Namespace = "http://Dravotra.Service.Contract.Wcf")]
-    public class TaskResult
-    {
-        [DataMember] public long Id { get; set; }
-        [DataMember] public string RequestNumber { get; set; }
-        [DataMember] public string RequestName { get; set; }
-        [DataMember] public string TaskName { get; set; }
-        [DataMember] public string AssignedTo { get; set; }
-        [DataMember] public string CurrentOwner { get; set; }
-        [DataMember] public bool IsGroupTask { get; set; }
-        [DataMember] public DateTime InitiatedDate { get; set; }
-        [DataMember] public DateTime? TaskDueDate { get; set; }
-        [DataMember] public string RequestedFor { get; set; }
-        [DataMember] public string Summary { get; set; }
-        [DataMember] public string Link { get; set; }
-        [DataMember] public string Status { get; set; }
-        [DataMember] public string Initiator { get; set; }
-    }
-
-    [DataContract(Namespace = "http://Dravotra.Service.Contract.Wcf")]
-    public class TicketResult
-    {
-        [DataMember] public long Id { get; set; }
-        [DataMember] public string RequestNumber { get; set; }
-        [DataMember] public string Title { get; set; }
-        [DataMember] public string Summary { get; set; }
-        [DataMember] public string Link { get; set; }
-        [DataMember] public string Status { get; set; }
-        [DataMember] public bool Active { get; set; }
-        [DataMember] public DateTime? CreatedDate { get; set; }
-        [DataMember] public DateTime? DueDate { get; set; }
-        [DataMember] public DateTime? ClosedDate { get; set; }
-        [DataMember] public string Initiator { get; set; }
-        [DataMember] public string InitiatorUsername { get; set; }
-        [DataMember] public string RequestedFor { get; set; }
-    }
-
-    [DataContract(Namespace = "http://Dravotra.Service.Contract.Wcf")]
-    public class SearchParameters
-    {
-        [DataMember] public DateTime? FromDate { get; set; }
-        [DataMember] public DateTime? ToDate { get; set; }
-        [DataMember] public string RequestName { get; set; }
-        [DataMember] public string RequestNumber { get; set; }
-        [DataMember] public string RequestedFor { get; set; }
-        [DataMember] public string RequestedByUserId { get; set; }
-        [DataMember] public string WorkedOnByUserId { get; set; }
-        [DataMember] public bool? IsActive { get; set; }
-        [DataMember] public string ExtendedSearch { get; set; }
     }
 }
