@@ -75,14 +75,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objWorkLoad = list.Sum(a => a.Node.DurationSecs);
-                objActCount = list.Count;
-                objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity6", list.Select(E.Row));
+                return SearchActivities(true, SessionId, StatusFilter, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, UseJobState, JobState, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, "ExtendedActivity6",
+                    out objWorkLoad, out objActCount, out objJobIds);
             }
         }
 
@@ -90,14 +84,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), filterArg, I16(filterOp));
-                workLoad = list.Sum(a => a.Node.DurationSecs);
-                activityCount = list.Count;
-                jobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity6", list.Select(E.Row));
+                return SearchActivities(true, SessionId, StatusFilter, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, UseJobState, JobState, WrkQueueDefnName, filterArg, filterOp, ReturnJobIds, "ExtendedActivity6",
+                    out workLoad, out activityCount, out jobIds);
             }
         }
 
@@ -105,14 +93,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objWorkLoad = list.Sum(a => a.Node.DurationSecs);
-                objActCount = list.Count;
-                objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity7", list.Select(E.Row));
+                return SearchActivities(true, SessionId, StatusFilter, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, UseJobState, JobState, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, "ExtendedActivity7",
+                    out objWorkLoad, out objActCount, out objJobIds);
             }
         }
 
@@ -132,12 +114,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(Status), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "", S(WrkQueueDefnName), objPagingSettings, I16(fltOp));
-                objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity", list.Select(E.Row));
+                return SearchActivities(false, SessionId, Status, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, false, "", WrkQueueDefnName, objPagingSettings, fltOp, ReturnJobIds, "ExtendedActivity",
+                    out _, out _, out objJobIds);
             }
         }
 
@@ -145,12 +123,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), false, "", S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity2", list.Select(E.Row));
+                return SearchActivities(false, SessionId, StatusFilter, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, false, "", WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, "ExtendedActivity2",
+                    out _, out _, out objJobIds);
             }
         }
 
@@ -158,12 +132,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity3", list.Select(E.Row));
+                return SearchActivities(false, SessionId, StatusFilter, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, UseJobState, JobState, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, "ExtendedActivity3",
+                    out _, out _, out objJobIds);
             }
         }
 
@@ -171,14 +141,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objWorkLoad = list.Sum(a => a.Node.DurationSecs);
-                objActCount = list.Count;
-                objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity4", list.Select(E.Row));
+                return SearchActivities(true, SessionId, StatusFilter, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, UseJobState, JobState, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, "ExtendedActivity4",
+                    out objWorkLoad, out objActCount, out objJobIds);
             }
         }
 
@@ -186,15 +150,29 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
-                    B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
-                    I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objWorkLoad = list.Sum(a => a.Node.DurationSecs);
-                objActCount = list.Count;
-                objJobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
-                return Shape("ExtendedActivity5", list.Select(E.Row));
+                return SearchActivities(true, SessionId, StatusFilter, UseResourceId, ResourceId, RetrievalLimit, UseBpDetails, ProcessId, ProcessVersion, UseBpNodeName, NodeName, UseStartDueDate, StartDueDate, UseEndDueDate, EndDueDate, UseCategoryId, CategoryId, UsePriority, PriorityToRetrieve, UseJobState, JobState, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, "ExtendedActivity5",
+                    out objWorkLoad, out objActCount, out objJobIds);
             }
+        }
+
+        // GetActivitiesUsingSearchCriteria5 to 12: the activities an administrator's search finds, in the given shape, with the job ids
+        // (when ReturnJobIds) and, withWorkLoad, their expected seconds and count (else both null); the caller holds the engine's lock.
+        private object SearchActivities(bool withWorkLoad, object SessionId, object StatusFilter, object UseResourceId, object ResourceId, object RetrievalLimit, object UseBpDetails, object ProcessId, object ProcessVersion, object UseBpNodeName, object NodeName, object UseStartDueDate, object StartDueDate, object UseEndDueDate, object EndDueDate, object UseCategoryId, object CategoryId, object UsePriority, object PriorityToRetrieve, object UseJobState, object JobState, object WrkQueueDefnName, object objFilter, object fltOp, object ReturnJobIds, string shape,
+            out object workLoad, out object activityCount, out object jobIds)
+        {
+            E.Session(SessionId);
+            List<EngineActivity> list = E.SearchActivities(I16(StatusFilter), B(UseResourceId), S(ResourceId), I32(RetrievalLimit), B(UseBpDetails), S(ProcessId), D(ProcessVersion),
+                B(UseBpNodeName), S(NodeName), B(UseStartDueDate), Dt(StartDueDate), B(UseEndDueDate), Dt(EndDueDate), B(UseCategoryId), S(CategoryId),
+                I16(UsePriority) != 0, I16(PriorityToRetrieve), B(UseJobState), S(JobState), S(WrkQueueDefnName), objFilter, I16(fltOp));
+            if (withWorkLoad)
+            {
+                workLoad = list.Sum(a => a.Node.DurationSecs);
+                activityCount = list.Count;
+            }
+            else
+                workLoad = activityCount = null;
+            jobIds = B(ReturnJobIds) ? Strings(list.Select(a => a.Job.Id).Distinct()) : null;
+            return Shape(shape, list.Select(E.Row));
         }
 
         public object GetExceptionMapsUsingSearchCriteria(object SessionId, object UseStartTime1, object StartTime1, object UseStartTime2, object StartTime2, object UseProcessId, object ProcessId)
@@ -260,10 +238,7 @@ namespace AwMtsControllerLib
             {
                 EngineSession s = E.Session(SessionId);
                 List<EngineActivity> q = E.WorkQueue(s, E.Resource(ResourceId).Id, true, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objJobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                objRtrnLastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                objLastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                objWQAct = Shape("ExtendedWorkQActivity", q.Select(E.Row));
+                E.WorkQueueResult(q, ReturnJobIds, "ExtendedWorkQActivity", out objJobIds, out objRtrnLastDueDate, out _, out objLastPriority, out _, out _, out _, out _, out objWQAct);
                 return null;
             }
         }
@@ -272,13 +247,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, E.Resource(ResourceId).Id, true, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), objFilter, I16(fltOp));
-                objJobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                objRtrnLastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                objLastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                objWQAct = Shape("ExtendedWorkQActivity", q.Select(E.Row));
-                return null;
+                return GetWorkQueueForResource2(SessionId, ResourceId, NumberOfActivitiesRq, UseStartDueDate, StartDueDate, ActivityTypeFilter, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, UsePriority, PriorityToRetrieve, out objJobIds, out objRtrnLastDueDate, out objLastPriority, out objWQAct);
             }
         }
 

@@ -122,11 +122,7 @@ namespace AwActivityManagerLib
         {
             lock (E)
             {
-                EngineResource r = E.Resource(UserIdOfCaller);
-                EngineSession s = new EngineSession { ResourceId = r.Id };
-                List<EngineActivity> q = E.WorkQueue(s, r.Id, false, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, false, 0);
-                dueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                dataObjects = Shape("WorkQActivity", q.Select(E.Row));
+                CallerWorkQueue(false, NumberOfActivitiesRq, UseStartDueDate, StartDueDate, UserIdOfCaller, UseActivityName, ActivityName, out dueDate, out dataObjects);
                 return null;
             }
         }
@@ -148,13 +144,20 @@ namespace AwActivityManagerLib
         {
             lock (E)
             {
-                EngineResource r = E.Resource(UserIdOfCaller);
-                EngineSession s = new EngineSession { ResourceId = r.Id };
-                List<EngineActivity> q = E.WorkQueue(s, r.Id, true, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDateDue), B(UseActivityName) ? S(ActivityName) : null, false, 0);
-                lastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                dataObjects = Shape("WorkQActivity", q.Select(E.Row));
+                CallerWorkQueue(true, NumberOfActivities, UseStartDueDate, StartDateDue, UserIdOfCaller, UseActivityName, ActivityName, out lastDueDate, out dataObjects);
                 return null;
             }
+        }
+
+        // GetWorkQueue (combined) and GetIndividualWorkQueue: the caller's work queue as WorkQActivity rows and the last due date;
+        // the caller holds the engine's lock.
+        private void CallerWorkQueue(bool combined, object NumberOfActivities, object UseStartDueDate, object StartDueDate, object UserIdOfCaller, object UseActivityName, object ActivityName, out object lastDueDate, out object dataObjects)
+        {
+            EngineResource r = E.Resource(UserIdOfCaller);
+            EngineSession s = new EngineSession { ResourceId = r.Id };
+            List<EngineActivity> q = E.WorkQueue(s, r.Id, combined, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, false, 0);
+            lastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
+            dataObjects = Shape("WorkQActivity", q.Select(E.Row));
         }
 
     }

@@ -769,6 +769,25 @@ namespace TotalAgilityEngine
             return q.ToList();
         }
 
+        /// <summary>
+        /// A work queue call's outputs from its activities q (by due date): the distinct job ids (when returnJobIds, else null),
+        /// the last and first activity's due date, pending time and priority (DateTime.MinValue and (short)0 when q is empty),
+        /// the number of activities and the rows in the given shape.
+        /// </summary>
+        public void WorkQueueResult(List<EngineActivity> q, object returnJobIds, string shape, out object jobIds, out object lastDueDate, out object lastPendingTime,
+            out object lastPriority, out object firstDueDate, out object firstPendingTime, out object firstPriority, out object numActivitiesObtained, out object activityValues)
+        {
+            jobIds = B(returnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
+            lastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
+            lastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
+            firstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
+            firstPriority = q.Count > 0 ? q[0].Priority : (short)0;
+            lastPendingTime = q.Count > 0 ? q[q.Count - 1].PendingTime : DateTime.MinValue;
+            firstPendingTime = q.Count > 0 ? q[0].PendingTime : DateTime.MinValue;
+            numActivitiesObtained = q.Count;
+            activityValues = Shape(shape, q.Select(Row));
+        }
+
         public List<EngineJob> SearchJobs(string creatorId, string processId, double version, short status, DateTime? startFrom, DateTime? startTo,
             DateTime? finishFrom, DateTime? finishTo, string caseRef, string ownerId, string jobState, short? priority, string categoryId, int max,
             string wqDefName = null, object fieldFilter = null, short filterOp = 0)

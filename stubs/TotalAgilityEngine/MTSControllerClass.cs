@@ -180,14 +180,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                EngineJob job = E.Job(JobId);
-                E.CheckLive(job);
-                short id = (short)(Math.Max(job.Process.Nodes.Max(n => n.Id), E.Activities.Where(a => a.Job == job).Select(a => a.Node.Id).DefaultIfEmpty((short)0).Max()) + 1);
-                object[] usable = usableResources as object[];
-                EngineNode node = new EngineNode { Id = id, Name = S(Name), HelpText = S(HelpText), Type = NodeManual, Priority = I16(Priority), Description = "Ad hoc activity" };
-                E.Activities.Add(new EngineActivity { Job = job, Node = node, Epc = 0, Status = ActPending, Priority = I16(Priority), DueDate = Dt(DueDate), PendingTime = DateTime.Now,
-                    ResourceId = usable != null && usable.Length > 0 ? E.Resource(usable[0]).Id : s.ResourceId });
+                CreateActivity(SessionId, JobId, Name, HelpText, DueDate, Priority, usableResources, "Ad hoc activity");
                 return null;
             }
         }
@@ -196,16 +189,23 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                EngineJob job = E.Job(JobId);
-                E.CheckLive(job);
-                short id = (short)(Math.Max(job.Process.Nodes.Max(n => n.Id), E.Activities.Where(a => a.Job == job).Select(a => a.Node.Id).DefaultIfEmpty((short)0).Max()) + 1);
-                object[] usable = usableResources as object[];
-                EngineNode node = new EngineNode { Id = id, Name = S(Name), HelpText = S(HelpText), Type = NodeManual, Priority = I16(Priority), Description = "Alert" };
-                E.Activities.Add(new EngineActivity { Job = job, Node = node, Epc = 0, Status = ActPending, Priority = I16(Priority), DueDate = Dt(DueDate), PendingTime = DateTime.Now,
-                    ResourceId = usable != null && usable.Length > 0 ? E.Resource(usable[0]).Id : s.ResourceId });
+                CreateActivity(SessionId, JobId, Name, HelpText, DueDate, Priority, usableResources, "Alert");
                 return null;
             }
+        }
+
+        // CreateAdhocActivity and CreateAlertActivity: a manual activity made live in the job (under the next free node id), offered to
+        // the first usable resource or else the caller; the caller holds the engine's lock.
+        private void CreateActivity(object SessionId, object JobId, object Name, object HelpText, object DueDate, object Priority, object usableResources, string description)
+        {
+            EngineSession s = E.Session(SessionId);
+            EngineJob job = E.Job(JobId);
+            E.CheckLive(job);
+            short id = (short)(Math.Max(job.Process.Nodes.Max(n => n.Id), E.Activities.Where(a => a.Job == job).Select(a => a.Node.Id).DefaultIfEmpty((short)0).Max()) + 1);
+            object[] usable = usableResources as object[];
+            EngineNode node = new EngineNode { Id = id, Name = S(Name), HelpText = S(HelpText), Type = NodeManual, Priority = I16(Priority), Description = description };
+            E.Activities.Add(new EngineActivity { Job = job, Node = node, Epc = 0, Status = ActPending, Priority = I16(Priority), DueDate = Dt(DueDate), PendingTime = DateTime.Now,
+                ResourceId = usable != null && usable.Length > 0 ? E.Resource(usable[0]).Id : s.ResourceId });
         }
 
         public object CreateJobInCase(object SessionId, object ProcessId, object CaseJobID, object vararr)
@@ -223,10 +223,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineJob caseJob = E.Job(CaseJobID);
-                EngineJob job = E.CreateJob(SessionId, E.Process(ProcessName), vararr, DateTime.Now);
-                job.CaseRef = caseJob.CaseRef;
-                return job.Id;
+                return CreateJobInCase(SessionId, ProcessName, CaseJobID, vararr);
             }
         }
 
@@ -245,10 +242,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                if (!E.Jobs.Values.Any(j => j.CaseRef.Length > 0 && j.CaseRef == S(CaseReference))) throw Error(E_UNKNOWN_JOB, "Case '" + S(CaseReference) + "' does not exist.");
-                EngineJob job = E.CreateJob(SessionId, E.Process(ProcessName), vararr, DateTime.Now);
-                job.CaseRef = S(CaseReference);
-                return job.Id;
+                return CreateJobInCaseUsingRef(SessionId, ProcessName, CaseReference, vararr);
             }
         }
 
@@ -266,9 +260,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineJob job = E.CreateJob(SessionId, E.Process(ProcessName), vararr, DateTime.Now);
-                job.CaseRef = S(CaseReference);
-                return job.Id;
+                return CreateNewCase(SessionId, ProcessName, CaseReference, vararr);
             }
         }
 
@@ -284,10 +276,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineJob job = E.CreateJob(SessionId, E.Process(ProcessId), vararr, DateTime.Now);
-                out_CNJActivity = E.NextForCaller(E.Session(SessionId), E.Activities.Where(a => a.Job == job));
-                out_JobStatus = job.Status;
-                return job.Id;
+                return CreateAndProgress(SessionId, E.Process(ProcessId), vararr, out out_CNJActivity, out out_JobStatus);
             }
         }
 
@@ -295,10 +284,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineJob job = E.CreateJob(SessionId, E.Process(ProcessName), vararr, DateTime.Now);
-                out_CNJActivity = E.NextForCaller(E.Session(SessionId), E.Activities.Where(a => a.Job == job));
-                out_JobStatus = job.Status;
-                return job.Id;
+                return CreateAndProgress(SessionId, E.Process(ProcessName), vararr, out out_CNJActivity, out out_JobStatus);
             }
         }
 
@@ -306,10 +292,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineJob job = E.CreateJob(SessionId, E.Process(ProcessName, Version), _initParams, DateTime.Now);
-                cnjDetails = E.NextForCaller(E.Session(SessionId), E.Activities.Where(a => a.Job == job));
-                status = job.Status;
-                return job.Id;
+                return CreateAndProgress(SessionId, E.Process(ProcessName, Version), _initParams, out cnjDetails, out status);
             }
         }
 
@@ -317,24 +300,25 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineJob job = E.CreateJob(SessionId, E.Process(ProcessId, Version), _initParams, DateTime.Now);
-                cnjDetails = E.NextForCaller(E.Session(SessionId), E.Activities.Where(a => a.Job == job));
-                status = job.Status;
-                return job.Id;
+                return CreateAndProgress(SessionId, E.Process(ProcessId, Version), _initParams, out cnjDetails, out status);
             }
+        }
+
+        // CreateNewJobAndProgress...: a new job of proc, the caller's first activity in it (CNJ details) and its status; returns the
+        // job id. The caller holds the engine's lock.
+        private object CreateAndProgress(object SessionId, EngineProcess proc, object vars, out object cnjDetails, out object status)
+        {
+            EngineJob job = E.CreateJob(SessionId, proc, vars, DateTime.Now);
+            cnjDetails = E.NextForCaller(E.Session(SessionId), E.Activities.Where(a => a.Job == job));
+            status = job.Status;
+            return job.Id;
         }
 
         public object CreateNewJobAndStartAt(object SessionId, object ProcessId, object ProcessName, object NodeName, object InitParams)
         {
             lock (E)
             {
-                EngineProcess proc = E.Process(S(ProcessId).Length > 0 ? ProcessId : ProcessName);
-                EngineNode node = proc.Nodes.FirstOrDefault(n => string.Equals(n.Name, S(NodeName), StringComparison.OrdinalIgnoreCase));
-                if (node == null) throw Error(E_UNKNOWN_NODE, "Node '" + S(NodeName) + "' does not exist in process '" + proc.Name + "'.");
-                EngineJob job = E.CreateJob(SessionId, proc, InitParams, DateTime.Now);
-                E.Activities.RemoveAll(a => a.Job == job);
-                E.Progress(job, new EngineNode { Name = "Start", Next = { node.Id } }, 0);
-                return job.Id;
+                return StartAt(SessionId, ProcessId, ProcessName, NodeName, null, InitParams);
             }
         }
 
@@ -342,14 +326,21 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineProcess proc = E.Process(S(ProcessId).Length > 0 ? ProcessId : ProcessName, Version);
-                EngineNode node = proc.Nodes.FirstOrDefault(n => string.Equals(n.Name, S(NodeName), StringComparison.OrdinalIgnoreCase));
-                if (node == null) throw Error(E_UNKNOWN_NODE, "Node '" + S(NodeName) + "' does not exist in process '" + proc.Name + "'.");
-                EngineJob job = E.CreateJob(SessionId, proc, InitParams, DateTime.Now);
-                E.Activities.RemoveAll(a => a.Job == job);
-                E.Progress(job, new EngineNode { Name = "Start", Next = { node.Id } }, 0);
-                return job.Id;
+                return StartAt(SessionId, ProcessId, ProcessName, NodeName, Version, InitParams);
             }
+        }
+
+        // CreateNewJobAndStartAt(UsingVersion): a new job of the map (the latest version when Version is null) progressed from its
+        // start straight to the node named NodeName; returns the job id. The caller holds the engine's lock.
+        private object StartAt(object SessionId, object ProcessId, object ProcessName, object NodeName, object Version, object InitParams)
+        {
+            EngineProcess proc = E.Process(S(ProcessId).Length > 0 ? ProcessId : ProcessName, Version);
+            EngineNode node = proc.Nodes.FirstOrDefault(n => string.Equals(n.Name, S(NodeName), StringComparison.OrdinalIgnoreCase));
+            if (node == null) throw Error(E_UNKNOWN_NODE, "Node '" + S(NodeName) + "' does not exist in process '" + proc.Name + "'.");
+            EngineJob job = E.CreateJob(SessionId, proc, InitParams, DateTime.Now);
+            E.Activities.RemoveAll(a => a.Job == job);
+            E.Progress(job, new EngineNode { Name = "Start", Next = { node.Id } }, 0);
+            return job.Id;
         }
 
         public object CreateNewJobSync(object SessionId, object ProcessId, object InitParamsArray, object ReturnParamsArray, ref object VariableValueInfo)
@@ -480,9 +471,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                EngineJob job = E.Job(JobId);
-                return Shape("ActivitiesForStatus", E.Activities.Where(a => a.Job == job && a.Status == I16(Status)).Select(E.Row));
+                return ActivitiesInJobWithStatus(SessionId, JobId, Status, "ActivitiesForStatus");
             }
         }
 
@@ -490,9 +479,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                EngineJob job = E.Job(JobId);
-                return Shape("ActivitiesForStatus2", E.Activities.Where(a => a.Job == job && a.Status == I16(Status)).Select(E.Row));
+                return ActivitiesInJobWithStatus(SessionId, JobId, Status, "ActivitiesForStatus2");
             }
         }
 
@@ -500,10 +487,16 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                E.Session(SessionId);
-                EngineJob job = E.Job(JobId);
-                return Shape("ActivitiesForStatus3", E.Activities.Where(a => a.Job == job && a.Status == I16(Status)).Select(E.Row));
+                return ActivitiesInJobWithStatus(SessionId, JobId, Status, "ActivitiesForStatus3");
             }
+        }
+
+        // GetActivitiesInJobWithStatus 1 to 3: the job's live activities of the status, in the given shape; the caller holds the engine's lock.
+        private object ActivitiesInJobWithStatus(object SessionId, object JobId, object Status, string shape)
+        {
+            E.Session(SessionId);
+            EngineJob job = E.Job(JobId);
+            return Shape(shape, E.Activities.Where(a => a.Job == job && a.Status == I16(Status)).Select(E.Row));
         }
 
         public object GetAllNoteTypes(object sessionID)
@@ -623,10 +616,7 @@ namespace AwMtsControllerLib
             {
                 EngineSession s = E.Session(SessionId);
                 List<EngineActivity> q = E.WorkQueue(s, null, false, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), SearchFields, I16(nFilterOperator));
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDateValue = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                returnedActivityList = Shape("ExtendedWorkQActivity", q.Select(E.Row));
+                E.WorkQueueResult(q, ReturnJobIds, "ExtendedWorkQActivity", out JobIds, out LastDueDateValue, out _, out LastPriority, out _, out _, out _, out _, out returnedActivityList);
                 return null;
             }
         }
@@ -635,13 +625,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, null, false, I32(NumberOfActivitiesRq), B(UseStartDueDate), Dt(StartDueDate), B(UseActivityName) ? S(ActivityName) : null, I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), SearchFields, I16(nFilterOperator));
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDateValue = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                returnedActivityList = Shape("ExtendedWorkQActivity", q.Select(E.Row));
-                return null;
+                return GetIndividualWorkQueue2(SessionId, NumberOfActivitiesRq, UseStartDueDate, StartDueDate, ActivityTypeFilter, UseActivityName, ActivityName, WrkQueueDefnName, SearchFields, nFilterOperator, ReturnJobIds, UsePriority, PriorityToRetrieve, ref JobIds, ref LastDueDateValue, ref LastPriority, ref returnedActivityList);
             }
         }
 
@@ -830,11 +814,8 @@ namespace AwMtsControllerLib
                     subs.ForEach(c => categories.Add(c));
                     added = subs.Count;
                 }
-                IEnumerable<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null,
-                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, null, 0, S(WorkQueDefnName), objFieldFilterArray, I16(objFieldFilterOp));
+                IEnumerable<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    UseCaseRef, CaseRef, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, null, null, null, WorkQueDefnName, objFieldFilterArray, objFieldFilterOp);
                 jobs = jobs.Where(j => (!B(UseCategoryId) || categories.Contains(j.Process.CategoryId)) && (!B(UseDueDateFrom) || j.DueDate >= Dt(DueDateFrom))
                     && (!B(UseDueDateTo) || j.DueDate <= Dt(DueDateTo)) && (!B(UseJobType) || I16(JobType) == 0)
                     && (!B(UseOriginServerId) || string.Equals(S(OriginServerId), E.ServerId, StringComparison.OrdinalIgnoreCase)));
@@ -843,15 +824,24 @@ namespace AwMtsControllerLib
             }
         }
 
+        // The job searches (GetJobsSummary, GetJobsUsingSearchCriteria2 to 9, UpdateJobOwnerUsingSearchCriteria): each filter
+        // applies when its Use... flag is true; a form without a filter passes null for it.
+        private List<EngineJob> SearchJobs(object UseCreatorId, object CreatorId, object UseProcessId, object ProcessId, object UseVersion, object Version, object Status, object UseStartTimeFrom,
+            object StartTimeFrom, object UseStartTimeTo, object StartTimeTo, object UseFinishTimeFrom, object FinishTimeFrom, object UseFinishTimeTo, object FinishTimeTo, object UseCaseRef, object CaseRef, object UseJobOwner, object JobOwnerID, object UseJobState, object JobStateName, object UseJobPriority, object JobPriority, object UseCategoryId, object CategoryId, object MaxNumToRetrieve, object WorkQueDefnName, object filter, object filterOperator)
+        {
+            return E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
+                I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
+                B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
+                B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), filter, I16(filterOperator));
+        }
+
         public object GetJobsUsingSearchCriteria2(object SessionId, object StartTimeFrom, object UseStartTimeFrom, object StartTimeTo, object UseStartTimeTo, object FinishTimeFrom, object UseFinishTimeFrom, object FinishTimeTo, object UseFinishTimeTo, object CreatorId, object UseCreatorId, object WorkerResource, object Status, object ProcessId, object UseProcessId, object Version, object UseVersion, object OriginServerId, object UseOriginServerId, object MaxNumToRetrieve, object ProcTemplateArray, object CategoryId, object UseCategoryId)
         {
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, null, null, (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    null, null, null, null, null, null, null, null, UseCategoryId, CategoryId, MaxNumToRetrieve, null, null, null);
                 return Shape("JobDetails", jobs.Select(E.Row).ToList());
             }
         }
@@ -861,10 +851,8 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, null, null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), SearchFields, I16(nFilterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    null, null, null, null, null, null, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, SearchFields, nFilterOperator);
                 jobIds = Strings(jobs.Select(j => j.Id));
                 jobDetails = Shape("ExtendedJobDetails", jobs.Select(E.Row).ToList());
                 return null;
@@ -876,10 +864,8 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), SearchFields, I16(nFilterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    null, null, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, SearchFields, nFilterOperator);
                 jobIds = Strings(jobs.Select(j => j.Id));
                 jobDetails = Shape("ExtendedJobDetails", jobs.Select(E.Row).ToList());
                 return null;
@@ -891,10 +877,8 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    null, null, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, objFilter, filterOperator);
                 MetaFieldDetails = null;
                 jobDetails = Shape("ExtendedJobDetails", jobs.Select(E.Row).ToList());
                 return null;
@@ -906,10 +890,8 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    UseCaseRef, CaseRef, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, objFilter, filterOperator);
                 MetaFieldDetails = null;
                 jobDetails = Shape("ExtendedJobDetails2", jobs.Select(E.Row).ToList());
                 return null;
@@ -921,10 +903,8 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    UseCaseRef, CaseRef, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, objFilter, filterOperator);
                 MetaFieldDetails = null;
                 jobDetails = Shape("ExtendedJobDetails3", jobs.Select(E.Row).ToList());
                 jobCount = jobs.Count;
@@ -937,11 +917,8 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null,
-                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    UseCaseRef, CaseRef, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, objFilter, filterOperator);
                 MetaFieldDetails = Shape("ExtendedMetaFieldDetails", new Dictionary<string, object>[0]);
                 jobDetails = Shape("ExtendedJobDetails3", jobs.Select(E.Row));
                 jobCount = jobs.Count;
@@ -954,11 +931,8 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    B(UseCaseRef) ? S(CaseRef) : null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null,
-                    B(UseJobPriority) ? I16(JobPriority) : (short?)null, B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), objFilter, I16(filterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    UseCaseRef, CaseRef, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, objFilter, filterOperator);
                 MetaFieldDetails = Shape("ExtendedMetaFieldDetails", new Dictionary<string, object>[0]);
                 jobDetails = Shape("ExtendedJobDetails4", jobs.Select(E.Row));
                 jobCount = jobs.Count;
@@ -1206,18 +1180,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(FilterOperator));
-                if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                LastPendingTime = q.Count > 0 ? q[q.Count - 1].PendingTime : DateTime.MinValue;
-                FirstPendingTime = q.Count > 0 ? q[0].PendingTime : DateTime.MinValue;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity7", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, FilterOperator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, bUseJobState, JobState, "ExtendedWorkQActivity7",
+                    out JobIds, out LastDueDate, out LastPendingTime, out LastPriority, out FirstDueDate, out FirstPendingTime, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
         }
@@ -1228,10 +1192,7 @@ namespace AwMtsControllerLib
             {
                 EngineSession s = E.Session(SessionId);
                 List<EngineActivity> q = E.WorkQueue(s, null, true, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), null, I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                DueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                ActivityValues = Shape("ExtendedWorkQActivity", q.Select(E.Row));
+                E.WorkQueueResult(q, ReturnJobIds, "ExtendedWorkQActivity", out JobIds, out DueDate, out _, out LastPriority, out _, out _, out _, out _, out ActivityValues);
                 return null;
             }
         }
@@ -1240,15 +1201,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, Operator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, null, null, "ExtendedWorkQActivity",
+                    out JobIds, out LastDueDate, out _, out LastPriority, out FirstDueDate, out _, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
         }
@@ -1257,16 +1211,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity2", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, Operator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, bUseJobState, JobState, "ExtendedWorkQActivity2",
+                    out JobIds, out LastDueDate, out _, out LastPriority, out FirstDueDate, out _, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
         }
@@ -1275,16 +1221,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity3", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, Operator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, bUseJobState, JobState, "ExtendedWorkQActivity3",
+                    out JobIds, out LastDueDate, out _, out LastPriority, out FirstDueDate, out _, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
         }
@@ -1293,18 +1231,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                LastPendingTime = q.Count > 0 ? q[q.Count - 1].PendingTime : DateTime.MinValue;
-                FirstPendingTime = q.Count > 0 ? q[0].PendingTime : DateTime.MinValue;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity4", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, Operator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, bUseJobState, JobState, "ExtendedWorkQActivity4",
+                    out JobIds, out LastDueDate, out LastPendingTime, out LastPriority, out FirstDueDate, out FirstPendingTime, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
         }
@@ -1313,18 +1241,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                LastPendingTime = q.Count > 0 ? q[q.Count - 1].PendingTime : DateTime.MinValue;
-                FirstPendingTime = q.Count > 0 ? q[0].PendingTime : DateTime.MinValue;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity5", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, Operator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, bUseJobState, JobState, "ExtendedWorkQActivity5",
+                    out JobIds, out LastDueDate, out LastPendingTime, out LastPriority, out FirstDueDate, out FirstPendingTime, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
         }
@@ -1333,18 +1251,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                LastPendingTime = q.Count > 0 ? q[q.Count - 1].PendingTime : DateTime.MinValue;
-                FirstPendingTime = q.Count > 0 ? q[0].PendingTime : DateTime.MinValue;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity5", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, Operator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, bUseJobState, JobState, "ExtendedWorkQActivity5",
+                    out JobIds, out LastDueDate, out LastPendingTime, out LastPriority, out FirstDueDate, out FirstPendingTime, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
         }
@@ -1353,21 +1261,21 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate),
-                    S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
-                if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDate = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                FirstDueDate = q.Count > 0 ? q[0].DueDate : DateTime.MinValue;
-                LastPendingTime = q.Count > 0 ? q[q.Count - 1].PendingTime : DateTime.MinValue;
-                FirstPendingTime = q.Count > 0 ? q[0].PendingTime : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                FirstPriority = q.Count > 0 ? q[0].Priority : (short)0;
-                NumActivitiesObtained = q.Count;
-                ActivityValues = Shape("ExtendedWorkQActivity6", q.Select(E.Row));
+                SearchWorkQueue(SessionId, NumberOfActivities, UseStartDueDate, StartDueDate, WrkQueueDefnName, Filter, Operator, ReturnJobIds, UsePriority, PrioritiesToRetrieve, ActivityName, ResourceID, CombinedWorkqueue, bUseJobState, JobState, "ExtendedWorkQActivity6",
+                    out JobIds, out LastDueDate, out LastPendingTime, out LastPriority, out FirstDueDate, out FirstPendingTime, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
                 return null;
             }
+        }
+
+        // GetWorkQueue3 to 10: the work queue of the session's resource (or ResourceID's), with bUseJobState only the jobs in JobState,
+        // and its outputs (E.WorkQueueResult); the caller holds the engine's lock.
+        private void SearchWorkQueue(object SessionId, object NumberOfActivities, object UseStartDueDate, object StartDueDate, object WrkQueueDefnName, object Filter, object Operator, object ReturnJobIds, object UsePriority, object PrioritiesToRetrieve, object ActivityName, object ResourceID, object CombinedWorkqueue, object bUseJobState, object JobState, string shape,
+            out object JobIds, out object LastDueDate, out object LastPendingTime, out object LastPriority, out object FirstDueDate, out object FirstPendingTime, out object FirstPriority, out object NumActivitiesObtained, out object ActivityValues)
+        {
+            EngineSession s = E.Session(SessionId);
+            List<EngineActivity> q = E.WorkQueue(s, S(ResourceID), B(CombinedWorkqueue), I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PrioritiesToRetrieve), S(WrkQueueDefnName), Filter, I16(Operator));
+            if (B(bUseJobState)) q = q.Where(a => string.Equals(a.Job.State, S(JobState), StringComparison.OrdinalIgnoreCase)).ToList();
+            E.WorkQueueResult(q, ReturnJobIds, shape, out JobIds, out LastDueDate, out LastPendingTime, out LastPriority, out FirstDueDate, out FirstPendingTime, out FirstPriority, out NumActivitiesObtained, out ActivityValues);
         }
 
         public object GetWorkQueueUsingActivityName(object SessionId, object NumberOfActivities, object UseStartDueDate, object StartDateDue, object ActivityTypeFilter, object ActivityName, out object LastDate, out object oWorkq)
@@ -1388,10 +1296,7 @@ namespace AwMtsControllerLib
             {
                 EngineSession s = E.Session(SessionId);
                 List<EngineActivity> q = E.WorkQueue(s, null, true, I32(NumberOfActivities), B(UseStartDueDate), Dt(StartDueDate), S(ActivityName), I16(UsePriority) != 0, I16(PriorityToRetrieve), S(WrkQueueDefnName), SearchFields, I16(nFilterOperator));
-                JobIds = B(ReturnJobIds) ? Strings(q.Select(a => a.Job.Id).Distinct()) : null;
-                LastDueDateValue = q.Count > 0 ? q[q.Count - 1].DueDate : DateTime.MinValue;
-                LastPriority = q.Count > 0 ? q[q.Count - 1].Priority : (short)0;
-                returnedActivityList = Shape("ExtendedWorkQActivity", q.Select(E.Row));
+                E.WorkQueueResult(q, ReturnJobIds, "ExtendedWorkQActivity", out JobIds, out LastDueDateValue, out _, out LastPriority, out _, out _, out _, out _, out returnedActivityList);
                 return null;
             }
         }
@@ -1418,26 +1323,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                string who = E.Resource(ResourceId).Id;
-                Func<bool, List<EngineActivity>> load = combined => E.WorkQueue(s, who, combined, 0, false, DateTime.MinValue, null, false, 0)
-                    .Where(a => (!B(UseStartDate) || a.DueDate >= Dt(StartDate)) && (!B(UseEndDate) || a.DueDate <= Dt(EndDate))).ToList();
-                List<EngineActivity> own = B(GetIndividualWorkLoad) ? load(false) : new List<EngineActivity>();
-                List<EngineActivity> all = B(GetCombinedWorkLoad) ? load(true) : new List<EngineActivity>();
-                int ownSecs = own.Sum(a => a.Node.DurationSecs), allSecs = all.Sum(a => a.Node.DurationSecs);
-                ivWorkLoadTotalSeconds = ownSecs;
-                ivDays = ownSecs / WorkDaySeconds;
-                ivHrs = ownSecs % WorkDaySeconds / 3600;
-                ivMins = ownSecs % 3600 / 60;
-                ivSecs = ownSecs % 60;
-                ivACount = own.Count;
-                cbWorkLoadTotalSeconds = allSecs;
-                cbDays = allSecs / WorkDaySeconds;
-                cbHrs = allSecs % WorkDaySeconds / 3600;
-                cbMins = allSecs % 3600 / 60;
-                cbSecs = allSecs % 60;
-                cbACount = all.Count;
-                wQDefWorkLoads = null;
+                Workload(SessionId, ResourceId, GetIndividualWorkLoad, GetCombinedWorkLoad, UseStartDate, StartDate, UseEndDate, EndDate, null, null,
+                    out ivWorkLoadTotalSeconds, out ivDays, out ivHrs, out ivMins, out ivSecs, out ivACount, out cbWorkLoadTotalSeconds, out cbDays, out cbHrs, out cbMins, out cbSecs, out cbACount, out wQDefWorkLoads, out _);
                 return null;
             }
         }
@@ -1446,26 +1333,8 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(SessionId);
-                string who = E.Resource(ResourceId).Id;
-                Func<bool, List<EngineActivity>> load = combined => E.WorkQueue(s, who, combined, 0, false, DateTime.MinValue, null, false, 0)
-                    .Where(a => (!B(UseStartDate) || a.DueDate >= Dt(StartDate)) && (!B(UseEndDate) || a.DueDate <= Dt(EndDate)) && (!B(UseCategory) || a.Job.Process.CategoryId == S(CategoryID))).ToList();
-                List<EngineActivity> own = B(GetIndividualWorkLoad) ? load(false) : new List<EngineActivity>();
-                List<EngineActivity> all = B(GetCombinedWorkLoad) ? load(true) : new List<EngineActivity>();
-                int ownSecs = own.Sum(a => a.Node.DurationSecs), allSecs = all.Sum(a => a.Node.DurationSecs);
-                ivWorkLoadTotalSeconds = ownSecs;
-                ivDays = ownSecs / WorkDaySeconds;
-                ivHrs = ownSecs % WorkDaySeconds / 3600;
-                ivMins = ownSecs % 3600 / 60;
-                ivSecs = ownSecs % 60;
-                ivACount = own.Count;
-                cbWorkLoadTotalSeconds = allSecs;
-                cbDays = allSecs / WorkDaySeconds;
-                cbHrs = allSecs % WorkDaySeconds / 3600;
-                cbMins = allSecs % 3600 / 60;
-                cbSecs = allSecs % 60;
-                cbACount = all.Count;
-                wQDefWorkLoads = null;
+                Workload(SessionId, ResourceId, GetIndividualWorkLoad, GetCombinedWorkLoad, UseStartDate, StartDate, UseEndDate, EndDate, UseCategory, CategoryID,
+                    out ivWorkLoadTotalSeconds, out ivDays, out ivHrs, out ivMins, out ivSecs, out ivACount, out cbWorkLoadTotalSeconds, out cbDays, out cbHrs, out cbMins, out cbSecs, out cbACount, out wQDefWorkLoads, out _);
                 return null;
             }
         }
@@ -1474,26 +1343,10 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Session(sessionId);
-                string who = E.Resource(resourceId).Id;
-                Func<bool, List<EngineActivity>> load = combined => E.WorkQueue(s, who, combined, 0, false, DateTime.MinValue, null, false, 0)
-                    .Where(a => (!B(useStartDate) || a.DueDate >= Dt(startDate)) && (!B(useEndDate) || a.DueDate <= Dt(endDate)) && (!B(useCategory) || a.Job.Process.CategoryId == S(categoryId))).ToList();
-                List<EngineActivity> own = B(getIndividualWorkLoad) ? load(false) : new List<EngineActivity>();
-                List<EngineActivity> all = B(getCombinedWorkLoad) ? load(true) : new List<EngineActivity>();
-                int ownSecs = own.Sum(a => a.Node.DurationSecs), allSecs = all.Sum(a => a.Node.DurationSecs);
-                objIndividualWorkLoadTotalSeconds = ownSecs;
-                objIndividualDays = ownSecs / WorkDaySeconds;
-                objIndividualHrs = ownSecs % WorkDaySeconds / 3600;
-                objIndividualMins = ownSecs % 3600 / 60;
-                objIndividualSecs = ownSecs % 60;
-                objIndividualApplicationCount = own.Count;
-                objCombinedWorkLoadTotalSeconds = allSecs;
-                objCombinedDays = allSecs / WorkDaySeconds;
-                objCombinedHrs = allSecs % WorkDaySeconds / 3600;
-                objCombinedMins = allSecs % 3600 / 60;
-                objCombinedSecs = allSecs % 60;
-                objCombinedApplicationCount = all.Count;
-                objWorkqueueDefinitionWorkLoads = null;
+                List<EngineActivity> own;
+                List<EngineActivity> all = Workload(sessionId, resourceId, getIndividualWorkLoad, getCombinedWorkLoad, useStartDate, startDate, useEndDate, endDate, useCategory, categoryId,
+                    out objIndividualWorkLoadTotalSeconds, out objIndividualDays, out objIndividualHrs, out objIndividualMins, out objIndividualSecs, out objIndividualApplicationCount,
+                    out objCombinedWorkLoadTotalSeconds, out objCombinedDays, out objCombinedHrs, out objCombinedMins, out objCombinedSecs, out objCombinedApplicationCount, out objWorkqueueDefinitionWorkLoads, out own);
                 objIndividualRAGRedActivityCount = own.Count(a => a.DueDate < DateTime.Now);
                 objIndividualRAGAmberActivityCount = 0;
                 objIndividualRAGGreenActivityCount = own.Count(a => a.DueDate >= DateTime.Now);
@@ -1502,6 +1355,35 @@ namespace AwMtsControllerLib
                 objCombinedRAGGreenActivityCount = all.Count(a => a.DueDate >= DateTime.Now);
                 return null;
             }
+        }
+
+        // GetWorkqueueOverviewForResource 1 to 3: the resource's own and combined work load due in the range (with UseCategory, of maps
+        // in CategoryID only): total seconds, working days, hours, minutes, seconds and count; returns the combined activities and
+        // gives the own ones (empty lists for the work loads not asked for). The caller holds the engine's lock.
+        private List<EngineActivity> Workload(object SessionId, object ResourceId, object GetIndividualWorkLoad, object GetCombinedWorkLoad, object UseStartDate, object StartDate, object UseEndDate, object EndDate, object UseCategory, object CategoryID,
+            out object ivWorkLoadTotalSeconds, out object ivDays, out object ivHrs, out object ivMins, out object ivSecs, out object ivACount, out object cbWorkLoadTotalSeconds, out object cbDays, out object cbHrs, out object cbMins, out object cbSecs, out object cbACount, out object wQDefWorkLoads, out List<EngineActivity> own)
+        {
+            EngineSession s = E.Session(SessionId);
+            string who = E.Resource(ResourceId).Id;
+            Func<bool, List<EngineActivity>> load = combined => E.WorkQueue(s, who, combined, 0, false, DateTime.MinValue, null, false, 0)
+                .Where(a => (!B(UseStartDate) || a.DueDate >= Dt(StartDate)) && (!B(UseEndDate) || a.DueDate <= Dt(EndDate)) && (!B(UseCategory) || a.Job.Process.CategoryId == S(CategoryID))).ToList();
+            own = B(GetIndividualWorkLoad) ? load(false) : new List<EngineActivity>();
+            List<EngineActivity> all = B(GetCombinedWorkLoad) ? load(true) : new List<EngineActivity>();
+            int ownSecs = own.Sum(a => a.Node.DurationSecs), allSecs = all.Sum(a => a.Node.DurationSecs);
+            ivWorkLoadTotalSeconds = ownSecs;
+            ivDays = ownSecs / WorkDaySeconds;
+            ivHrs = ownSecs % WorkDaySeconds / 3600;
+            ivMins = ownSecs % 3600 / 60;
+            ivSecs = ownSecs % 60;
+            ivACount = own.Count;
+            cbWorkLoadTotalSeconds = allSecs;
+            cbDays = allSecs / WorkDaySeconds;
+            cbHrs = allSecs % WorkDaySeconds / 3600;
+            cbMins = allSecs % 3600 / 60;
+            cbSecs = allSecs % 60;
+            cbACount = all.Count;
+            wQDefWorkLoads = null;
+            return all;
         }
 
         public object GetXMLMapControlData(object SessionId, object JobId)
@@ -1537,10 +1419,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Logon(S(LogonName), I16(LogonType), B(UnConditional), null, false);
-                LogonId = s != null;
-                ResourceId = s == null ? "" : s.ResourceId;
-                sessionId = s == null ? "" : s.Id;
+                LogonResult(E.Logon(S(LogonName), I16(LogonType), B(UnConditional), null, false), out LogonId, out ResourceId, out sessionId);
                 return null;
             }
         }
@@ -1549,12 +1428,17 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineSession s = E.Logon(S(LogonName), I16(LogonType), B(UnConditional), S(LogonPassword), B(CheckPassword));
-                LogonId = s != null;
-                ResourceId = s == null ? "" : s.ResourceId;
-                sessionId = s == null ? "" : s.Id;
+                LogonResult(E.Logon(S(LogonName), I16(LogonType), B(UnConditional), S(LogonPassword), B(CheckPassword)), out LogonId, out ResourceId, out sessionId);
                 return null;
             }
+        }
+
+        // Logon and LogonUsingPassword: whether the logon succeeded, the resource and the session id (empty when it failed).
+        private static void LogonResult(EngineSession s, out object LogonId, out object ResourceId, out object sessionId)
+        {
+            LogonId = s != null;
+            ResourceId = s == null ? "" : s.ResourceId;
+            sessionId = s == null ? "" : s.Id;
         }
 
         public object ModifyMilestone(object SessionId, object JobID, object MilestoneName, object NewTargetDate)
@@ -1871,30 +1755,7 @@ namespace AwMtsControllerLib
                 EngineActivity a = E.Activities.FirstOrDefault(x => x.Job == job && string.Equals(x.Node.Name, S(ActivityName), StringComparison.OrdinalIgnoreCase));
                 if (a == null) throw Error(E_UNKNOWN_NODE, "Activity '" + S(ActivityName) + "' is not live in job '" + job.Id + "'.");
                 NodeId = a.Node.Id;
-
-                object inV = null, outV = null, type = null, name = null, due = null, prio = null, method = null, script = null, progId = null, newJob = null, cnjIn = null, cnjOut = null;
-                object sProg = null, preload = null, preScript = null, assoc = null, trans = null, r1 = null, r2 = null, r3 = null, r4 = null, r5 = null;
-                TakePendingActivity3(SessionId, JobId, a.Epc, a.Node.Id, ref inV, ref outV, ref type, ref name, ref due, ref prio, ref method, ref script, ref progId, ref newJob,
-                    ref cnjIn, ref cnjOut, ref sProg, ref preload, ref preScript, ref assoc, ref trans, ref r1, ref r2, ref r3, ref r4, ref r5);
-                EmbeddedProcessCount = a.Epc;
-                InputVariables = inV;
-                OutputVariables = outV;
-                ActivityType = type;
-                ActivityName2 = name;
-                DueDate = due;
-                Priority = prio;
-                MethodNo = method;
-                Script = script;
-                ProgId = progId;
-                CreateNewJobId = newJob;
-                CreateNewJobVariables = cnjIn;
-                CreateNewJobOutVariables = cnjOut;
-                ScriptProgID = sProg;
-                UseScriptPreLoad = preload;
-                PreloadScript = preScript;
-                AssocFile = assoc;
-                transactionalInfo = trans;
-                return null;
+                return TakeFound(SessionId, JobId, a, out EmbeddedProcessCount, out InputVariables, out OutputVariables, out ActivityType, out ActivityName2, out DueDate, out Priority, out MethodNo, out Script, out ProgId, out CreateNewJobId, out CreateNewJobVariables, out CreateNewJobOutVariables, out ScriptProgID, out UseScriptPreLoad, out PreloadScript, out AssocFile, out transactionalInfo);
             }
         }
 
@@ -1902,34 +1763,7 @@ namespace AwMtsControllerLib
         {
             lock (E)
             {
-                EngineJob job = E.Job(JobId);
-                EngineActivity a = E.Activities.FirstOrDefault(x => x.Job == job && string.Equals(x.Node.Name, S(ActivityName), StringComparison.OrdinalIgnoreCase));
-                if (a == null) throw Error(E_UNKNOWN_NODE, "Activity '" + S(ActivityName) + "' is not live in job '" + job.Id + "'.");
-                NodeId = a.Node.Id;
-
-                object inV = null, outV = null, type = null, name = null, due = null, prio = null, method = null, script = null, progId = null, newJob = null, cnjIn = null, cnjOut = null;
-                object sProg = null, preload = null, preScript = null, assoc = null, trans = null, r1 = null, r2 = null, r3 = null, r4 = null, r5 = null;
-                TakePendingActivity3(SessionId, JobId, a.Epc, a.Node.Id, ref inV, ref outV, ref type, ref name, ref due, ref prio, ref method, ref script, ref progId, ref newJob,
-                    ref cnjIn, ref cnjOut, ref sProg, ref preload, ref preScript, ref assoc, ref trans, ref r1, ref r2, ref r3, ref r4, ref r5);
-                EmbeddedProcessCount = a.Epc;
-                InputVariables = inV;
-                OutputVariables = outV;
-                ActivityType = type;
-                ActivityName2 = name;
-                DueDate = due;
-                Priority = prio;
-                MethodNo = method;
-                Script = script;
-                ProgId = progId;
-                CreateNewJobId = newJob;
-                CreateNewJobVariables = cnjIn;
-                CreateNewJobOutVariables = cnjOut;
-                ScriptProgID = sProg;
-                UseScriptPreLoad = preload;
-                PreloadScript = preScript;
-                AssocFile = assoc;
-                transactionalInfo = trans;
-                return null;
+                return TakeActivityUsingActivityName(SessionId, JobId, ActivityName, out EmbeddedProcessCount, out NodeId, out InputVariables, out OutputVariables, out ActivityType, out ActivityName2, out DueDate, out Priority, out MethodNo, out Script, out ProgId, out CreateNewJobId, out CreateNewJobVariables, out CreateNewJobOutVariables, out ScriptProgID, out UseScriptPreLoad, out PreloadScript, out AssocFile, out transactionalInfo);
             }
         }
 
@@ -1941,30 +1775,7 @@ namespace AwMtsControllerLib
                 EngineActivity a = E.Activities.FirstOrDefault(x => x.Job == job && string.Equals(x.Node.Name, S(ActivityName), StringComparison.OrdinalIgnoreCase) && x.Job.Process.Id == S(ProcessId));
                 if (a == null) throw Error(E_UNKNOWN_NODE, "Activity '" + S(ActivityName) + "' is not live in job '" + job.Id + "'.");
                 NodeId = a.Node.Id;
-
-                object inV = null, outV = null, type = null, name = null, due = null, prio = null, method = null, script = null, progId = null, newJob = null, cnjIn = null, cnjOut = null;
-                object sProg = null, preload = null, preScript = null, assoc = null, trans = null, r1 = null, r2 = null, r3 = null, r4 = null, r5 = null;
-                TakePendingActivity3(SessionId, JobId, a.Epc, a.Node.Id, ref inV, ref outV, ref type, ref name, ref due, ref prio, ref method, ref script, ref progId, ref newJob,
-                    ref cnjIn, ref cnjOut, ref sProg, ref preload, ref preScript, ref assoc, ref trans, ref r1, ref r2, ref r3, ref r4, ref r5);
-                EmbeddedProcessCount = a.Epc;
-                InputVariables = inV;
-                OutputVariables = outV;
-                ActivityType = type;
-                ActivityName2 = name;
-                DueDate = due;
-                Priority = prio;
-                MethodNo = method;
-                Script = script;
-                ProgId = progId;
-                CreateNewJobId = newJob;
-                CreateNewJobVariables = cnjIn;
-                CreateNewJobOutVariables = cnjOut;
-                ScriptProgID = sProg;
-                UseScriptPreLoad = preload;
-                PreloadScript = preScript;
-                AssocFile = assoc;
-                transactionalInfo = trans;
-                return null;
+                return TakeFound(SessionId, JobId, a, out EmbeddedProcessCount, out InputVariables, out OutputVariables, out ActivityType, out ActivityName2, out DueDate, out Priority, out MethodNo, out Script, out ProgId, out CreateNewJobId, out CreateNewJobVariables, out CreateNewJobOutVariables, out ScriptProgID, out UseScriptPreLoad, out PreloadScript, out AssocFile, out transactionalInfo);
             }
         }
 
@@ -1975,31 +1786,37 @@ namespace AwMtsControllerLib
                 EngineJob job = E.Job(JobId);
                 EngineActivity a = E.Activities.FirstOrDefault(x => x.Job == job && x.Node.Id == I16(NodeId) && x.Job.Process.Id == S(ProcessId));
                 if (a == null) throw Error(E_UNKNOWN_NODE, "Node " + I16(NodeId) + " of process '" + S(ProcessId) + "' is not live in job '" + job.Id + "'.");
-
-                object inV = null, outV = null, type = null, name = null, due = null, prio = null, method = null, script = null, progId = null, newJob = null, cnjIn = null, cnjOut = null;
-                object sProg = null, preload = null, preScript = null, assoc = null, trans = null, r1 = null, r2 = null, r3 = null, r4 = null, r5 = null;
-                TakePendingActivity3(SessionId, JobId, a.Epc, a.Node.Id, ref inV, ref outV, ref type, ref name, ref due, ref prio, ref method, ref script, ref progId, ref newJob,
-                    ref cnjIn, ref cnjOut, ref sProg, ref preload, ref preScript, ref assoc, ref trans, ref r1, ref r2, ref r3, ref r4, ref r5);
-                EmbeddedProcessCount = a.Epc;
-                InputVariables = inV;
-                OutputVariables = outV;
-                ActivityType = type;
-                ActivityName = name;
-                DueDate = due;
-                Priority = prio;
-                MethodNo = method;
-                Script = script;
-                ProgId = progId;
-                CreateNewJobId = newJob;
-                CreateNewJobVariables = cnjIn;
-                CreateNewJobOutVariables = cnjOut;
-                ScriptProgID = sProg;
-                UseScriptPreLoad = preload;
-                PreloadScript = preScript;
-                AssocFile = assoc;
-                transactionalInfo = trans;
-                return null;
+                return TakeFound(SessionId, JobId, a, out EmbeddedProcessCount, out InputVariables, out OutputVariables, out ActivityType, out ActivityName, out DueDate, out Priority, out MethodNo, out Script, out ProgId, out CreateNewJobId, out CreateNewJobVariables, out CreateNewJobOutVariables, out ScriptProgID, out UseScriptPreLoad, out PreloadScript, out AssocFile, out transactionalInfo);
             }
+        }
+
+        // TakeActivityUsingActivityName, ...Name2, ...NameAndProcess and ...UsingProcess: takes the live activity a found in job JobId
+        // (TakePendingActivity3) and gives what it gives; the caller holds the engine's lock.
+        private object TakeFound(object SessionId, object JobId, EngineActivity a, out object EmbeddedProcessCount, out object InputVariables, out object OutputVariables, out object ActivityType, out object ActivityName, out object DueDate, out object Priority, out object MethodNo, out object Script, out object ProgId, out object CreateNewJobId, out object CreateNewJobVariables, out object CreateNewJobOutVariables, out object ScriptProgID, out object UseScriptPreLoad, out object PreloadScript, out object AssocFile, out object transactionalInfo)
+        {
+            object inV = null, outV = null, type = null, name = null, due = null, prio = null, method = null, script = null, progId = null, newJob = null, cnjIn = null, cnjOut = null;
+            object sProg = null, preload = null, preScript = null, assoc = null, trans = null, r1 = null, r2 = null, r3 = null, r4 = null, r5 = null;
+            TakePendingActivity3(SessionId, JobId, a.Epc, a.Node.Id, ref inV, ref outV, ref type, ref name, ref due, ref prio, ref method, ref script, ref progId, ref newJob,
+                ref cnjIn, ref cnjOut, ref sProg, ref preload, ref preScript, ref assoc, ref trans, ref r1, ref r2, ref r3, ref r4, ref r5);
+            EmbeddedProcessCount = a.Epc;
+            InputVariables = inV;
+            OutputVariables = outV;
+            ActivityType = type;
+            ActivityName = name;
+            DueDate = due;
+            Priority = prio;
+            MethodNo = method;
+            Script = script;
+            ProgId = progId;
+            CreateNewJobId = newJob;
+            CreateNewJobVariables = cnjIn;
+            CreateNewJobOutVariables = cnjOut;
+            ScriptProgID = sProg;
+            UseScriptPreLoad = preload;
+            PreloadScript = preScript;
+            AssocFile = assoc;
+            transactionalInfo = trans;
+            return null;
         }
 
         public object TakePendingActivity3(object SessionId, object JobId, object EPCount, object NodeId, ref object inputVarOut, ref object outputVarOut, ref object IType_Out, ref object IName_Out, ref object IDue_Out, ref object IPriority_Out, ref object MethodNo, ref object IScript_Out, ref object IProgid_Out, ref object iNewJobId_out, ref object cnjInitVarOut, ref object cnjOutVarOut, ref object ScriptProgId, ref object UseScriptPreLoad, ref object PreloadScript, ref object AssocFile, ref object otransinfo, ref object soRef, ref object soStartMethod, ref object soClassNamespace, ref object soCurProcId, ref object dCurVersion)
@@ -2102,11 +1919,8 @@ namespace AwMtsControllerLib
             {
                 E.Session(SessionId);
                 string owner = E.Resource(newJobOwnerID).Id;
-                List<EngineJob> jobs = E.SearchJobs(B(UseCreatorId) ? S(CreatorId) : null, B(UseProcessId) ? S(ProcessId) : null, B(UseVersion) ? D(Version) : 0,
-                    I16(Status), B(UseStartTimeFrom) ? Dt(StartTimeFrom) : (DateTime?)null, B(UseStartTimeTo) ? Dt(StartTimeTo) : (DateTime?)null,
-                    B(UseFinishTimeFrom) ? Dt(FinishTimeFrom) : (DateTime?)null, B(UseFinishTimeTo) ? Dt(FinishTimeTo) : (DateTime?)null,
-                    null, B(UseJobOwner) ? S(JobOwnerID) : null, B(UseJobState) ? S(JobStateName) : null, B(UseJobPriority) ? I16(JobPriority) : (short?)null,
-                    B(UseCategoryId) ? S(CategoryId) : null, I32(MaxNumToRetrieve), S(WorkQueDefnName), SearchFields, I16(nFilterOperator));
+                List<EngineJob> jobs = SearchJobs(UseCreatorId, CreatorId, UseProcessId, ProcessId, UseVersion, Version, Status, UseStartTimeFrom, StartTimeFrom, UseStartTimeTo, StartTimeTo, UseFinishTimeFrom, FinishTimeFrom, UseFinishTimeTo, FinishTimeTo,
+                    null, null, UseJobOwner, JobOwnerID, UseJobState, JobStateName, UseJobPriority, JobPriority, UseCategoryId, CategoryId, MaxNumToRetrieve, WorkQueDefnName, SearchFields, nFilterOperator);
                 foreach (EngineJob j in jobs.Where(j => (!B(UseDueDateFrom) || j.DueDate >= Dt(DueDateFrom)) && (!B(UseDueDateTo) || j.DueDate <= Dt(DueDateTo))))
                     j.OwnerId = owner;
                 MetaFieldDetails = Shape("ExtendedMetaFieldDetails", new Dictionary<string, object>[0]);

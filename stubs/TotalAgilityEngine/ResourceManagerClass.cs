@@ -123,9 +123,7 @@ namespace AwResourceManagerLib
         {
             lock (E)
             {
-                EngineResource r = E.ResourceByNt(S(ResourceName)), g = E.Resources.Values.FirstOrDefault(x => x.IsGroup && string.Equals(x.Name, S(GroupName), StringComparison.OrdinalIgnoreCase));
-                if (r == null || g == null) throw Error(E_UNKNOWN_RESOURCE, "Unknown user '" + S(ResourceName) + "' or group '" + S(GroupName) + "'.");
-                return AddResourceToGroup(r.Id, g.Id);
+                return ByUserId(ResourceName, GroupName, AddResourceToGroup);
             }
         }
 
@@ -133,10 +131,24 @@ namespace AwResourceManagerLib
         {
             lock (E)
             {
-                foreach (object user in (Array)array)
-                    AddResourceToGroupUsingUserID(user, GroupName);
-                return null;
+                return ForEachUser(GroupName, array, AddResourceToGroupUsingUserID);
             }
+        }
+
+        // The ...UsingUserID forms: the user by NT name and the group by name, then the resource id form.
+        private object ByUserId(object ResourceName, object GroupName, Func<object, object, object> byId)
+        {
+            EngineResource r = E.ResourceByNt(S(ResourceName)), g = E.Resources.Values.FirstOrDefault(x => x.IsGroup && string.Equals(x.Name, S(GroupName), StringComparison.OrdinalIgnoreCase));
+            if (r == null || g == null) throw Error(E_UNKNOWN_RESOURCE, "Unknown user '" + S(ResourceName) + "' or group '" + S(GroupName) + "'.");
+            return byId(r.Id, g.Id);
+        }
+
+        // The Resources...UsingUserID forms: the one-user form for each user of array, in order.
+        private object ForEachUser(object GroupName, object array, Func<object, object, object> byUserId)
+        {
+            foreach (object user in (Array)array)
+                byUserId(user, GroupName);
+            return null;
         }
 
         public object AddSoftwareResource2(object ResourceName, object ResourceId, object PeriodType, object VarRate, object FixedRate, object ServerId, object CategoryId)
@@ -956,16 +968,23 @@ namespace AwResourceManagerLib
             }
         }
 
+        // GetSubordinates2 to 4: the resource's (direct or all) subordinates, with UseGroupSubordinates its groups' other members too,
+        // with IncludeUser the resource first, in the given shape; the caller holds the engine's lock.
+        private object Subordinates(object ResourceId, object GetIndirectSubordinates, object UseGroupSubordinates, object UseManualWorkAllocationExclusion, object IncludeUser, string shape)
+        {
+            EngineResource r = E.Resource(ResourceId);
+            IEnumerable<EngineResource> subs = E.Subordinates(r.Id, B(GetIndirectSubordinates));
+            if (B(UseGroupSubordinates)) subs = subs.Concat(E.GroupsOf(r.Id).SelectMany(g => g.Members.Where(E.Resources.ContainsKey).Select(m => E.Resources[m]))).Where(x => x.Id != r.Id).Distinct();
+            if (B(UseManualWorkAllocationExclusion)) subs = subs.Where(x => !x.ExcludedFromManualAllocation);
+            if (B(IncludeUser)) subs = new[] { r }.Concat(subs);
+            return Shape(shape, subs.Select(E.Row).ToList());
+        }
+
         public object GetSubordinates2(object ResourceId, object GetIndirectSubordinates, object UseGroupSubordinates, object UseManualWorkAllocationExclusion)
         {
             lock (E)
             {
-                EngineResource r = E.Resource(ResourceId);
-                IEnumerable<EngineResource> subs = E.Subordinates(r.Id, B(GetIndirectSubordinates));
-                if (B(UseGroupSubordinates)) subs = subs.Concat(E.GroupsOf(r.Id).SelectMany(g => g.Members.Where(E.Resources.ContainsKey).Select(m => E.Resources[m]))).Where(x => x.Id != r.Id).Distinct();
-                if (B(UseManualWorkAllocationExclusion)) subs = subs.Where(x => !x.ExcludedFromManualAllocation);
-
-                return Shape("SupervisorSubordinateInfo", subs.Select(E.Row).ToList());
+                return Subordinates(ResourceId, GetIndirectSubordinates, UseGroupSubordinates, UseManualWorkAllocationExclusion, null, "SupervisorSubordinateInfo");
             }
         }
 
@@ -973,12 +992,7 @@ namespace AwResourceManagerLib
         {
             lock (E)
             {
-                EngineResource r = E.Resource(ResourceId);
-                IEnumerable<EngineResource> subs = E.Subordinates(r.Id, B(GetIndirectSubordinates));
-                if (B(UseGroupSubordinates)) subs = subs.Concat(E.GroupsOf(r.Id).SelectMany(g => g.Members.Where(E.Resources.ContainsKey).Select(m => E.Resources[m]))).Where(x => x.Id != r.Id).Distinct();
-                if (B(UseManualWorkAllocationExclusion)) subs = subs.Where(x => !x.ExcludedFromManualAllocation);
-                if (B(IncludeUser)) subs = new[] { r }.Concat(subs);
-                return Shape("SupervisorSubordinateInfo", subs.Select(E.Row).ToList());
+                return Subordinates(ResourceId, GetIndirectSubordinates, UseGroupSubordinates, UseManualWorkAllocationExclusion, IncludeUser, "SupervisorSubordinateInfo");
             }
         }
 
@@ -986,12 +1000,7 @@ namespace AwResourceManagerLib
         {
             lock (E)
             {
-                EngineResource r = E.Resource(ResourceId);
-                IEnumerable<EngineResource> subs = E.Subordinates(r.Id, B(GetIndirectSubordinates));
-                if (B(UseGroupSubordinates)) subs = subs.Concat(E.GroupsOf(r.Id).SelectMany(g => g.Members.Where(E.Resources.ContainsKey).Select(m => E.Resources[m]))).Where(x => x.Id != r.Id).Distinct();
-                if (B(UseManualWorkAllocationExclusion)) subs = subs.Where(x => !x.ExcludedFromManualAllocation);
-                if (B(IncludeUser)) subs = new[] { r }.Concat(subs);
-                return Shape("SupervisorSubordinateInfo2", subs.Select(E.Row).ToList());
+                return Subordinates(ResourceId, GetIndirectSubordinates, UseGroupSubordinates, UseManualWorkAllocationExclusion, IncludeUser, "SupervisorSubordinateInfo2");
             }
         }
 
@@ -1222,17 +1231,22 @@ namespace AwResourceManagerLib
             }
         }
 
+        // GetWorkingSecsBreakdownForResource and GetWorkingTimeBetweenDatesForResource: working seconds as working days, hours, minutes, seconds.
+        private static object Breakdown(long secs, out object Days, out object Hours, out object Minutes, out object Seconds)
+        {
+            Days = (int)(secs / WorkDaySeconds);
+            Hours = (int)(secs % WorkDaySeconds / 3600);
+            Minutes = (int)(secs % 3600 / 60);
+            Seconds = (int)(secs % 60);
+            return null;
+        }
+
         public object GetWorkingSecsBreakdownForResource(object ResourceID, object Secs, ref object Days, ref object Hours, ref object Minutes, ref object Seconds)
         {
             lock (E)
             {
                 E.Resource(ResourceID);
-                long secs = I32(Secs);
-                Days = (int)(secs / WorkDaySeconds);
-                Hours = (int)(secs % WorkDaySeconds / 3600);
-                Minutes = (int)(secs % 3600 / 60);
-                Seconds = (int)(secs % 60);
-                return null;
+                return Breakdown(I32(Secs), out Days, out Hours, out Minutes, out Seconds);
             }
         }
 
@@ -1241,12 +1255,7 @@ namespace AwResourceManagerLib
             lock (E)
             {
                 E.Resource(ResourceID);
-                long secs = WorkingSecondsBetween(Dt(FromDate), Dt(ToDate));
-                Days = (int)(secs / WorkDaySeconds);
-                Hours = (int)(secs % WorkDaySeconds / 3600);
-                Minutes = (int)(secs % 3600 / 60);
-                Seconds = (int)(secs % 60);
-                return null;
+                return Breakdown(WorkingSecondsBetween(Dt(FromDate), Dt(ToDate)), out Days, out Hours, out Minutes, out Seconds);
             }
         }
 
@@ -1468,9 +1477,7 @@ namespace AwResourceManagerLib
         {
             lock (E)
             {
-                EngineResource r = E.ResourceByNt(S(ResourceName)), g = E.Resources.Values.FirstOrDefault(x => x.IsGroup && string.Equals(x.Name, S(GroupName), StringComparison.OrdinalIgnoreCase));
-                if (r == null || g == null) throw Error(E_UNKNOWN_RESOURCE, "Unknown user '" + S(ResourceName) + "' or group '" + S(GroupName) + "'.");
-                return RemoveResourceFromGroup(r.Id, g.Id);
+                return ByUserId(ResourceName, GroupName, RemoveResourceFromGroup);
             }
         }
 
@@ -1478,9 +1485,7 @@ namespace AwResourceManagerLib
         {
             lock (E)
             {
-                foreach (object user in (Array)array)
-                    RemoveResourceFromGroupUsingUserID(user, GroupName);
-                return null;
+                return ForEachUser(GroupName, array, RemoveResourceFromGroupUsingUserID);
             }
         }
 
