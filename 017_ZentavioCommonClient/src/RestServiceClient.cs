@@ -215,16 +215,13 @@ namespace Zentavio.Common.Client
       Execute(CreateRequest(relativeUrl, null, requestData, requestFormat, Method.PUT));
     }
 
-    /// <summary>
-    /// The parameters argument is not passed on to the request.
-    /// </summary>
     public TReturn Put<TReturn>(
       string relativeUrl,
       object requestData,
       List<Parameter> parameters = null,
       DataFormat requestFormat = DataFormat.Json) where TReturn : new()
     {
-      return Execute<TReturn>(CreateRequest(relativeUrl, null, requestData, requestFormat, Method.PUT));
+      return Execute<TReturn>(CreateRequest(relativeUrl, parameters, requestData, requestFormat, Method.PUT));
     }
 
     public void Delete(

@@ -55,6 +55,13 @@ namespace Zentavio.Ba.Bpm.CoreService.Tests
                 Run();
                 Assert.Equal("Hale-Moss", CoreServiceFixture.Scalar("dravotra", "SELECT \"LastName\" FROM dbo.\"EmployeeHistory\" WHERE \"EmployeeHrId\" = @p0 AND \"Active\"", id));
                 Assert.Equal(1, Count(histories + " AND NOT \"Active\" AND \"LastName\" = 'Hale'", id));
+                // Both rows link to the one account, which stays active; no second account is made.
+                const string links = "SELECT count(*) FROM dbo.\"EmployeeAccount\" ea JOIN dbo.\"EmployeeHistory\" h ON h.\"Id\" = ea.\"EmployeeId\" WHERE h.\"EmployeeHrId\" = @p0";
+                Assert.Equal(2, Count(histories, id));
+                Assert.Equal(2, Count(links, id));
+                Assert.Equal(1, Count(links.Replace("count(*)", "count(DISTINCT ea.\"AccountId\")"), id));
+                Assert.Equal(1, Count("SELECT count(*) FROM dbo.\"Account\" WHERE \"AccountName\" = @p0", "l" + id));
+                Assert.Equal(1, Count("SELECT count(*) FROM dbo.\"Account\" WHERE \"AccountName\" = @p0 AND \"Active\"", "l" + id));
 
                 // A leaver (gone from the directory) is deactivated, with the account only it used.
                 CoreServiceFixture.Scalar("cudb", "DELETE FROM dbo.\"IDSync_Master\" WHERE \"Employee_ID\" = @p0", id);

@@ -52,7 +52,7 @@ namespace Zentavio.Common.Tests
         }
 
         [Fact]
-        public void Post_sends_the_body_as_json_with_the_default_headers()
+        public void Post_and_Put_send_the_body_as_json_with_the_default_headers_and_their_parameters()
         {
             using (var server = new LocalHttpServer(201, "{\"Id\":8,\"Name\":\"new\"}"))
             {
@@ -66,6 +66,13 @@ namespace Zentavio.Common.Tests
                 Assert.Equal("k1", server.Headers["X-Api-Key"]);
                 Assert.StartsWith("application/json", server.Headers["Content-Type"]);
                 Assert.Contains("\"Name\":\"new\"", server.Body);
+
+                client.Put<Item>("items/8", new ItemQuery { Name = "renamed" },
+                    new List<RestSharp.Parameter> { new RestSharp.Parameter("X-Change", "c1", RestSharp.ParameterType.HttpHeader) });
+
+                Assert.Equal("PUT", server.Method);
+                Assert.Equal("c1", server.Headers["X-Change"]);
+                Assert.Contains("\"Name\":\"renamed\"", server.Body);
             }
         }
 

@@ -33,8 +33,9 @@ namespace Zentavio.Ba.Bpm.Model.Entities
         }
 
         /// <summary>
-        /// Links the account to the employee history; no account gives no link. The history takes
-        /// the link when its dependants are wired, so an unwired history leaves none behind.
+        /// Links the account to the employee history; no account gives no link. The link joins the
+        /// account's usages at once and leaves them when the history unwires, so an unwired history
+        /// leaves none behind; the history takes it when its dependants are wired.
         /// </summary>
         public static EmployeeAccount Create(Account account, EmployeeHistory employeeHistory)
         {
@@ -51,6 +52,8 @@ namespace Zentavio.Ba.Bpm.Model.Entities
                 CreatedDatetime = now,
                 UpdatedDatetime = now
             };
+            account.EmployeeAccounts.Add(employeeAccount);
+            employeeHistory.UnWiring += (sender, e) => account.EmployeeAccounts.Remove(employeeAccount);
             return employeeAccount;
         }
 
