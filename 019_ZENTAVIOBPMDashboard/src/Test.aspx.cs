@@ -62,7 +62,7 @@ namespace ZENTAVIO.BPM.Dashboard
 
             List<SailPointAccessReview> lar = JsonConvert.DeserializeObject<List<SailPointAccessReview>>(result);
             foreach(SailPointAccessReview ar in lar)
-                Response.Write("\n<br/>" + ar.certifiers + " - " + ar.name);
+                Response.Write("\n<br/>" + string.Join(", ", ar.certifiers) + " - " + ar.name);
             
         }
     }

@@ -55,7 +55,7 @@ namespace ZENTAVIO.BPM.Dashboard.Tests
         [Fact]
         public void TestPages_FetchTheEndPhaseReviewsAndReadThemBack()
         {
-            Assert.Contains("ERP roles - Q3 review", _web.Get("Test.aspx"));
+            Assert.Contains("012345, 012346 - ERP roles - Q3 review", _web.Get("Test.aspx"));
             Assert.Contains("012345 - ERP roles - Q3 review", _web.Get("Test2.aspx"));
         }
     }
