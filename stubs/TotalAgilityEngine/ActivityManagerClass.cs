@@ -89,15 +89,15 @@ namespace AwActivityManagerLib
             {
                 EngineNode node = E.Process(ProcessId, Version).Node(I16(NodeId));
                 if (node == null) throw Error(E_UNKNOWN_NODE, "Node " + I16(NodeId) + " does not exist in process '" + S(ProcessId) + "'.");
-                SendEmail = false;
-                EmailTo = (short)0;
-                SubjectText = node.Name;
-                SubjectVar = "";
-                ContentText = node.HelpText;
-                ContentVar = "";
-                UrlText = "";
-                UrlVar = "";
-                AppendAssocFile = false;
+                SendEmail = bool.Parse(node.EmailSetting("send", "false"));
+                EmailTo = short.Parse(node.EmailSetting("to", "0"));
+                SubjectText = node.EmailSetting("subject", node.Name);
+                SubjectVar = node.EmailSetting("subjectVar", "");
+                ContentText = node.EmailSetting("content", node.HelpText);
+                ContentVar = node.EmailSetting("contentVar", "");
+                UrlText = node.EmailSetting("url", "");
+                UrlVar = node.EmailSetting("urlVar", "");
+                AppendAssocFile = bool.Parse(node.EmailSetting("appendForm", "false"));
                 return null;
             }
         }
@@ -109,8 +109,8 @@ namespace AwActivityManagerLib
                 EngineNode node = E.Process(ProcessId, Version).Node(I16(NodeId));
                 if (node == null) throw Error(E_UNKNOWN_NODE, "Node " + I16(NodeId) + " does not exist in process '" + S(ProcessId) + "'.");
                 EngineJob job = E.Job(JobId);
-                SendEmail = false;
-                EmailTo = (short)0;
+                SendEmail = bool.Parse(node.EmailSetting("send", "false"));
+                EmailTo = short.Parse(node.EmailSetting("to", "0"));
                 Subject = job.Process.Name + ": " + node.Name;
                 Content = node.HelpText;
                 URL = "";

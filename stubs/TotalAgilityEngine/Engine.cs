@@ -40,10 +40,13 @@ namespace TotalAgilityEngine
     public class EngineNode
     {
         public short Id, Type, Priority;
-        public string Name, Description = "", ResourceId, HelpText = "";
+        public string Name, Description = "", ResourceId, HelpText = "", Form = "";
         public int DurationSecs;
         public List<short> Next = new List<short>();
         public List<string> Inputs = new List<string>(), Outputs = new List<string>();
+        /// <summary>E-mail settings of the node (attributes of the seed's email element).</summary>
+        public Dictionary<string, string> Email = new Dictionary<string, string>();
+        public string EmailSetting(string name, string dflt) { string v; return Email.TryGetValue(name, out v) ? v : dflt; }
     }
 
     public class EngineProcess
@@ -221,6 +224,11 @@ namespace TotalAgilityEngine
         public readonly Dictionary<string, string> GroupRules = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         /// <summary>Work queue definition name per work type.</summary>
         public readonly Dictionary<string, string> WorkQueueDefinitions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>Fields (job variable names) per work queue definition name.</summary>
+        public readonly Dictionary<string, string[]> WorkQueueFields = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>Dynamics CRM address (null: no CRM server) and the CRM entities (name, logical name) per business unit.</summary>
+        public string CrmUrl;
+        public readonly Dictionary<string, List<string[]>> BusinessUnits = new Dictionary<string, List<string[]>>(StringComparer.OrdinalIgnoreCase);
 
         private Engine(string seedPath)
         {
@@ -228,6 +236,7 @@ namespace TotalAgilityEngine
             ServerId = Att(root, "serverId", NewId());
             ServerName = Att(root, "serverName", "TA-STANDIN");
             MailPickupDirectory = Att(root, "mailPickupDirectory", null);
+            CrmUrl = Att(root, "crmUrl", null);
             if (MailPickupDirectory != null)
                 MailPickupDirectory = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedPath)), MailPickupDirectory);
             foreach (XElement c in root.Elements("category"))
@@ -270,8 +279,10 @@ namespace TotalAgilityEngine
                         Id = short.Parse(Att(n, "id", "0")), Name = Att(n, "name", ""), Description = Att(n, "description", ""),
                         Type = type == "start" ? NodeStart : type == "end" ? NodeEnd : type == "auto" ? NodeAuto : NodeManual,
                         ResourceId = Att(n, "resource", ""), Priority = short.Parse(Att(n, "priority", "5")),
-                        DurationSecs = int.Parse(Att(n, "duration", "3600")), HelpText = Att(n, "help", "")
+                        DurationSecs = int.Parse(Att(n, "duration", "3600")), HelpText = Att(n, "help", ""), Form = Att(n, "form", "")
                     };
+                    foreach (XAttribute a in n.Elements("email").Attributes())
+                        node.Email[a.Name.LocalName] = a.Value;
                     node.Next.AddRange(Att(n, "next", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(short.Parse));
                     node.Inputs.AddRange(Att(n, "inputs", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
                     node.Outputs.AddRange(Att(n, "outputs", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
@@ -283,7 +294,12 @@ namespace TotalAgilityEngine
                 NoteTypes[int.Parse(Att(t, "id", "0"))] = Att(t, "name", "");
             Sessions[SystemSessionId] = new EngineSession { Id = SystemSessionId, ResourceId = "", LastActive = DateTime.Now };
             foreach (XElement w in root.Elements("workQueueDefinition"))
+            {
                 WorkQueueDefinitions[Att(w, "workType", "")] = Att(w, "name", "");
+                WorkQueueFields[Att(w, "name", "")] = Att(w, "fields", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            }
+            foreach (XElement b in root.Elements("businessUnit"))
+                BusinessUnits[Att(b, "name", "")] = b.Elements("crmEntity").Select(c => new[] { Att(c, "name", ""), Att(c, "logicalName", "") }).ToList();
             foreach (XElement s in root.Elements("serverVariable"))
                 ServerVariables[Att(s, "name", "")] = Att(s, "value", "");
         }
@@ -867,7 +883,7 @@ namespace TotalAgilityEngine
                 { "OfferedResource", a.ResourceId ?? "" }, { "ResourceId", a.ResourceId ?? "" },
                 { "ResourceName", ResourceName(a.TakenBy ?? a.ResourceId) }, { "ExpectedDuration", a.Node.DurationSecs },
                 { "LiveActivityType", 1 }, { "nActivityExpectedDurationInSecs", a.Node.DurationSecs }, { "iSeconds", a.Node.DurationSecs }, { "nExpectedInSeconds", a.Node.DurationSecs }, { "ActivityType", (short)2 }, { "MonitoringDueDate", a.DueDate }, { "JobState", j.State },
-                { "AssociatedFile", "" }, { "MultipleResources", false }, { "Skill", (short)1 }, { "Security", (short)1 },
+                { "AssociatedFile", a.Node.Form }, { "ExtendedField", QueueFields(j) }, { "MultipleResources", false }, { "Skill", (short)1 }, { "Security", (short)1 },
                 { "HelpText", a.Node.HelpText }, { "CategoryId", j.Process.CategoryId }, { "CaseRef", j.CaseRef }
             };
         }
@@ -880,8 +896,15 @@ namespace TotalAgilityEngine
                 { "CreateDate", j.Created }, { "FinishTime", j.Finished }, { "PrimProcess", j.Process.Name }, { "ProcessName", j.Process.Name },
                 { "ProcessId", j.Process.Id }, { "Completed", (short)(j.Status == JobComplete ? 1 : 0) }, { "Status", j.Status }, { "JobStatus", j.Status },
                 { "ServerName", ServerName }, { "Version", j.Process.Version }, { "JobType", (short)0 }, { "CaseRef", j.CaseRef },
-                { "Priority", j.Priority }, { "JobState", j.State }, { "DueDate", j.DueDate }, { "JobOwnerID", j.OwnerId }
+                { "Priority", j.Priority }, { "JobState", j.State }, { "DueDate", j.DueDate }, { "JobOwnerID", j.OwnerId }, { "ExtendedField", QueueFields(j) }
             };
+        }
+
+        /// <summary>A job's work queue fields: the current values of the variables its map's work queue definition lists, in that order.</summary>
+        public string[] QueueFields(EngineJob j)
+        {
+            string[] names;
+            return WorkQueueFields.TryGetValue(j.Process.WorkQueueDefinition, out names) ? names.Select(n => S(VariableValue(j, n))).ToArray() : new string[0];
         }
 
         public Dictionary<string, object> Row(EngineHistory h, EngineJob j)
@@ -924,7 +947,8 @@ namespace TotalAgilityEngine
 
         /// <summary>
         /// Builds object[field, row] for the SDK data class named by shape, each cell boxed as that class unboxes it;
-        /// a field the row lacks gets the type's empty value. No rows give null, the engine's empty answer.
+        /// a field the row lacks gets the type's empty value. No rows give null, the engine's empty answer. The Extended* job and
+        /// activity classes read the cells after their own fields as work queue fields: the row's ExtendedField values ("" past its end).
         /// </summary>
         public static object[,] Shape(string shape, IEnumerable<IDictionary<string, object>> rows)
         {
@@ -932,8 +956,10 @@ namespace TotalAgilityEngine
             List<IDictionary<string, object>> list = rows.ToList();
             if (list.Count == 0)
                 return null;
-            object[,] arr = new object[fields.Length, list.Count];
+            int extra = shape.StartsWith("Extended") ? list.Max(r => QueueValues(r).Length) : 0;
+            object[,] arr = new object[fields.Length + extra, list.Count];
             for (int i = 0; i < list.Count; i++)
+            {
                 for (int f = 0; f < fields.Length; f++)
                 {
                     string[] nt = fields[f].Split(':');
@@ -941,7 +967,16 @@ namespace TotalAgilityEngine
                     list[i].TryGetValue(nt[0], out v);
                     arr[f, i] = Box(nt[1], v);
                 }
+                for (int x = 0; x < extra; x++)
+                    arr[fields.Length + x, i] = QueueValues(list[i]).ElementAtOrDefault(x) ?? "";
+            }
             return arr;
+        }
+
+        private static string[] QueueValues(IDictionary<string, object> row)
+        {
+            object v;
+            return row.TryGetValue("ExtendedField", out v) ? (string[])v : new string[0];
         }
 
         public static object Box(string type, object v)

@@ -409,7 +409,7 @@ namespace AwMtsControllerLib
             {
                 E.Session(SessionId);
                 EngineJob job = E.Job(JobId);
-                int removed = job.Notes.RemoveAll(n => Math.Abs((n.Created - Dt(DateNoteEntered)).TotalSeconds) < 1);
+                int removed = job.Notes.RemoveAll(n => n.Created == Dt(DateNoteEntered));
                 if (removed == 0) throw Error(E_UNKNOWN_NODE, "No note of job '" + job.Id + "' was entered at " + Dt(DateNoteEntered).ToString("o") + ".");
                 return null;
             }
@@ -584,7 +584,7 @@ namespace AwMtsControllerLib
             {
                 E.Session(sessionId);
                 foreach (KeyValuePair<int, string> k in E.NoteTypes)
-                    if (string.Equals(k.Value, S(noteTypeDescription), StringComparison.OrdinalIgnoreCase)) return k.Key;
+                    if (string.Equals(k.Value, S(noteTypeDescription), StringComparison.OrdinalIgnoreCase)) return S(k.Key);
                 throw Error(E_UNKNOWN_NODE, "Note type '" + S(noteTypeDescription) + "' does not exist.");
             }
         }
@@ -1875,7 +1875,7 @@ namespace AwMtsControllerLib
                 ScriptProgId = "";
                 UseScriptPreLoad = false;
                 PreloadScript = "";
-                AssocFile = "";
+                AssocFile = a.Node.Form;
                 otransinfo = null;
                 soRef = null;
                 soStartMethod = "";
@@ -1955,7 +1955,7 @@ namespace AwMtsControllerLib
             lock (E)
             {
                 E.Session(SessionId);
-                EngineNote n = E.Job(JobId).Notes.FirstOrDefault(x => Math.Abs((x.Created - Dt(DateNoteEntered)).TotalSeconds) < 1);
+                EngineNote n = E.Job(JobId).Notes.FirstOrDefault(x => x.Created == Dt(DateNoteEntered));
                 if (n == null) throw Error(E_UNKNOWN_NODE, "No note of job '" + S(JobId) + "' was entered at " + Dt(DateNoteEntered).ToString("o") + ".");
                 n.Text = S(Note);
                 return null;

@@ -77,11 +77,13 @@ namespace AwResourceManagerLib
                 {
                     Id = S(ResourceId), Name = S(ResourceName), Type = ResourceTypeGroup, GroupType = I16(GroupType), SecurityLevel = I16(SecurityLevel),
                     SkillLevelMin = I16(SkillLevelMin), SkillLevelMax = I16(SkillLevelMax), ServerId = S(ServerId), Email = S(EmailAddress),
-                    CategoryId = S(CategoryId), SupervisorId = S(SupervisorId), Password = ""
+                    CategoryId = S(CategoryId), SupervisorId = S(SupervisorId), Password = "", NtName = ""
                 });
                 object[,] members = AssocoatedResourcesArray as object[,];
                 for (int i = 0; members != null && i < members.GetLength(1); i++)
                     g.Members.Add(E.Resource(members[0, i]).Id);
+                foreach (object m in AssocoatedResourcesArray as object[] ?? new object[0])
+                    g.Members.Add(E.Resource(m).Id);
                 return g.Id;
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Ralbevel.Spp.PlatformManagerData;
 using Xunit;
 
@@ -182,6 +183,43 @@ namespace Ralbevel.Spp.Tests
                 Notes note = pm.GetNotes(ben, jobId).Single();
                 Assert.Equal("Needed by Friday", note.Note);
                 Assert.Equal("Ben Approver", note.Creator);
+            }
+        }
+
+        [Fact]
+        public void DeleteAndUpdateNote_HitOnlyTheNoteNamed()
+        {
+            string ben = SessionOf(@"ZENTAVIO\ben");
+            using (PlatformManager pm = new PlatformManager())
+            {
+                string jobId = pm.CreateNewJob(ben, AccessRequest, null);
+                foreach (string text in new[] { "first", "second", "third" })
+                    pm.AddNote(ben, jobId, text);
+                Notes[] notes = pm.GetNotes(ben, jobId);
+                pm.UpdateNote(ben, jobId, notes[1].CreationDate, "changed");
+                pm.DeleteNote(ben, jobId, notes[2].CreationDate);
+                Assert.Equal(new[] { "first", "changed" }, pm.GetNotes(ben, jobId).Select(n => n.Note).ToArray());
+            }
+        }
+
+        [Fact]
+        public void GetIdFromNoteType_GivesTheTypesId()
+        {
+            using (PlatformManager pm = new PlatformManager())
+                Assert.Equal("2", pm.GetIdFromNoteType(SessionOf(@"ZENTAVIO\ben"), "Approval"));
+        }
+
+        [Fact]
+        public void Crm_BusinessUnitsEntitiesAndRecordUrl()
+        {
+            string ben = SessionOf(@"ZENTAVIO\ben");
+            using (PlatformManager pm = new PlatformManager())
+            {
+                Assert.Equal("Sales", pm.GetBusinessUnits(ben).Single().BusinessUnitName);
+                Assert.Equal("Account/account", pm.GetCRMEntitiesList(ben, "Sales").Select(e => e.crmEntityName + "/" + e.crmLogicalName).Single());
+                Assert.Equal("http://127.0.0.1/crm/main.aspx?etn=account&pagetype=entityrecord&id=A-17", pm.GetCRMURL(ben, "account", "A-17"));
+                Assert.Throws<COMException>(() => pm.GetCRMEntitiesList(ben, "Nowhere"));
+                Assert.Throws<COMException>(() => pm.GetBusinessUnits("0BADSESSION"));
             }
         }
 

@@ -87,6 +87,30 @@ namespace Ralbevel.Spp.Tests
         }
 
         [Fact]
+        public void ActivityManager_EmailSettingsOfANode()
+        {
+            using (ActivityManager am = new ActivityManager())
+            {
+                Ralbevel.Spp.ActivityManagerData.EmailSettings mail = am.GetEmailSettings(AccessRequest, 2, 1.0);
+                Assert.True(mail.SendEmail);
+                Assert.Equal(1, mail.EmailTo);
+                Assert.Equal("Approval needed", mail.SubjectText);
+                Assert.Equal("Check the request", mail.ContentText);
+            }
+        }
+
+        [Fact]
+        public void AddGroupResource_CreatesAGroupThatTakesMembers()
+        {
+            using (ResourceManager rm = new ResourceManager())
+            {
+                string id = rm.AddGroupResource3("Reviewers", "", 0, 1, 1, 10, new[] { Ben }, "", "reviewers@zentavio.local", "", Ada);
+                rm.AddResourceToGroup(Cleo, id);
+                Assert.Equal(new[] { Ben, Cleo }, rm.GetMembersOfGroup3(id, false).Select(r => r.ResourceId).ToArray());
+            }
+        }
+
+        [Fact]
         public void NonHumanExternalAndNtGroupResources()
         {
             using (ResourceManager rm = new ResourceManager())

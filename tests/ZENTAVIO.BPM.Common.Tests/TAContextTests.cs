@@ -57,6 +57,18 @@ namespace ZENTAVIO.BPM.Common.Tests
         }
 
         [Fact]
+        public void Activity_url_opens_the_form_of_its_node()
+        {
+            string resourceId;
+            using (var platform = new TAPlatformBL())
+            {
+                var job = new TAJob(platform.LoginToTA(@"bisad\kellerj", out resourceId));
+                job.InitNew("P0000000000000000000000000000015");
+                Assert.StartsWith("~/Forms/EnterRequest.aspx?sppSESSION_ID=", TAContext.GetActivityUrl(job.CreateJobAndProgress(1)));
+            }
+        }
+
+        [Fact]
         public void GetActivityUrl_points_into_the_application()
         {
             var activity = new TAActivity("S1", "J1", 3, 0) { AssocFile = @"C:\inetpub\BISBPMWEB/Forms/Approve.aspx" };

@@ -190,6 +190,26 @@ namespace ZENTAVIO.BPM.Common.Tests
         }
 
         [Fact]
+        public void Work_queue_fields_name_the_request_of_jobs_and_tasks()
+        {
+            string resourceId;
+            string session = Login(@"bisad\kellerj", out resourceId);
+            var job = new TAJob(session);
+            job.InitNew(Process);
+            job.JobVariables["wqfRequestName"] = "SAP access";
+            job.JobVariables["wqfRequestID"] = "ITA00042";
+            job.JobVariables["wqfRequestorID"] = resourceId;
+            job.CreateJob();
+
+            using (var wq = new ZENTAVIOWorkqueue())
+            {
+                var request = wq.GetOpenJobs(session, resourceId, 100).Single();
+                Assert.Equal("SAP access/ITA00042/" + resourceId, request.RequestName + "/" + request.RequestID + "/" + request.InitiatorId);
+                Assert.Equal("SAP access", wq.GetPendingActivities(session, resourceId, 500).Single(a => a.JobId == job.JobId).RequestName);
+            }
+        }
+
+        [Fact]
         public void SearchPendingActivities_lists_the_resources_live_activities()
         {
             string resourceId;
