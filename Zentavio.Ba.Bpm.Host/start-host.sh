@@ -6,8 +6,9 @@
 # 127.0.0.1:8731, stubs/GuardView on 127.0.0.1:8732), then the host in this terminal (Enter or
 # Ctrl+C stops it).
 #   bash Zentavio.Ba.Bpm.Host/start-host.sh            # from a terminal
-#   bash Zentavio.Ba.Bpm.Host/start-host.sh --service  # under mono-service; stop it with
-#                                                      # kill "$(cat /tmp/zentavio-bpm/host.lock)"
+#   bash Zentavio.Ba.Bpm.Host/start-host.sh --service  # under mono-service; stop it and the three
+#                                                      # stand-ins above with
+#                                                      # kill $(cat /tmp/zentavio-bpm/host.lock /tmp/zentavio-bpm/standins.pid)
 set -euo pipefail
 
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
@@ -35,7 +36,11 @@ guardview=$!
 echo "start-host: SMTP pickup stand-in on 127.0.0.1:2525 (pid $smtp), mail in /tmp/zentavio-bpm/mail" >&2
 
 if [ "${1:-}" = "--service" ]; then
+  echo "$smtp $tickets $guardview" > /tmp/zentavio-bpm/standins.pid
+  rm -f /tmp/zentavio-bpm/host.lock
   mono-service -d:"$BIN" -l:/tmp/zentavio-bpm/host.lock Zentavio.Ba.Bpm.Host.exe
+  # mono-service writes its lock file (the service's pid) once the daemon runs.
+  for _ in $(seq 100); do [ -s /tmp/zentavio-bpm/host.lock ] && break; sleep 0.1; done
   echo "start-host: service started (pid $(cat /tmp/zentavio-bpm/host.lock 2>/dev/null || echo '?'))" >&2
 else
   (cd "$BIN" && mono Zentavio.Ba.Bpm.Host.exe --console) || true
