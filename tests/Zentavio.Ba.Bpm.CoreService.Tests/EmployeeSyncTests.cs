@@ -51,7 +51,7 @@ namespace Zentavio.Ba.Bpm.CoreService.Tests
                 Assert.Equal(1, Count(histories + " AND \"Active\"", other));
 
                 // A changed row replaces the active history; the old one stays, inactive.
-                CoreServiceFixture.Scalar("cudb", "UPDATE dbo.\"IDSync_Master\" SET \"Last_Name\" = 'Hale-Moss' WHERE \"Employee_ID\" = @p0", id);
+                CoreServiceFixture.Scalar("cudb", "UPDATE dbo.\"IDSync_Master\" SET \"Last_Name\" = 'Hale-Moss', \"Department_description\" = 'Legal' WHERE \"Employee_ID\" = @p0", id);
                 Run();
                 Assert.Equal("Hale-Moss", CoreServiceFixture.Scalar("dravotra", "SELECT \"LastName\" FROM dbo.\"EmployeeHistory\" WHERE \"EmployeeHrId\" = @p0 AND \"Active\"", id));
                 Assert.Equal(1, Count(histories + " AND NOT \"Active\" AND \"LastName\" = 'Hale'", id));
