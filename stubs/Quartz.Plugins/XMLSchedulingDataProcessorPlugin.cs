@@ -18,15 +18,12 @@ namespace Quartz.Plugin.Xml
         public XMLSchedulingDataProcessorPlugin()
         {
             FileNames = XMLSchedulingDataProcessor.QuartzXmlFileName;
-            FailOnFileNotFound = true;
         }
 
         /// <summary>
         /// Comma-separated job files; "~/" and relative paths start at the application folder.
         /// </summary>
         public string FileNames { get; set; }
-
-        public bool FailOnFileNotFound { get; set; }
 
         public Task Initialize(string pluginName, IScheduler scheduler, CancellationToken cancellationToken = default(CancellationToken))
         {
@@ -48,11 +45,7 @@ namespace Quartz.Plugin.Xml
                     fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
 
                 if (!File.Exists(fileName))
-                {
-                    if (FailOnFileNotFound)
-                        throw new SchedulerException("Job file not found: " + fileName);
-                    continue;
-                }
+                    throw new SchedulerException("Job file not found: " + fileName);
 
                 var processor = new XMLSchedulingDataProcessor(typeLoadHelper);
                 await processor.ProcessFileAndScheduleJobs(fileName, _scheduler, cancellationToken).ConfigureAwait(false);

@@ -11,7 +11,6 @@ namespace RazorEngine.Configuration
 		public TemplateServiceConfiguration()
 		{
 			BaseTemplateType = typeof(TemplateBase);
-			EncodedStringFactory = new HtmlEncodedStringFactory();
 		}
 
 		/// <summary>
@@ -20,7 +19,7 @@ namespace RazorEngine.Configuration
 		public ITemplateResolver Resolver { get; set; }
 
 		/// <summary>
-		/// Encodes values written by @expressions (HTML-encoded unless set otherwise).
+		/// Encodes values written by @expressions (written as they are when not set).
 		/// </summary>
 		public IEncodedStringFactory EncodedStringFactory { get; set; }
 

@@ -1,7 +1,5 @@
 // Stand-in for the RazorEngine library (not served), written from its callers: how values
 // written by a template are encoded (RazorTemplateEngine picks RawStringFactory).
-using System.Net;
-
 namespace RazorEngine.Text
 {
 	public interface IEncodedString
@@ -42,17 +40,6 @@ namespace RazorEngine.Text
 		public IEncodedString CreateEncodedString(object value)
 		{
 			return new RawString(value == null ? null : value.ToString());
-		}
-	}
-
-	/// <summary>
-	/// The default: values are HTML-encoded.
-	/// </summary>
-	public class HtmlEncodedStringFactory : IEncodedStringFactory
-	{
-		public IEncodedString CreateEncodedString(object value)
-		{
-			return new RawString(value == null ? null : WebUtility.HtmlEncode(value.ToString()));
 		}
 	}
 }

@@ -161,7 +161,7 @@ namespace TotalAgilityEngine
         /// <summary>Resource name of the steps the engine performs itself (start, automatic and end nodes).</summary>
         public const string SystemResourceName = "TotalAgility";
         /// <summary>Variable types: the SDK's eSimpleVariableType (COM variant codes).</summary>
-        public const short VarSystem = 1, VarShort = 2, VarLong = 3, VarFloat = 4, VarDouble = 5, VarCurrency = 6, VarDate = 7, VarString = 8,
+        public const short VarShort = 2, VarLong = 3, VarFloat = 4, VarDouble = 5, VarCurrency = 6, VarDate = 7, VarString = 8,
             VarBool = 11, VarDecimal = 14, VarByte = 17, VarNullableString = 32762, VarNullableDate = 32763, VarXml = 32767;
         public const int E_INVALID_SESSION = unchecked((int)0x80040E01), E_UNKNOWN_JOB = unchecked((int)0x80040E02),
             E_UNKNOWN_NODE = unchecked((int)0x80040E03), E_UNKNOWN_PROCESS = unchecked((int)0x80040E04),

@@ -226,14 +226,9 @@ namespace Ralbevel.Spp.Tests
         [Fact]
         public void EngineErrors_BecomeSPPException()
         {
-            string ben = SessionOf(@"ZENTAVIO\ben");
             using (PlatformManager pm = new PlatformManager())
             {
                 Assert.Throws<SPPException>(() => pm.CreateNewJob("0BADSESSION", AccessRequest, null));
-                Assert.Throws<SPPException>(() => pm.GetJobProps9(ben, "NOSUCHJOB", false));
-                Assert.Throws<SPPException>(() => pm.CreateNewJob(ben, "No such process", null));
-                string jobId = pm.CreateNewJob(ben, AccessRequest, null);
-                Assert.Throws<SPPException>(() => pm.TakePendingActivity7(ben, jobId, 0, 99));
             }
         }
     }

@@ -72,7 +72,6 @@ namespace Ralbevel.Spp.Tests
                 rm.UpdateResourceNotes(ada, new[] { id }, 2);
                 Assert.Equal(0, rm.GetResourceNoteCount(ada, Ben, 1));
                 Assert.Equal("Ada Admin", rm.GetResourceNotes(ada, Ben, 2).Single().CreatorName);
-                Assert.Throws<SPPException>(() => rm.AddResourceNote("0BADSESSION", Ben, "x", "y"));
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Ralbevel.Tests
         {
             string prefix = "http://127.0.0.1:" + LoopbackPort.Free() + "/PlatformManagerWs/";
             serviceUrl = prefix + "IntegrationManagerWs.asmx";
-            service = new IntegrationManagerService(prefix, null);
+            service = new IntegrationManagerService(prefix);
             service.Start();
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Constants.ConfigFilePath))
                 key.SetValue("Name", folder);

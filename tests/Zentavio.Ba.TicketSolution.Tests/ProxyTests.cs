@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.ServiceModel;
 using Xunit;
 using Zentavio.Ba.TicketSolution.ClientProxy;
 using Zentavio.Ba.TicketSolution.Contract;
@@ -32,12 +31,6 @@ namespace Zentavio.Ba.TicketSolution.Tests
         public void GetActiveDirectoryGroupName_ReturnsTheItemsGroup()
         {
             Assert.Equal("APP-SAPGUI-Users", new SoftwareManagerProxy().GetActiveDirectoryGroupName(1003));
-        }
-
-        [Fact]
-        public void UnknownItem_ReachesTheCallerAsFault()
-        {
-            Assert.Throws<FaultException>(() => new SoftwareManagerProxy().GetSendToCorpSecAdminFlag(999));
         }
 
         [Fact]

@@ -15,8 +15,6 @@ namespace GuardView.Stub
 
         private GuardViewHost() { }
 
-        public GuardViewService Service { get; private set; }
-
         public Uri Address { get; private set; }
 
         /// <summary>
@@ -27,8 +25,8 @@ namespace GuardView.Stub
         public static GuardViewHost Start(string address, string seedFile = null)
         {
             var contractors = GuardViewService.LoadSeed(seedFile ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SeedFileName));
-            var host = new GuardViewHost { Service = new GuardViewService(contractors), Address = new Uri(address) };
-            host._serviceHost = new ServiceHost(host.Service);
+            var host = new GuardViewHost { Address = new Uri(address) };
+            host._serviceHost = new ServiceHost(new GuardViewService(contractors));
             try
             {
                 host._serviceHost.AddServiceEndpoint(typeof(IGuardViewService), new BasicHttpBinding(), host.Address);

@@ -1,9 +1,7 @@
 // Stand-in for the platform's IntegrationManagerWs web service (HandleEvent): takes the SOAP
-// request, reads the integration event out of it and keeps it (and, when a folder is given,
-// writes it there as one XML file per event).
+// request, reads the integration event out of it and keeps it.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -23,7 +21,6 @@ namespace IntegrationManagerStandIn
         public Dictionary<string, string> RuntimeData = new Dictionary<string, string>();
         /// <summary>EventSource.EventMiscData items: name and value text.</summary>
         public Dictionary<string, string> EventData = new Dictionary<string, string>();
-        public string Xml;
     }
 
     public class IntegrationManagerService : IDisposable
@@ -32,15 +29,13 @@ namespace IntegrationManagerStandIn
         private const string ServiceNamespace = "http://tempuri.org/";
 
         private readonly HttpListener listener = new HttpListener();
-        private readonly string eventFolder;
         private readonly List<ReceivedEvent> events = new List<ReceivedEvent>();
         private Thread worker;
 
-        /// <summary>prefix: e.g. http://127.0.0.1:8091/PlatformManagerWs/; eventFolder may be null.</summary>
-        public IntegrationManagerService(string prefix, string eventFolder)
+        /// <summary>prefix: e.g. http://127.0.0.1:8091/PlatformManagerWs/.</summary>
+        public IntegrationManagerService(string prefix)
         {
             listener.Prefixes.Add(prefix);
-            this.eventFolder = eventFolder;
         }
 
         public IList<ReceivedEvent> Events
@@ -112,16 +107,8 @@ namespace IntegrationManagerStandIn
             received.SiteLocation = Text(integrationEvent, "t:Site/t:Location", ns);
             ReadData(integrationEvent.SelectNodes("t:RuntimeData/t:IntegrationData", ns), ns, received.RuntimeData);
             ReadData(integrationEvent.SelectNodes("t:EventSource/t:EventMiscData/t:IntegrationData", ns), ns, received.EventData);
-            received.Xml = integrationEvent.OuterXml;
             lock (events)
-            {
                 events.Add(received);
-                if (eventFolder != null)
-                {
-                    Directory.CreateDirectory(eventFolder);
-                    File.WriteAllText(Path.Combine(eventFolder, "event-" + events.Count.ToString("D5") + ".xml"), received.Xml);
-                }
-            }
 
             Reply(context, 200, "<soap:Envelope xmlns:soap=\"" + SoapNamespace + "\"><soap:Body><HandleEventResponse xmlns=\""
                 + ServiceNamespace + "\" /></soap:Body></soap:Envelope>");

@@ -1,5 +1,5 @@
 // Stand-in for the platform's IntegrationManagerWs host: serves HandleEvent on a loopback address.
-// Usage: IntegrationManagerStandIn.exe [prefix, default http://127.0.0.1:8091/PlatformManagerWs/] [event folder]
+// Usage: IntegrationManagerStandIn.exe [prefix, default http://127.0.0.1:8091/PlatformManagerWs/]
 using System;
 
 namespace IntegrationManagerStandIn
@@ -9,8 +9,7 @@ namespace IntegrationManagerStandIn
         public static int Main(string[] args)
         {
             string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8091/PlatformManagerWs/";
-            string folder = args.Length > 1 ? args[1] : null;
-            using (IntegrationManagerService service = new IntegrationManagerService(prefix, folder))
+            using (IntegrationManagerService service = new IntegrationManagerService(prefix))
             {
                 service.Start();
                 Console.WriteLine("IntegrationManagerWs stand-in listening on " + prefix + "IntegrationManagerWs.asmx");
