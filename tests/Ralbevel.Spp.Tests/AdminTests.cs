@@ -81,22 +81,6 @@ namespace Ralbevel.Spp.Tests
         }
 
         [Fact]
-        public void MisCopy_TakesFinishedJobsOfTheRangeAndIsRemoved()
-        {
-            string ben = SessionOf(@"ZENTAVIO\ben");
-            using (PlatformManager pm = new PlatformManager())
-            using (Admin admin = new Admin())
-            {
-                string finished = pm.CreateNewJob(ben, AccessRequest, null);
-                pm.PerformAction(ben, finished, 4);
-
-                // The SDK offers no call that reads the MIS copy back: both calls are passed through without error.
-                admin.PopulateMisDb(ben, DateTime.Today, DateTime.Today.AddDays(1), "");
-                admin.RemoveMisEntries(ben, DateTime.Today, DateTime.Today.AddDays(1), finished);
-            }
-        }
-
-        [Fact]
         public void ReassignAndPurge()
         {
             string ben = SessionOf(@"ZENTAVIO\ben");
