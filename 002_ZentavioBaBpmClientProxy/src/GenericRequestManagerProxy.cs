@@ -18,9 +18,22 @@ namespace Zentavio.Ba.Bpm.ClientProxy
     {
         public GenericRequestManagerProxy() { }
 
+        private static void Release(object proxy, System.ServiceModel.ICommunicationObject factory)
+        {
+            foreach (var item in new[] { proxy as System.ServiceModel.ICommunicationObject, factory })
+            {
+                if (item == null) continue;
+                try
+                {
+                    if (item.State == System.ServiceModel.CommunicationState.Faulted) item.Abort(); else item.Close();
+                }
+                catch { item.Abort(); }
+            }
+        }
+
         /// <summary>
         /// Unlike ProxyBase, every call here builds a new ChannelFactory from its endpoint name and
-        /// never caches, closes or aborts the factory or the channel.
+        /// never caches it; the factory and the channel are released when the call ends.
         /// </summary>
         public T CreateRequest(ProcessRequestContextDto<T> requestContextDto, ProcessPhase processPhase)
         {
@@ -30,19 +43,22 @@ namespace Zentavio.Ba.Bpm.ClientProxy
                 var proxy = factory.CreateChannel();
                 // The "as" casts always succeed because T has just been matched exactly, so the
                 // context reaches the service unchanged and the reply is cast back to T.
-                return proxy.CreateRequest(requestContextDto as ProcessRequestContextDto<StaffTransferDto>, processPhase) as T;
+                try { return proxy.CreateRequest(requestContextDto as ProcessRequestContextDto<StaffTransferDto>, processPhase) as T; }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(ItAdditionalTaskDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<IItAdditionalTaskRequestManager>("ItAdditionalTaskRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CreateRequest(requestContextDto as ProcessRequestContextDto<ItAdditionalTaskDto>, processPhase) as T;
+                try { return proxy.CreateRequest(requestContextDto as ProcessRequestContextDto<ItAdditionalTaskDto>, processPhase) as T; }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(NullEntityDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<INullEntityRequestManager>("NullEntityRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CreateRequest(requestContextDto as ProcessRequestContextDto<NullEntityDto>, processPhase) as T;
+                try { return proxy.CreateRequest(requestContextDto as ProcessRequestContextDto<NullEntityDto>, processPhase) as T; }
+                finally { Release(proxy, factory); }
             }
             else
                 throw new EntityNotSupportedException(typeof(T).Name);
@@ -60,19 +76,22 @@ namespace Zentavio.Ba.Bpm.ClientProxy
                 var proxy = factory.CreateChannel();
                 // If the service returns a context of another entity type, the cast yields null
                 // rather than throwing.
-                return proxy.OpenRequest(requestContextDto as TakeActivityRequestContextDto<StaffTransferDto>) as TakeActivityRequestContextDto<T>;
+                try { return proxy.OpenRequest(requestContextDto as TakeActivityRequestContextDto<StaffTransferDto>) as TakeActivityRequestContextDto<T>; }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(ItAdditionalTaskDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<IItAdditionalTaskRequestManager>("ItAdditionalTaskRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.OpenRequest(requestContextDto as TakeActivityRequestContextDto<ItAdditionalTaskDto>) as TakeActivityRequestContextDto<T>;
+                try { return proxy.OpenRequest(requestContextDto as TakeActivityRequestContextDto<ItAdditionalTaskDto>) as TakeActivityRequestContextDto<T>; }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(NullEntityDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<INullEntityRequestManager>("NullEntityRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.OpenRequest(requestContextDto as TakeActivityRequestContextDto<NullEntityDto>) as TakeActivityRequestContextDto<T>;
+                try { return proxy.OpenRequest(requestContextDto as TakeActivityRequestContextDto<NullEntityDto>) as TakeActivityRequestContextDto<T>; }
+                finally { Release(proxy, factory); }
             }
             else
                 throw new EntityNotSupportedException(typeof(T).Name);
@@ -88,19 +107,22 @@ namespace Zentavio.Ba.Bpm.ClientProxy
             {
                 var factory = new System.ServiceModel.ChannelFactory<IStaffTransferRequestManager>("StaffTransferRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.RetrieveForCompletion(requestContextDto as TakeActivityRequestContextDto<StaffTransferDto>) as T;
+                try { return proxy.RetrieveForCompletion(requestContextDto as TakeActivityRequestContextDto<StaffTransferDto>) as T; }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(ItAdditionalTaskDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<IItAdditionalTaskRequestManager>("ItAdditionalTaskRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.RetrieveForCompletion(requestContextDto as TakeActivityRequestContextDto<ItAdditionalTaskDto>) as T;
+                try { return proxy.RetrieveForCompletion(requestContextDto as TakeActivityRequestContextDto<ItAdditionalTaskDto>) as T; }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(NullEntityDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<INullEntityRequestManager>("NullEntityRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.RetrieveForCompletion(requestContextDto as TakeActivityRequestContextDto<NullEntityDto>) as T;
+                try { return proxy.RetrieveForCompletion(requestContextDto as TakeActivityRequestContextDto<NullEntityDto>) as T; }
+                finally { Release(proxy, factory); }
             }
             else
                 throw new EntityNotSupportedException(typeof(T).Name);
@@ -116,19 +138,22 @@ namespace Zentavio.Ba.Bpm.ClientProxy
             {
                 var factory = new System.ServiceModel.ChannelFactory<IStaffTransferRequestManager>("StaffTransferRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CompleteRequest(requestContextDto as CompleteActivityRequestContextDto<StaffTransferDto>, processPhase);
+                try { return proxy.CompleteRequest(requestContextDto as CompleteActivityRequestContextDto<StaffTransferDto>, processPhase); }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(ItAdditionalTaskDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<IItAdditionalTaskRequestManager>("ItAdditionalTaskRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CompleteRequest(requestContextDto as CompleteActivityRequestContextDto<ItAdditionalTaskDto>, processPhase);
+                try { return proxy.CompleteRequest(requestContextDto as CompleteActivityRequestContextDto<ItAdditionalTaskDto>, processPhase); }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(NullEntityDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<INullEntityRequestManager>("NullEntityRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CompleteRequest(requestContextDto as CompleteActivityRequestContextDto<NullEntityDto>, processPhase);
+                try { return proxy.CompleteRequest(requestContextDto as CompleteActivityRequestContextDto<NullEntityDto>, processPhase); }
+                finally { Release(proxy, factory); }
             }
             else
                 throw new EntityNotSupportedException(typeof(T).Name);
@@ -144,19 +169,22 @@ namespace Zentavio.Ba.Bpm.ClientProxy
             {
                 var factory = new System.ServiceModel.ChannelFactory<IStaffTransferRequestManager>("StaffTransferRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CompleteRequestAndProgress(requestContextDto as CompleteActivityRequestContextDto<StaffTransferDto>, processPhase, nodeNameToProgress, out nextActivityDto);
+                try { return proxy.CompleteRequestAndProgress(requestContextDto as CompleteActivityRequestContextDto<StaffTransferDto>, processPhase, nodeNameToProgress, out nextActivityDto); }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(ItAdditionalTaskDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<IItAdditionalTaskRequestManager>("ItAdditionalTaskRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CompleteRequestAndProgress(requestContextDto as CompleteActivityRequestContextDto<ItAdditionalTaskDto>, processPhase, nodeNameToProgress, out nextActivityDto);
+                try { return proxy.CompleteRequestAndProgress(requestContextDto as CompleteActivityRequestContextDto<ItAdditionalTaskDto>, processPhase, nodeNameToProgress, out nextActivityDto); }
+                finally { Release(proxy, factory); }
             }
             else if (typeof(T) == typeof(NullEntityDto))
             {
                 var factory = new System.ServiceModel.ChannelFactory<INullEntityRequestManager>("NullEntityRequestManager");
                 var proxy = factory.CreateChannel();
-                return proxy.CompleteRequestAndProgress(requestContextDto as CompleteActivityRequestContextDto<NullEntityDto>, processPhase, nodeNameToProgress, out nextActivityDto);
+                try { return proxy.CompleteRequestAndProgress(requestContextDto as CompleteActivityRequestContextDto<NullEntityDto>, processPhase, nodeNameToProgress, out nextActivityDto); }
+                finally { Release(proxy, factory); }
             }
             else
                 throw new EntityNotSupportedException(typeof(T).Name);
