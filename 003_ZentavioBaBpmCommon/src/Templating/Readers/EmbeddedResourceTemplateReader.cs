@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Text;
 
 namespace Zentavio.Ba.Bpm.Common.Templating.Readers
 {
@@ -22,9 +23,9 @@ namespace Zentavio.Ba.Bpm.Common.Templating.Readers
 		public string Read(ITemplateInfo templateInfo)
 		{
 			string template;
-			// Disposing the StreamReader also closes the resource stream, so a second Read on the
-			// same instance fails.
-			using(var reader = new StreamReader(_resourceStream))
+			// The resource stream is left open and rewound so the same instance can be read again.
+			_resourceStream.Position = 0;
+			using(var reader = new StreamReader(_resourceStream, Encoding.UTF8, true, 1024, true))
 			{
 				template = reader.ReadToEnd();   
 			}
