@@ -168,8 +168,10 @@ namespace Zentavio.Ba.Bpm.CoreService
                 directorySearcher.SearchScope = SearchScope.Subtree;
                 directorySearcher.PageSize = 2000;
 
-                var results = directorySearcher.FindAll();
-                return results.Cast<SearchResult>().ToList();
+                using (var results = directorySearcher.FindAll())
+                {
+                    return results.Cast<SearchResult>().ToList();
+                }
             }
             catch (DirectoryServicesCOMException dex)
             {
