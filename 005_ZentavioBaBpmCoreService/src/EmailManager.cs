@@ -155,7 +155,7 @@ namespace Zentavio.Ba.Bpm.CoreService
             if (isHtml) emailMessage.HtmlBody = message;
             else emailMessage.TextBody = message;
 
-            if (recipients != _configuration.UtilSettings.MailSettings.DummyRecipients)
+            if (recipients != _configuration.UtilSettings.MailSettings.DummyRecipients && System.Diagnostics.Debugger.IsAttached)
             {
                 System.Diagnostics.Debugger.Break();
             }
