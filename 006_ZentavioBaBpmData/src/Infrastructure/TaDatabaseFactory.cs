@@ -32,10 +32,11 @@ namespace Zentavio.Ba.Bpm.Data.Infrastructure
             if (ConfigurationManager.ConnectionStrings["TotalAgilityConnection"] == null)
                 throw new ArgumentException(
                     "TotalAgilityConnection string could not be found as part of application configuration.");
-            DataContext =
+            var connection =
                 new SqlConnection(ConfigurationManager.ConnectionStrings["TotalAgilityConnection"].ConnectionString);
             // Returned already open, so callers must not open it again.
-            DataContext.Open();
+            connection.Open();
+            DataContext = connection;
             return DataContext;
         }
 
