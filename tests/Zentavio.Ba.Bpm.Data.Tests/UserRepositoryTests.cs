@@ -64,6 +64,8 @@ namespace Zentavio.Ba.Bpm.Data.Tests
 
             Assert.Equal("M" + _key, manager.EmployeeId);
             Assert.Null(_repository.GetLineManager("ZENTAVIO\\boss" + _key, null));
+            // Read again in the same context, the manager keeps one domain prefix.
+            Assert.Equal("ZENTAVIO\\boss" + _key, _repository.GetUserByEmployeeId("M" + _key, null).UserId);
         }
 
         [Fact]

@@ -102,9 +102,11 @@ namespace Zentavio.Ba.Bpm.Data.Repositories
             if (zentavioUser == null)
                 return null;
 
-            // The domain prefix is added to the tracked entity itself. If the context is committed
+            // The domain prefix is added once to the tracked entity itself. If the context is committed
             // later, the prefixed value is saved with it.
-            zentavioUser.UserId = Configuration.Instance.UserwsDomain + "\\" + zentavioUser.UserId;
+            var domainPrefix = Configuration.Instance.UserwsDomain + "\\";
+            if (zentavioUser.UserId == null || !zentavioUser.UserId.StartsWith(domainPrefix, StringComparison.CurrentCultureIgnoreCase))
+                zentavioUser.UserId = domainPrefix + zentavioUser.UserId;
             // When no callback is passed, ResourceId is left as stored. When a callback returns
             // null, the whole user is rejected with null.
             if (getResourceId != null)
