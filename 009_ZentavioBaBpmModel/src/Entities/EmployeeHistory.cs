@@ -159,10 +159,9 @@ namespace Zentavio.Ba.Bpm.Model.Entities
         }
 
         /// <summary>
-        /// Hashes the same fields IsIdentical compares plus Id, except EmployeeAccounts, which is
-        /// hashed by reference. Two equal records holding different account lists can therefore
-        /// hash differently; unchecked lets the multiply-by-397 chain wrap on overflow instead of
-        /// throwing.
+        /// Hashes the same fields IsIdentical compares plus Id, except EmployeeAccounts, which
+        /// contributes only its count; unchecked lets the multiply-by-397 chain wrap on overflow
+        /// instead of throwing.
         /// </summary>
         public override int GetHashCode()
         {
@@ -179,7 +178,7 @@ namespace Zentavio.Ba.Bpm.Model.Entities
                 result = (result * 397) ^ (this.DepartmentId.HasValue ? this.DepartmentId.GetHashCode() : 0);
                 result = (result * 397) ^ (this.EmployeeClass != null ? this.EmployeeClass.GetHashCode() : 0);
                 result = (result * 397) ^ (this.EmployeeClassId.HasValue ? this.EmployeeClassId.GetHashCode() : 0);
-                result = (result * 397) ^ (this.EmployeeAccounts != null ? this.EmployeeAccounts.GetHashCode() : 0);
+                result = (result * 397) ^ (this.EmployeeAccounts != null ? this.EmployeeAccounts.Count : 0);
                 result = (result * 397) ^ (this.JobType != null ? this.JobType.GetHashCode() : 0);
                 result = (result * 397) ^ (this.JobTypeId.HasValue ? this.JobTypeId.GetHashCode() : 0);
                 result = (result * 397) ^ (this.Location != null ? this.Location.GetHashCode() : 0);
