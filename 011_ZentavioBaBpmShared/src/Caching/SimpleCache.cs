@@ -64,12 +64,16 @@ namespace Zentavio.Ba.Bpm.Shared.Caching
         }
 
         /// <summary>
-        /// Reads happen without the lock and lazily, so enumerating while another thread adds or
-        /// removes can throw.
+        /// Reads copy the items under the lock and then filter that copy lazily.
         /// </summary>
         public virtual IEnumerable<T> Where(Func<T, bool> predicate)
         {
-            return CachedItems.Where(predicate);
+            List<T> snapshot;
+            lock (SyncRoot)
+            {
+                snapshot = CachedItems.ToList();
+            }
+            return snapshot.Where(predicate);
         }
     }
 }
