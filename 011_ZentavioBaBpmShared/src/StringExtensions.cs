@@ -91,7 +91,7 @@ namespace Zentavio.Ba.Bpm.Shared
             if (value == null)
                 return null;
 
-            return string.Format("<pre>{0}</pre>", value);
+            return string.Format("<pre>{0}</pre>", System.Net.WebUtility.HtmlEncode(value));
         }
 
         public static string SafeTrim(this string value, bool handleSpaceAsNull = true)

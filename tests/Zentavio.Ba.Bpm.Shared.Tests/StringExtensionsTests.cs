@@ -52,7 +52,7 @@ namespace Zentavio.Ba.Bpm.Shared.Tests
         public void HtmlHelpers_KeepSpacesAndLineBreaks()
         {
             Assert.Equal("a&nbsp;b<br />c", ("a b" + System.Environment.NewLine + "c").ToHtmlCompliant());
-            Assert.Equal("<pre>a <b></pre>", "a <b>".AsIsInHtml());
+            Assert.Equal("<pre>a &lt;b&gt;</pre>", "a <b>".AsIsInHtml());
         }
 
         [Theory]
