@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using Zentavio.Ba.TicketSolution.Contract;
@@ -22,7 +23,15 @@ namespace Zentavio.Ba.TicketSolution.ClientProxy
             // The name must match a client endpoint in the application's configuration file.
             ChannelFactory<ISoftwareManager> msc = new ChannelFactory<ISoftwareManager>("SoftwareManager");
             ISoftwareManager mscp = msc.CreateChannel();
-            return mscp.GetSendToCorpSecAdminFlag( itemId );
+            try
+            {
+                return mscp.GetSendToCorpSecAdminFlag( itemId );
+            }
+            finally
+            {
+                CloseQuietly( (ICommunicationObject)mscp );
+                CloseQuietly( msc );
+            }
         }
 
         /// <summary>
@@ -34,7 +43,15 @@ namespace Zentavio.Ba.TicketSolution.ClientProxy
             ISoftwareManager mscp = msc.CreateChannel();
             // The whole sequence goes in one call, so it is read before sending. A single flag
             // comes back for all items, not one per item.
-            return mscp.GetBulkSendToCorpSecAdminFlag( itemIds );
+            try
+            {
+                return mscp.GetBulkSendToCorpSecAdminFlag( itemIds );
+            }
+            finally
+            {
+                CloseQuietly( (ICommunicationObject)mscp );
+                CloseQuietly( msc );
+            }
         }
 
         /// <summary>
@@ -44,7 +61,36 @@ namespace Zentavio.Ba.TicketSolution.ClientProxy
         {
             ChannelFactory<ISoftwareManager> msc = new ChannelFactory<ISoftwareManager>("SoftwareManager");
             ISoftwareManager mscp = msc.CreateChannel();
-            return mscp.GetActiveDirectoryGroupName( itemId );
+            try
+            {
+                return mscp.GetActiveDirectoryGroupName( itemId );
+            }
+            finally
+            {
+                CloseQuietly( (ICommunicationObject)mscp );
+                CloseQuietly( msc );
+            }
+        }
+
+        private static void CloseQuietly( ICommunicationObject obj )
+        {
+            if ( obj.State == CommunicationState.Faulted )
+            {
+                obj.Abort();
+                return;
+            }
+            try
+            {
+                obj.Close();
+            }
+            catch ( CommunicationException )
+            {
+                obj.Abort();
+            }
+            catch ( TimeoutException )
+            {
+                obj.Abort();
+            }
         }
     }
 }
