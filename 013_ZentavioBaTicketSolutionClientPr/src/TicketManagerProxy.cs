@@ -23,7 +23,16 @@ namespace Zentavio.Ba.TicketSolution.ClientProxy
             ChannelFactory<ITicketManager> msc = new ChannelFactory<ITicketManager>("TicketManager");
             ITicketManager mscp = msc.CreateChannel();
             // Failures in the remote call reach the caller as exceptions.
-            return mscp.CreateAdHocTicket(creatingUserId, fields);
+            try
+            {
+                return mscp.CreateAdHocTicket(creatingUserId, fields);
+            }
+            finally
+            {
+                IClientChannel channel = (IClientChannel)mscp;
+                if (channel.State == CommunicationState.Faulted) channel.Abort(); else channel.Close();
+                if (msc.State == CommunicationState.Faulted) msc.Abort(); else msc.Close();
+            }
         }
     }
 }
