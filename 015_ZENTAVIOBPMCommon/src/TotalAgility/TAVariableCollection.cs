@@ -65,6 +65,8 @@ namespace ZENTAVIO.BPM.Common.TotalAgility
             // variable throws.
             if (!TAVariable.DoesMatch(typeof(T), var.Type))
                 throw new Exception(string.Format("Type mismatch: {0} ({1}<=>{2})", var.Name, var.Type, typeof(T)));
+            if (var.Value == null)
+                return default(T);
             return (T)var.Value;
         }
 
