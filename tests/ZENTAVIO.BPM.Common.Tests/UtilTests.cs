@@ -25,8 +25,9 @@ namespace ZENTAVIO.BPM.Common.Tests
             Logger.WriteLog("outside a request", Logger.LogLevel.Info);
 
             string[] lines = File.ReadAllLines(LogFile);
-            Assert.Single(lines);
+            Assert.Equal(2, lines.Length);
             Assert.EndsWith(@" | bisad\kellerj | Info: request stored", lines[0]);
+            Assert.EndsWith(" | none | Info: outside a request", lines[1]);
         }
 
         [Fact]

@@ -34,9 +34,8 @@ namespace ZENTAVIO.BPM.Common.Util
             {
                 //get the user
                 String strUser = "none";
-                // Assumes a current HTTP context; outside a request this throws and the outer
-                // catch drops the entry silently.
-                if (HttpContext.Current.User != null && HttpContext.Current.User.Identity != null)
+                // Outside a request there is no current HTTP context and the user stays "none".
+                if (HttpContext.Current != null && HttpContext.Current.User != null && HttpContext.Current.User.Identity != null)
                     strUser = HttpContext.Current.User.Identity.Name;
 
                 //define log mesasage

@@ -29,7 +29,7 @@ namespace ZENTAVIO.BPM.Dashboard.Util
                 try
                 {
                     string userName = "none";
-                    if (HttpContext.Current.User != null && HttpContext.Current.User.Identity != null)
+                    if (HttpContext.Current != null && HttpContext.Current.User != null && HttpContext.Current.User.Identity != null)
                         userName = HttpContext.Current.User.Identity.Name;
 
                     string logText = string.Format("{0:dd.MM.yyyy HH:mm:ss} | {1} | {2}: {3}",
