@@ -83,7 +83,8 @@ namespace ZENTAVIO.BPM.Dashboard.Tests
         public void FailingProvider_IsReportedAndTheOthersStillAnswer()
         {
             // The HR provider needs an Oracle server; none answers on this machine.
-            var dashboard = new DashboardBL(new MemoryCache(), new[] { "HR", "SNOW" });
+            // "XX" names no configured provider and is passed over.
+            var dashboard = new DashboardBL(new MemoryCache(), new[] { "HR", "XX", "SNOW" });
 
             var tasks = dashboard.GetTasks(SystemsFixture.Jane);
 

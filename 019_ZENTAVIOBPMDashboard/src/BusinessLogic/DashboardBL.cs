@@ -51,8 +51,8 @@ namespace ZENTAVIO.BPM.Dashboard.BusinessLogic {
             if (providers == null) maxProviders = AvailableProviders.Count;
             else maxProviders = providers.Length;
            
-            // Sized from the requested names, so a name that matches no configured provider leaves
-            // a null slot at the end, and LoopProviders would then fail on prov.ProviderID.
+            // Sized from the requested names; slots left unused by names that match no configured
+            // provider (or by repeated names) are trimmed after the loop.
             Providers = new BaseProvider[maxProviders];
 
             int i = 0;
@@ -74,6 +74,7 @@ namespace ZENTAVIO.BPM.Dashboard.BusinessLogic {
                         Providers[i++] = prov;
                 }
             }
+            if (i < Providers.Length) Providers = Providers.Take(i).ToArray();
         }
 
         public IList<ExtendedTask> GetTasks(DBUser user) {
