@@ -65,6 +65,9 @@ namespace ZENTAVIO.BPM.Dashboard.Tests
             Assert.Equal(new[] { "0003001", "0003002", "0003003" }, all.Select(r => r.RequestID).OrderBy(r => r));
             Assert.True(all.Single(r => r.RequestID == "0003003").Closed);
             Assert.Equal(new[] { "INC0030001", "INC0030002" }, incidents.Select(r => r.RequestID).OrderBy(r => r));
+            var closed = ta.SearchRequests(new DashboardSearchRequest(SystemsFixture.Jane, BaseProvider.ReqState.Closed,
+                "jdoe", "", "", "", "", "", "", null, null), 100);
+            Assert.Equal(new[] { "0003003" }, closed.Select(r => r.RequestID));
         }
 
         [Fact]

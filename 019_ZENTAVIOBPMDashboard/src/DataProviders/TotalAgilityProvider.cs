@@ -141,7 +141,7 @@ namespace ZENTAVIO.BPM.Dashboard.DataProviders
                             RequestedByUserId = dashboardSearchRequest.RequestorDomainUserName.Split('\\').Last(),
                             WorkedOnByUserId = dashboardSearchRequest.WorkedOnByDomainUserName.Split('\\').Last(),
                             IsActive = (dashboardSearchRequest.State == ReqState.All) ? (bool?)null
-                                : (dashboardSearchRequest.State == ReqState.Open || dashboardSearchRequest.State == ReqState.Closed),
+                                : (dashboardSearchRequest.State == ReqState.Open),
                             ExtendedSearch = dashboardSearchRequest.ExtendedSearch
                         }, maxRows)
                         .Select(CreateNewDravotraRequest)
