@@ -107,6 +107,8 @@ namespace ZENTAVIO.BPM.Dashboard.WebHelper
             }
             catch
             {
+                if (!IsDebugUser)
+                    throw;
                 CurrentUser = new DBUser
                 {
                     UserId = userId,
