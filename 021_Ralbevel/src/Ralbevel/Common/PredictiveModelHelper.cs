@@ -165,7 +165,8 @@ namespace Ralbevel.Common
 
                 code.EndLoop("For k", CSharpGenerator.IndentLevel.fourTabs);
 
-                code.AddCodeStatement("if (!bFound) { Exception e = new Exception(\"Variable " + pvw.DisplayName + " was not found.\");isVarNotFoundError=true; throw e; }", CSharpGenerator.IndentLevel.fourTabs);
+                string strDisplayName = (pvw.DisplayName ?? string.Empty).Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("\r", @"\r").Replace("\n", @"\n");
+                code.AddCodeStatement("if (!bFound) { Exception e = new Exception(\"Variable " + strDisplayName + " was not found.\");isVarNotFoundError=true; throw e; }", CSharpGenerator.IndentLevel.fourTabs);
 
                 string strValue1 = pvw.Value.ToString();
                 if (pvw.VariableType == (short)ProcessDataType.eType.DateTime)
