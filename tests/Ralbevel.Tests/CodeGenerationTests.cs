@@ -61,6 +61,13 @@ namespace Ralbevel.Tests
             Assembly assembly = SkinHelper.GenerateAndCompileAssembly(new[] { skin }, null);
 
             Assert.Equal("", Run(assembly, "Ralbevel.ProcessSkinManager", "DetermineSkinForJob", new object[,] { { "Amount" }, { "3" }, { 5 } }));
+
+            // A later skin limited only by its active dates is still tested.
+            SkinEntity dated = Skin("NEW", "Amount", 3, ">", "0");
+            dated.SkinRuleData.criterion = new criterion[0];
+            dated.ActiveFromDate = DateTime.Today;
+            assembly = SkinHelper.GenerateAndCompileAssembly(new[] { skin, dated }, null);
+            Assert.Equal("NEW", Run(assembly, "Ralbevel.ProcessSkinManager", "DetermineSkinForJob", new object[,] { { "Amount" }, { "3" }, { 5 } }));
         }
 
         [Fact]

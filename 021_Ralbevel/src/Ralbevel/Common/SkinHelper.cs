@@ -60,6 +60,7 @@ namespace Ralbevel.Common
                     // DateTime.Today has a zero time part, so the active range is checked by whole
                     // days.
                     csGenerator.AddCodeStatement("DateTime CurrDate_" + skinKey + " = DateTime.Today;", CSharpGenerator.IndentLevel.Deeper);   
+                    csGenerator.AddCodeStatement("bool SkinActive_" + skinKey + " = true;", CSharpGenerator.IndentLevel.Deeper);
                     if (skEntity.ActiveFromDate != null && skEntity.ActiveToDate != null)
                     {
                         // The dates are written into the source as text and parsed each time the
@@ -81,9 +82,9 @@ namespace Ralbevel.Common
                         csGenerator.AddCodeStatement("DateTime ActiveToDate_" + skinKey + " = DateTime.Parse(" + ToStringLiteral(skEntity.ActiveToDate.Value.ToString()) + ");", CSharpGenerator.IndentLevel.Deeper);
                         csGenerator.StartIf("CurrDate_" + skinKey + ".CompareTo(ActiveToDate_" + skinKey + ") > 0", CSharpGenerator.IndentLevel.Deeper);
                     }
-                    // An inactive skin returns "" from the whole method, so skins later in the
-                    // array are never tested.
-                    csGenerator.AddCodeStatement("return \"\";", CSharpGenerator.IndentLevel.Deepest);
+                    // An inactive skin is marked here so its condition below fails, and skins
+                    // later in the array are still tested.
+                    csGenerator.AddCodeStatement("SkinActive_" + skinKey + " = false;", CSharpGenerator.IndentLevel.Deepest);
                     csGenerator.EndIf("Is Skin Active", CSharpGenerator.IndentLevel.Deeper);
                 }
                 string strBooleanExpression = string.Empty;
@@ -210,6 +211,14 @@ namespace Ralbevel.Common
                     }
                     strBooleanExpression += ") ";
                     _criCount++;
+                }
+                if (skEntity.ActiveFromDate != null || skEntity.ActiveToDate != null)
+                {
+                    strBooleanExpression = "SkinActive_" + skinKey + (strBooleanExpression.Length > 0 ? " && (" + strBooleanExpression + ")" : "");
+                }
+                else if (strBooleanExpression.Length == 0)
+                {
+                    strBooleanExpression = "true";
                 }
                 csGenerator.StartIf(strBooleanExpression, CSharpGenerator.IndentLevel.Deeper);
                 csGenerator.AddNewLine();
