@@ -2368,6 +2368,12 @@ namespace Ralbevel {
                         }
                     }
                 }
+                else
+                {
+                    Target = TargetPart[0].TrimEnd(separatorEndTarget);
+                    Target = Target.TrimEnd(separatorTarget);
+                    RedirectType = "";
+                }
             }
                 // If Button is having Current Form.
             else
