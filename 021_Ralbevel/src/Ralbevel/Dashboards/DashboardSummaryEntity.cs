@@ -15,15 +15,15 @@ namespace Ralbevel.Dashboards
         [DataMember]
         public String   ID
         {
-            // ID and Name read and write through Ref, so they throw if Ref is set to null.
+            // ID and Name read and write through Ref; reading them throws if Ref is set to null.
             get { return Ref.Id; }
-            set { Ref.Id = value; }
+            set { if (Ref == null) Ref = new DashboardRefEntity(); Ref.Id = value; }
         }
         [DataMember]
         public String   Name
         {
             get { return Ref.Name; }
-            set { Ref.Name = value; }
+            set { if (Ref == null) Ref = new DashboardRefEntity(); Ref.Name = value; }
         }
         [DataMember]
         public DashboardResourcesEntity[] AccessRights { get; set; }
