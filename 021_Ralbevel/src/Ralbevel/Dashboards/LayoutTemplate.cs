@@ -16,9 +16,9 @@ namespace Ralbevel.Dashboards
 
         public LayoutTemplate()
         {
-            // Rows is not created here, so AddRow and the control count throw until Rows is
-            // assigned.
+            // Rows starts empty, so AddRow and the control count work at once.
             Ref = new LayoutTemplateRefEntity();
+            Rows = new List<LayoutTemplateRow>();
         }
 
         public LayoutTemplate(String name)
@@ -27,7 +27,6 @@ namespace Ralbevel.Dashboards
             // Each named template gets a fresh 32-character id.
             Ref.Id = Utils.GenerateGuid();
             Ref.Name = name;
-            Rows = new List<LayoutTemplateRow>();
         }
 
         [DataMember]
