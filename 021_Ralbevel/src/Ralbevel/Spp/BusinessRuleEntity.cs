@@ -68,6 +68,9 @@ namespace Ralbevel.Spp {
             this.Type = BusinessRule.Type;
             this.ProcessID = BusinessRule.ProcessID;
             this.CurrentRuleView = BusinessRule.CurrentRuleView;
+            this.FlaggedForRelease = BusinessRule.FlaggedForRelease;
+            this.Version = BusinessRule.Version;
+            this.LatestVersion = BusinessRule.LatestVersion;
         }
 
         /// <summary>
@@ -82,13 +85,15 @@ namespace Ralbevel.Spp {
         /// </summary>
         private businessruledata CopyRuleData(businessruledata ruleData) {
             if (ruleData != null) {
-                m_Stream.Seek(0, SeekOrigin.Begin);
-                m_BinaryFormatter.Serialize(m_Stream, ruleData);
+                lock (m_Stream) {
+                    m_Stream.Seek(0, SeekOrigin.Begin);
+                    m_BinaryFormatter.Serialize(m_Stream, ruleData);
 
-                m_Stream.Seek(0, SeekOrigin.Begin);
-                businessruledata o = (businessruledata)m_BinaryFormatter.Deserialize(m_Stream);
+                    m_Stream.Seek(0, SeekOrigin.Begin);
+                    businessruledata o = (businessruledata)m_BinaryFormatter.Deserialize(m_Stream);
 
-                return o;
+                    return o;
+                }
             }
 
             return null;
