@@ -23,8 +23,7 @@ namespace Ralbevel.Spp
         /// </summary>
         public ChoiceDataSourceEntity(object Value)
         {
-            // Only DisplayMember is set here, so ID and ValueMember stay null, and Equals throws
-            // for such an item.
+            // Only DisplayMember is set here, so ID and ValueMember stay null.
             this.displayMember = Value ;
         }
 
@@ -80,18 +79,21 @@ namespace Ralbevel.Spp
         #region Overriden Gets.
         /// <summary>
         /// Two items are equal when their ValueMember strings match or their IDs match. A string is
-        /// equal to an item when it matches the item's ValueMember string. Throws when either
-        /// ValueMember is null.
+        /// equal to an item when it matches the item's ValueMember string. A null ValueMember or ID
+        /// matches nothing.
         /// </summary>
         public override bool Equals(object obj)
         {
             if (obj is ChoiceDataSourceEntity)
             {
-                return (((ChoiceDataSourceEntity)obj).ValueMember.ToString() == this.valueMember.ToString()) || (((ChoiceDataSourceEntity)obj).ID == this.id); // Conver to string for Person List
+                ChoiceDataSourceEntity other = (ChoiceDataSourceEntity)obj;
+                return object.ReferenceEquals(other, this)
+                    || (other.ValueMember != null && this.valueMember != null && other.ValueMember.ToString() == this.valueMember.ToString())
+                    || (this.id != null && other.ID == this.id); // Conver to string for Person List
             }
             else if (obj is string)
             {
-                return (this.valueMember.ToString() == obj.ToString()); // Conver to string for Person List
+                return (this.valueMember != null && this.valueMember.ToString() == obj.ToString()); // Conver to string for Person List
             }
 
             return base.Equals(obj);
