@@ -559,7 +559,8 @@ namespace Ralbevel.Spp
             bool result = true;
             if (fieldValue != null && fieldValue.ToString().Length > 0)
             {
-                double tmpFieldValue = Convert.ToDouble(fieldValue);
+                double tmpFieldValue;
+                IsNumeric(fieldValue.ToString(), out tmpFieldValue);
                 if (tmpFieldValue > maxValue)
                 {
                     result = false;
@@ -581,7 +582,8 @@ namespace Ralbevel.Spp
             bool result = true;
             if (fieldValue != null && fieldValue.ToString().Length > 0)
             {
-                double tmpFieldValue = Convert.ToDouble(fieldValue);
+                double tmpFieldValue;
+                IsNumeric(fieldValue.ToString(), out tmpFieldValue);
                 if (tmpFieldValue < minValue)
                 {
                     result = false;
