@@ -39,13 +39,12 @@ namespace Ralbevel.Spp
         }
 
         /// <summary>
-        /// Value is cast to string on read, so a value that is not a string throws
-        /// InvalidCastException even though the field is typed object.
+        /// Value is read back as the object stored in the array, since the field is typed object.
         /// </summary>
         public void setFieldDataFromArray(object[] data)
         {
             VarName = (string)data[0];
-            Value = (string)data[1];
+            Value = data[1];
         }
 
         #endregion
