@@ -75,8 +75,8 @@ namespace Ralbevel.Spp
 
         public override string ToString()
         {
-            // Throws when Name has never been set, because name is then null.
-            return name.ToString();
+            // Returns null when Name has never been set.
+            return name;
         }
         
         public string ID
