@@ -84,15 +84,16 @@ namespace Ralbevel.Spp.PlatformManagerData {
             this.NodeIdAfterDecision = (Int16)data[9];
             this.ServerName = (string)data[10];
             this.ProcessId = (string)data[11];
-            // Slot 16 is read unconditionally, so any array shorter than 17 throws here before the
-            // guarded reads of slots 12 to 15 below.
-            this.JobID = (string)data[16];
+            // Slot 16 is read only when present, so arrays of 12 to 16 slots from older engines
+            // still reach the guarded reads of slots 12 to 15 below.
+            if (data.GetLength(0) >= 17) {
+                this.JobID = (string)data[16];
+            }
 
             //check to see if the array has 13 fields this way this class will still work
             //with the old version of the engine
             if (data.GetLength(0) >= 13) {
-                // The guards below allow no array that the read of slot 16 above has not already
-                // required.
+                // The guards below let shorter arrays from older engines load the slots they carry.
                 this.WorkingTimeSpent = (Int32)data[12];
             }            
 
