@@ -91,26 +91,32 @@ namespace Ralbevel.Spp.PlatformManagerData {
             this.NodeIdAfterDecision = (Int16)data[9];
             this.ServerName = (string)data[10];
             this.ProcessId = (string)data[11];
-            // Slots 16 to 19 are read unconditionally, so the array needs all 20 slots even though
-            // slots 12 to 15 are guarded below. An array of 13 to 16 slots throws here before any
-            // guard is reached.
-            this.JobID = (string)data[16];
-            // A null DueDate slot becomes the current local time, not DateTime.MinValue.
-            if (data[17] != null) {
-                this.DueDate = (DateTime)data[17];
+            // Slots 16 to 19 are read only when the array is long enough, as slots 12 to 15 are
+            // guarded below.
+            if (data.GetLength(0) >= 17) {
+                this.JobID = (string)data[16];
             }
-            else {
-                this.DueDate = DateTime.Now;
+            // A null DueDate slot becomes the current local time, not DateTime.MinValue.
+            if (data.GetLength(0) >= 18) {
+                if (data[17] != null) {
+                    this.DueDate = (DateTime)data[17];
+                }
+                else {
+                    this.DueDate = DateTime.Now;
+                }
             }
             // Overrun must arrive boxed as Int16.
-            this.Overrun = (Int16)data[18];
-            this.FormXML = (string)data[19];
+            if (data.GetLength(0) >= 19) {
+                this.Overrun = (Int16)data[18];
+            }
+            if (data.GetLength(0) >= 20) {
+                this.FormXML = (string)data[19];
+            }
 
             //check to see if the array has 13 fields this way this class will still work
             //with the old version of the engine
             if (data.GetLength(0) >= 13) {
-                // The guards below only take effect for arrays that already passed the fixed reads
-                // of slots 16 to 19 above.
+                // Arrays from older engines may end before any of the slots guarded below.
                 this.WorkingTimeSpent = (Int32)data[12];
             }            
 
