@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using System.Text;
 using System.Collections;
+using System.Security;
 
 namespace Ralbevel.Spp.PlatformManagerData
 {
@@ -297,16 +298,17 @@ namespace Ralbevel.Spp.PlatformManagerData
         #region Get Variable As XML
         
         /// <summary>
-        /// Output order inside Checklist is DisplayText, CheckListItems, then State. Values are
-        /// appended as they are, without escaping.
+        /// Output order inside Checklist is DisplayText, CheckListItems, ReviewItems when present,
+        /// then State. Display texts, item names and comments are escaped; the state is appended
+        /// as it is.
         /// </summary>
         public string GetVariableAsXML()
         {
             StringBuilder sbDisplayText = new StringBuilder();
             sbDisplayText.Append("<DisplayText>");
-            // ToString throws when displaytext is null, which happens when the input had no
-            // DisplayText node.
-            sbDisplayText.Append(CheckList.displaytext.ToString());
+            // displaytext is null when the input had no DisplayText node, and then the element
+            // is written empty.
+            sbDisplayText.Append(SecurityElement.Escape(CheckList.displaytext));
             sbDisplayText.Append("</DisplayText>");
 
             StringBuilder sbChecklistItems = new StringBuilder();
@@ -316,12 +318,12 @@ namespace Ralbevel.Spp.PlatformManagerData
             {
                 
                 sbChecklistItems.Append("<CheckListItem>");
-                sbChecklistItems.Append("<Name>" + chkItem.name + "</Name>");
-                sbChecklistItems.Append("<DisplayText>" + chkItem.displaytext + "</DisplayText>");
+                sbChecklistItems.Append("<Name>" + SecurityElement.Escape(chkItem.name) + "</Name>");
+                sbChecklistItems.Append("<DisplayText>" + SecurityElement.Escape(chkItem.displaytext) + "</DisplayText>");
 
                 if (!string.IsNullOrEmpty(chkItem.comments))
                 {
-                    sbChecklistItems.Append("<Comments>" + chkItem.comments + "</Comments>");
+                    sbChecklistItems.Append("<Comments>" + SecurityElement.Escape(chkItem.comments) + "</Comments>");
                 }
                 // TemplateColumns is always written, and is empty when the item has no columns.
                 sbChecklistItems.Append("<TemplateColumns>");
@@ -331,7 +333,7 @@ namespace Ralbevel.Spp.PlatformManagerData
                     foreach (templatecolumn templateColumn in chkItem.templatecolumns)
                     {
                         sbChecklistItems.Append("<TemplateColumn>");
-                        sbChecklistItems.Append("<DisplayText>" + templateColumn.displaytext + "</DisplayText>");
+                        sbChecklistItems.Append("<DisplayText>" + SecurityElement.Escape(templateColumn.displaytext) + "</DisplayText>");
                         // Convert.ToInt16 of a bool gives 1 or 0, which matches what the
                         // constructor parses.
                         sbChecklistItems.Append("<Status>" + Convert.ToInt16(templateColumn.status) + "</Status>");
@@ -354,12 +356,12 @@ namespace Ralbevel.Spp.PlatformManagerData
                 {
 
                     sbReviewItem.Append("<CheckListItem>");
-                    sbReviewItem.Append("<Name>" + reviewItem.name + "</Name>");
-                    sbReviewItem.Append("<DisplayText>" + reviewItem.displaytext + "</DisplayText>");
+                    sbReviewItem.Append("<Name>" + SecurityElement.Escape(reviewItem.name) + "</Name>");
+                    sbReviewItem.Append("<DisplayText>" + SecurityElement.Escape(reviewItem.displaytext) + "</DisplayText>");
 
                     if (!string.IsNullOrEmpty(reviewItem.comments))
                     {
-                        sbReviewItem.Append("<Comments>" + reviewItem.comments + "</Comments>");
+                        sbReviewItem.Append("<Comments>" + SecurityElement.Escape(reviewItem.comments) + "</Comments>");
                     }
                     sbReviewItem.Append("<TemplateColumns>");
 
@@ -368,8 +370,8 @@ namespace Ralbevel.Spp.PlatformManagerData
                         foreach (templatecolumn templateColumn in reviewItem.templatecolumns)
                         {
                             sbReviewItem.Append("<TemplateColumn>");
-                            sbReviewItem.Append("<DisplayText>" + templateColumn.displaytext + "</DisplayText>");
-                            sbReviewItem.Append("<Status>" + templateColumn.status.ToString() + "</Status>");
+                            sbReviewItem.Append("<DisplayText>" + SecurityElement.Escape(templateColumn.displaytext) + "</DisplayText>");
+                            sbReviewItem.Append("<Status>" + Convert.ToInt16(templateColumn.status) + "</Status>");
                             sbReviewItem.Append("</TemplateColumn>");
                         }
                     }
@@ -390,6 +392,7 @@ namespace Ralbevel.Spp.PlatformManagerData
             sb.Append("<Checklist>");
             sb.Append(sbDisplayText);
             sb.Append(sbChecklistItems);
+            sb.Append(sbReviewItem);
             sb.Append(sbState);
             sb.Append("</Checklist>");
 

@@ -59,6 +59,22 @@ namespace Ralbevel.Spp.Tests
         }
 
         [Fact]
+        public void ChecklistVariable_MovesToReadyForReviewWithItsItems()
+        {
+            string ben = SessionOf(@"ZENTAVIO\ben");
+            string item = "<CheckListItem><Name>{0}</Name><DisplayText>Read &amp; sign</DisplayText><TemplateColumns><TemplateColumn>"
+                + "<DisplayText>Done</DisplayText><Status>1</Status></TemplateColumn></TemplateColumns></CheckListItem>";
+            string checklist = "<Checklist><DisplayText>Access</DisplayText><CheckListItems>" + string.Format(item, "A")
+                + "</CheckListItems><ReviewItems>" + string.Format(item, "R") + "</ReviewItems><State>{0}</State></Checklist>";
+            using (PlatformManager pm = new PlatformManager())
+            {
+                string jobId = pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 8, string.Format(checklist, "Open")) });
+                pm.UpdateChecklistVariablesState(ben, jobId, new[] { "SystemName" });
+                Assert.Equal(string.Format(checklist, "ReadyForReview"), pm.GetJobProps9(ben, jobId, false).vars.Single(v => v.Name == "SystemName").Value);
+            }
+        }
+
+        [Fact]
         public void Events_AreRaisedOnTheJob()
         {
             string ben = SessionOf(@"ZENTAVIO\ben");
