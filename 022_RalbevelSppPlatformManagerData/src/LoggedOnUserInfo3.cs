@@ -61,8 +61,8 @@ namespace Ralbevel.Spp.PlatformManagerData
         /// </summary>
         public void setFieldDataFromArray(object[] data)
         {
-            // Expects at least seven entries because index 6 is read; a six-entry array, such as
-            // the one getFieldDataAsArray returns, throws IndexOutOfRangeException.
+            // Expects at least six entries; index 6 is read only when a seventh entry is present,
+            // so the array that getFieldDataAsArray returns is accepted.
             this.UserId             = (string)data[0];
             this.ResourceName       = (string)data[1];
             this.ValidLastActiveDate= (bool)data[2];
@@ -70,7 +70,8 @@ namespace Ralbevel.Spp.PlatformManagerData
             // The box must hold exactly a short; a boxed int fails the unboxing cast.
             this.LogonProtocol      = (Int16)data[4];
             this.SessionId          = (string)data[5];
-            this.LogonProtocolDescription = (string)data[6];
+            if (data.Length > m_nNO_FIELDS)
+                this.LogonProtocolDescription = (string)data[6];
         }
     }
 }
