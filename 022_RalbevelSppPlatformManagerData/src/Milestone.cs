@@ -71,7 +71,7 @@ namespace Ralbevel.Spp.PlatformManagerData
             this.AssociatedCaseID = (string)data[5];
             this.TargetTime = (DateTime)data[6];
             // Every consumer of ActualTime must handle both a boxed DateTime and a string.
-            if (data[7] != null)
+            if (data[7] is DateTime)
             {
                 this.ActualTime = (DateTime)data[7];
             }
