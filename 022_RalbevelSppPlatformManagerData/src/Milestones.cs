@@ -38,7 +38,7 @@ namespace Ralbevel.Spp.PlatformManagerData
 			TargetTime = (System.DateTime) data[1];
 			// A null actual time becomes an empty string, so ActualTime holds either a DateTime or
 			// a string and readers must check its type.
-			if (data[2] != null)
+			if (data[2] is System.DateTime)
 				ActualTime = (System.DateTime) data[2];
 			else
 				ActualTime = "";
