@@ -251,16 +251,19 @@ namespace Ralbevel.Spp
 
                         // This writes the compacted array back into the rule data, so the caller's
                         // rule object loses its unnamed entries. If every entry is unnamed,
-                        // filterArray stays null and reading .Length on the next line throws.
+                        // filterArray stays null and no field conditions are sent.
                         workAllocationRuleData.FilterDetails.Filter = filterArray;
-                        activityFilterCriteria.FieldFilter.Filter = new FieldFilterInfo[workAllocationRuleData.FilterDetails.Filter.Length];
-                        for (int i = 0; i < workAllocationRuleData.FilterDetails.Filter.Length; i++)
+                        if (filterArray != null)
                         {
-                            WorkTypeFilter filter = workAllocationRuleData.FilterDetails.Filter[i];
-                            activityFilterCriteria.FieldFilter.Filter[i] = new FieldFilterInfo(filter.Name, filter.Operator, filter.Value);
-                            // The operator is the same for every entry, so setting it inside the
-                            // loop assigns one value repeatedly. With no entries it is never set.
-                            activityFilterCriteria.FieldFilter.FilterOperator = workAllocationRuleData.FilterDetails.FilterOperator;
+                            activityFilterCriteria.FieldFilter.Filter = new FieldFilterInfo[workAllocationRuleData.FilterDetails.Filter.Length];
+                            for (int i = 0; i < workAllocationRuleData.FilterDetails.Filter.Length; i++)
+                            {
+                                WorkTypeFilter filter = workAllocationRuleData.FilterDetails.Filter[i];
+                                activityFilterCriteria.FieldFilter.Filter[i] = new FieldFilterInfo(filter.Name, filter.Operator, filter.Value);
+                                // The operator is the same for every entry, so setting it inside the
+                                // loop assigns one value repeatedly. With no entries it is never set.
+                                activityFilterCriteria.FieldFilter.FilterOperator = workAllocationRuleData.FilterDetails.FilterOperator;
+                            }
                         }
                     }
                     break;
