@@ -78,8 +78,8 @@ namespace Ralbevel.Spp.PlatformManagerData
 		/// </summary>
 		public void setFieldDataFromArray(Object[] data)
 		{
-			this.scoreValue= (int) data[1];
-			this.scoreOperator=(string)data[0];
+			this.scoreValue= (int) data[0];
+			this.scoreOperator=(string)data[1];
 		}
 	}
 }

@@ -100,7 +100,7 @@ namespace TotalAgilityEngine
             { "RuntimeResourceDetails", "ResourceName:string SkillLevelMax:short SkillLevelMin:short SecurityLevel:short" },
             { "SchedulePageDetails", "ScheduleId:int BusinessProcessId:string TimeSpan:int NoOfOccurances:short NoOfJobsToCreate:short NextDueDate:DateTime NoOfOccurancesProcessed:short Monthly:short UseStartDate:short StartDate:DateTime UseEndDate:short EndDate:DateTime ScheduleName:string UseWeekDays:short DaysOfWeek:short ScheduleActive:short OneActiveAtTime:short UseBusinessCalendar:short LastModifiedDate:DateTime" },
             { "ScheduleVariable", "Name:string Type:short Value:object ServerVariableName:string" },
-            { "ScoreFilterInfo", "scoreOperator:string scoreValue:int" },
+            { "ScoreFilterInfo", "scoreValue:int scoreOperator:string" },
             { "ServerResource", "ResourceId:string ResourceName:string ServerName:string" },
             { "SkillLevelHistory", "ResourceID:string ResourceName:string ProcessID:string ProcessName:string Comment:string DateModified:DateTime ModifiedByResourceID:string ModifiedByResourceName:string" },
             { "SkillLevelInfoForResourceAndProcess", "ResourceId:string LastUpdatedDateTime:DateTime" },
