@@ -87,6 +87,7 @@ namespace Ralbevel.Spp
                 GroupResource = new Ralbevel.Spp.ResourceManagerData.GroupResource();
                 GroupResource.ResourceName = (string)ResourceName;
                 GroupResource.NtId = (string)NtId;
+                GroupResource.GroupType = (short)GroupType;
                 // Unboxing requires the exact boxed type. A null or differently typed value from
                 // the component throws NullReferenceException or InvalidCastException, and the
                 // COMException handler does not translate either one.
@@ -1509,6 +1510,7 @@ namespace Ralbevel.Spp
 				GroupResource = new Ralbevel.Spp.ResourceManagerData.GroupResource();
 				GroupResource.ResourceName = (string)ResourceName;
 				GroupResource.NtId = (string)NtId;
+				GroupResource.GroupType = (short)GroupType;
 				GroupResource.SecurityLevel = (short)SecurityLevel;
 				GroupResource.SkillLevelMin = (short)SkillLevelMin;
 				GroupResource.SkillLevelMax = (short)SkillLevelMax;

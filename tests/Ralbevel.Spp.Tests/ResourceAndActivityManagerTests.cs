@@ -104,9 +104,10 @@ namespace Ralbevel.Spp.Tests
         {
             using (ResourceManager rm = new ResourceManager())
             {
-                string id = rm.AddGroupResource3("Reviewers", "", 0, 1, 1, 10, new[] { Ben }, "", "reviewers@zentavio.local", "", Ada);
+                string id = rm.AddGroupResource3("Reviewers", "", 1, 1, 1, 10, new[] { Ben }, "", "reviewers@zentavio.local", "", Ada);
                 rm.AddResourceToGroup(Cleo, id);
                 Assert.Equal(new[] { Ben, Cleo }, rm.GetMembersOfGroup3(id, false).Select(r => r.ResourceId).ToArray());
+                Assert.Equal(1, rm.GetGroupResourceInfo(id).GroupType);
             }
         }
 
