@@ -86,7 +86,7 @@ namespace TotalAgilityEngine
             { "ResourceDetails", "ResourceId:string ResourceName:string ResourceType:short ServerId:string SkillLevelMax:short SkillLevelMin:short SecurityLevel:short SupervisorId:string ManagerialLevel:short HasPassword:bool EmailAddress:string" },
             { "ResourceDetails2", "ResourceId:string ResourceName:string ResourceType:short ServerId:string UserId:string" },
             { "ResourceInfo", "ResourceId:string ResourceName:string EmailID:string" },
-            { "ResourceInfoFromIdentifier", "ResourceId:string ResourceName:string EmailID:string ResourceType:short SupervisorID:string SupName:string UserID:string" },
+            { "ResourceInfoFromIdentifier", "ResourceId:string ResourceName:string EmailID:string ResourceType:short UserID:string SupervisorID:string SupName:string" },
             { "ResourceManagerData.CategoryDetails", "CategoryId:string CategoryName:string" },
             { "ResourceOnLoan", "ResourceID:string ResourceName:string OnLoanToResourceID:string OnLoanToResourceName:string OnLoanDate:DateTime TotalDurationInMins:int" },
             { "ResourceOnLoan2", "ResourceID:string ResourceName:string OnLoanToResourceID:string OnLoanToResourceName:string OnLoanDate:DateTime TotalDurationInMins:int EmailID:string" },

@@ -166,9 +166,9 @@ namespace Ralbevel.Spp.ResourceManagerData
             ResourceName = (System.String)data[1];
             EmailID = (System.String)data[2];
             ResourceType = (System.Int16)data[3];
-            SupervisorID = (System.String)data[4];
-            SupName = (System.String)data[5];
-            UserID = (System.String)data[6];
+            UserID = (System.String)data[4];
+            SupervisorID = (System.String)data[5];
+            SupName = (System.String)data[6];
         }
     }
 }
