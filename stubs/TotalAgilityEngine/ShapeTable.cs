@@ -25,7 +25,7 @@ namespace TotalAgilityEngine
             { "AuditTypeInfo", "AuditType:int AuditDescription:string" },
             { "BusinessUnit", "businessUnitName:string" },
             { "CNJActivityDetails", "NodeName:string Description:string DueDate:DateTime Priority:short NodeId:short EmbeddedProcessCount:short ProcessId:string Version:double ProcessName:string ResourceName:string AssociatedFile:string ResourceId:string MultipleResources:bool" },
-            { "CategoryBasedResourceInfo", "ResourceId:string ResourceName:string Type:short ServerId:string ServerName:string EmailAddress:string SupervisorId:string SkillLevelMin:short SkillLevelMax:short SecurityLevel:short" },
+            { "CategoryBasedResourceInfo", "ResourceId:string ResourceName:string Type:short ServerId:string ServerName:string EmailAddress:string SupervisorId:string SkillLevelMax:short SkillLevelMin:short SecurityLevel:short" },
             { "CategoryDetails", "sCategoryId:string sCategoryName:string sDescription:string" },
             { "DelegationDetails", "DelegatorId:string DelegatorName:string DelegateeId:string DelegateeName:string CreatorId:string CreatorName:string CreationDateTime:DateTime LastModifiedById:string LastModifiedByName:string LastModifiedDateTime:DateTime UseEndDate:bool EndDate:DateTime" },
             { "EmbeddedProcessList", "ProcessId:string Version:double NodeId:short" },

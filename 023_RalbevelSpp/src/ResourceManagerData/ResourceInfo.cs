@@ -418,8 +418,8 @@ namespace Ralbevel.Spp.ResourceManagerData
         }
 
         /// <summary>
-        /// Slots 2 and 7 to 9 must be boxed shorts. Slots 7 and 8 are read into SkillLevelMin and
-        /// SkillLevelMax in that order.
+        /// Slots 2 and 7 to 9 must be boxed shorts. Slots 7 and 8 are read into SkillLevelMax and
+        /// SkillLevelMin in that order.
         /// </summary>
         public void setFieldDataFromArray(object[] data)
         {
@@ -430,8 +430,8 @@ namespace Ralbevel.Spp.ResourceManagerData
             this.ServerName     = (string)data[4];
             this.EmailAddress   = (string)data[5];
             this.SupervisorId   = (string)data[6];
-            this.SkillLevelMin  = (short)data[7];
-            this.SkillLevelMax  = (short)data[8];
+            this.SkillLevelMax  = (short)data[7];
+            this.SkillLevelMin  = (short)data[8];
             this.SecurityLevel  = (short)data[9];
         }
     }
