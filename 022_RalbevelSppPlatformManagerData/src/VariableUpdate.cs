@@ -43,8 +43,6 @@ namespace Ralbevel.Spp.PlatformManagerData
 		/// </summary>   
 		public object[] getFieldDataAsArray()
 		{
-			// Value is written out as any object, but setFieldDataFromArray casts it back to
-			// string.
 			return new object [2]{VariableId,Value};
 		}
 
@@ -54,8 +52,7 @@ namespace Ralbevel.Spp.PlatformManagerData
 		public void setFieldDataFromArray(object[] data)
 		{
 			VariableId=(string)data[0];
-			// A non-string value in slot 1 throws InvalidCastException.
-			Value=(string)data[1];
+			Value=data[1];
 		}
 		#endregion		
 	}

@@ -232,7 +232,7 @@ namespace AwMtsControllerLib
             }
         }
 
-        public object GetWorkQueueForResource2(object SessionId, object ResourceId, object NumberOfActivitiesRq, object UseStartDueDate, object StartDueDate, object ActivityTypeFilter, object WrkQueueDefnName, object objFilter, object fltOp, object ReturnJobIds, object UsePriority, object PriorityToRetrieve, out object objJobIds, out object objRtrnLastDueDate, out object objLastPriority, out object objWQAct)
+        public object GetWorkQueueForResource2(object SessionId, object ResourceId, object NumberOfActivitiesRq, object UseStartDueDate, object StartDueDate, object ActivityTypeFilter, object WrkQueueDefnName, object objFilter, object fltOp, object ReturnJobIds, object UsePriority, object PriorityToRetrieve, out object objJobIds, ref object objRtrnLastDueDate, out object objLastPriority, out object objWQAct)
         {
             lock (E)
             {
@@ -243,11 +243,11 @@ namespace AwMtsControllerLib
             }
         }
 
-        public object GetWorkQueueForResource3(object SessionId, object ResourceId, object NumberOfActivitiesRq, object UseStartDueDate, object StartDueDate, object ActivityTypeFilter, object WrkQueueDefnName, object objFilter, object fltOp, object ReturnJobIds, object UsePriority, object PriorityToRetrieve, out object objJobIds, out object objRtrnLastDueDate, out object objLastPriority, out object objWQAct)
+        public object GetWorkQueueForResource3(object SessionId, object ResourceId, object NumberOfActivitiesRq, object UseStartDueDate, object StartDueDate, object ActivityTypeFilter, object WrkQueueDefnName, object objFilter, object fltOp, object ReturnJobIds, object UsePriority, object PriorityToRetrieve, out object objJobIds, ref object objRtrnLastDueDate, out object objLastPriority, out object objWQAct)
         {
             lock (E)
             {
-                return GetWorkQueueForResource2(SessionId, ResourceId, NumberOfActivitiesRq, UseStartDueDate, StartDueDate, ActivityTypeFilter, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, UsePriority, PriorityToRetrieve, out objJobIds, out objRtrnLastDueDate, out objLastPriority, out objWQAct);
+                return GetWorkQueueForResource2(SessionId, ResourceId, NumberOfActivitiesRq, UseStartDueDate, StartDueDate, ActivityTypeFilter, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, UsePriority, PriorityToRetrieve, out objJobIds, ref objRtrnLastDueDate, out objLastPriority, out objWQAct);
             }
         }
 

@@ -44,6 +44,9 @@ namespace Ralbevel.Spp.Tests
             {
                 string jobId = pm.CreateNewJob(ben, AccessRequest, new[] { Var("SystemName", 8, "SAP") });
                 pm.UpdateVariables(ben, jobId, new[] { new VariableUpdate("SystemName", "CRM") });
+                VariableUpdate number = new VariableUpdate();
+                number.setFieldDataFromArray(new VariableUpdate("Amount", 5).getFieldDataAsArray());
+                Assert.Equal(5, number.Value);
                 pm.XMLUpdateVariables("<Variables JobId=\"" + jobId + "\"><Variable Name=\"SystemName\" Value=\"ERP\" /></Variables>");
                 Assert.Equal("ERP", pm.GetJobProps9(ben, jobId, false).vars.Single(v => v.Name == "SystemName").Value);
                 Assert.Throws<SPPException>(() => pm.XMLUpdateVariables("<Variables JobId=\"" + jobId + "\"><Variable Name=\"Nope\" Value=\"1\" /></Variables>"));

@@ -22,6 +22,10 @@ namespace Ralbevel.Spp.Tests
                 Assert.Equal(5, info.NoOfOccurances);
                 Assert.Equal(new DateTime(2027, 1, 4, 2, 0, 0), info.StartDate);
                 Assert.Equal("scheduler", info.InitialisationParams.Single().Value);
+                ScheduleVariable grid = new ScheduleVariable(), copy = new ScheduleVariable();
+                grid.setFieldDataFromArray(new object[] { "Rooms", (short)8204, new object[,] { { "A1" }, { "B2" } }, "" });
+                copy.setFieldDataFromArray(grid.getFieldDataAsArray());
+                Assert.Equal(grid.Value, copy.Value);
 
                 pm.DeleteSchedule(ada, added.ScheduleId);
                 Assert.Throws<SPPException>(() => pm.RetrieveSchedule(ada, added.ScheduleId));

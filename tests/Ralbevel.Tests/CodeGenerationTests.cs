@@ -94,6 +94,12 @@ namespace Ralbevel.Tests
             object[,] one = { { "Amount", "Vip" }, { "14", "11" }, { 50m, true } };
             Assert.Equal(65, Run(assembly, "Ralbevel.PredictiveModelManager", "DetermineScoreForJob", both));
             Assert.Equal(25, Run(assembly, "Ralbevel.PredictiveModelManager", "DetermineScoreForJob", one));
+
+            // A literal is a number; other text builds nothing.
+            model.ScoreRules.Criterion[1] = new Criterion { StartParenthesis = "", Value = "10", EndParenthesis = "", Operator = "", IsLiteral = true };
+            Assert.Equal(50, Run(PredictiveModelHelper.GenerateAndCompileAssembly(model, null), "Ralbevel.PredictiveModelManager", "DetermineScoreForJob", both));
+            model.ScoreRules.Criterion[1].Value = "1 + 1";
+            Assert.Throws<FormatException>(() => PredictiveModelHelper.GenerateAndCompileAssembly(model, null));
         }
 
         [Fact]

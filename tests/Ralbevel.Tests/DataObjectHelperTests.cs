@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Ralbevel.Spp;
+using Ralbevel.Spp.ResourceManagerData;
 using Xunit;
 
 namespace Ralbevel.Tests
@@ -22,6 +24,17 @@ namespace Ralbevel.Tests
             Assert.Equal("A", back[0].Name);
             Assert.Equal(7, back[0].Value);
             Assert.Equal("text", back[1].Value);
+
+            SkillLevelHistory entry = new SkillLevelHistory { ModifiedByResourceName = "Ada Byron", ModifiedByResourceID = "R1" };
+            SkillLevelHistory read = ((SkillLevelHistory[])DataObjectHelper.GetDataObjectsFromArray(DataObjectHelper.GetArrayFromDataObjects(new[] { entry }), typeof(SkillLevelHistory)))[0];
+            Assert.Equal("Ada Byron", read.ModifiedByResourceName);
+            Assert.Equal("R1", read.ModifiedByResourceID);
+        }
+
+        [Fact]
+        public void ChoiceItems_EqualByValueAreOneInAHashSet()
+        {
+            Assert.Single(new HashSet<ChoiceDataSourceEntity> { new ChoiceDataSourceEntity { ValueMember = "HW" }, new ChoiceDataSourceEntity { ValueMember = "HW" } });
         }
 
         [Fact]

@@ -44,6 +44,7 @@ namespace Zentavio.Ba.Bpm.Common.Tests
             Assert.Contains("multipart/alternative", mail);
             Assert.Contains("text/html", mail);
             Assert.Contains("text/plain", mail);
+            Assert.True(mail.IndexOf("text/plain") < mail.IndexOf("text/html"));
         }
 
         [Fact]

@@ -78,8 +78,11 @@ namespace Zentavio.Ba.Bpm.Common.Tests
             host.Open();
             Assert.True(host.Started.WaitOne(10000));
             host.Close();
+            // A Close right after Open still stops the worker.
+            host.Open();
+            host.Close();
 
-            Assert.Equal(new[] { "start on RecordingHost", "stop", "start on RecordingHost", "stop" }, host.Calls);
+            Assert.Equal(new[] { "start on RecordingHost", "stop", "start on RecordingHost", "stop", "start on RecordingHost", "stop" }, host.Calls);
         }
 
         [Fact]

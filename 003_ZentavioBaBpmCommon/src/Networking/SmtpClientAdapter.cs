@@ -55,11 +55,12 @@ namespace Zentavio.Ba.Bpm.Common.Networking
 			// Attachments are file paths opened here; a missing file throws before sending.
 			email.Attachments.Each(attachment => message.Attachments.Add(new Attachment(attachment)));
 
-			// With both bodies set, both go as alternate views and Body stays empty.
+			// With both bodies set, both go as alternate views and Body stays empty. HTML comes
+			// last, as readers show the last alternative they can.
 			if(!string.IsNullOrEmpty(email.HtmlBody) && !string.IsNullOrEmpty(email.TextBody))
 			{
-				message.AlternateViews.Add(AlternateView.CreateAlternateViewFromString(email.HtmlBody, new ContentType("text/html")));
 				message.AlternateViews.Add(AlternateView.CreateAlternateViewFromString(email.TextBody, new ContentType("text/plain")));
+				message.AlternateViews.Add(AlternateView.CreateAlternateViewFromString(email.HtmlBody, new ContentType("text/html")));
 			}
 			else if(!string.IsNullOrEmpty(email.HtmlBody))
 			{

@@ -73,6 +73,9 @@ namespace Zentavio.Ba.Bpm.Common.ServiceModel
 		/// </summary>
 		public void Open()
 		{
+			// Resetting before the worker starts clears a stop signal left from an earlier run,
+			// and keeps a Close that follows at once.
+			SignalledToStopHandle.Reset();
 			WorkerThread = new Thread(ProcessStartedInThread);
 			WorkerThread.Name = ServiceName;
 			WorkerThread.Start();
@@ -135,9 +138,6 @@ namespace Zentavio.Ba.Bpm.Common.ServiceModel
 		{
 			try
 			{
-				// Resetting here clears a stop signal left from an earlier run, which also drops a
-				// Close that arrived before this line.
-				SignalledToStopHandle.Reset();
 				StartProcessing();
 				SignalledToStopHandle.WaitOne();
 				StopProcessing();

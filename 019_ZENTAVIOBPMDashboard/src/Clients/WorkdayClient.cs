@@ -297,11 +297,12 @@ namespace ZENTAVIO.BPM.Dashboard.Clients
                     throw new Exception("Report_Entry is null in the JSON response");
                 }
 
-                // Entries missing either id are skipped; a duplicate PreviousID throws, and the
-                // result is then an empty dictionary, not a partial one.
+                // Entries missing either id are skipped; of entries sharing a PreviousID, the first
+                // is kept.
                 mappings = response_jobj["Report_Entry"]
                            .Where(m => m["PreviousID"] != null && m["Employee_ID"] != null)
-                           .ToDictionary(m => m["PreviousID"].ToString(), m => m["Employee_ID"].ToString());
+                           .GroupBy(m => m["PreviousID"].ToString())
+                           .ToDictionary(g => g.Key, g => g.First()["Employee_ID"].ToString());
             }
             catch (Exception ex)
             {

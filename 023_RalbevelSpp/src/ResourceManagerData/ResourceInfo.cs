@@ -929,9 +929,6 @@ namespace Ralbevel.Spp.ResourceManagerData
             return myData;
         }
 
-        /// <summary>
-        /// Reads slot 7 into ModifiedByResourceName and slot 6 into ModifiedByResourceID.
-        /// </summary>
         public void setFieldDataFromArray(object[] data)
         {
             this.ResourceID = (string)data[0];
@@ -940,8 +937,8 @@ namespace Ralbevel.Spp.ResourceManagerData
             this.ProcessName = (string)data[3];
             this.Comment = (string)data[4];
             this.DateModified = (DateTime)data[5];
-            this.ModifiedByResourceName = (string)data[7];
-            this.ModifiedByResourceID = (string)data[6];
+            this.ModifiedByResourceName = (string)data[6];
+            this.ModifiedByResourceID = (string)data[7];
         }
     }
 

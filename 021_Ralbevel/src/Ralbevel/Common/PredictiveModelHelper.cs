@@ -5,6 +5,7 @@ using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using System.Reflection;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Xml.Serialization;
 using Ralbevel;
 using Ralbevel.Spp;
@@ -58,11 +59,12 @@ namespace Ralbevel.Common
                 }
                 if (crit.IsLiteral)
                 {
-                    strReturn += crit.Value;
+                    // A literal is a number; any other text throws FormatException and builds nothing.
+                    strReturn += decimal.Parse(crit.Value, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    strReturn += " GetWeightageForVariable(\"" + crit.Value + "\",objVar1)";
+                    strReturn += " GetWeightageForVariable(\"" + crit.Value.Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("\r", @"\r").Replace("\n", @"\n") + "\",objVar1)";
 
                 }
                 if (crit.EndParenthesis != string.Empty)

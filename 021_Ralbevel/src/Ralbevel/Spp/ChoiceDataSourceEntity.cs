@@ -99,9 +99,13 @@ namespace Ralbevel.Spp
             return base.Equals(obj);
         }
 
+        /// <summary>
+        /// Items equal by ValueMember or by ID must share a hash code, and no one field is common to
+        /// both, so every item has the same one.
+        /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return 0;
         }
         #endregion
 

@@ -1775,10 +1775,10 @@ namespace Ralbevel.Spp
             object objJobIds = null;
             object objLastPriority = null;
 
-            // The last due date, last priority and job ids all come back through out parameters
-            // and are unboxed below.
+            // The last due date goes in as the filter and comes back, with the last priority and
+            // job ids, through by-reference parameters that are unboxed below.
             m_AwAdmin.GetWorkQueueForResource2(SessionId, ResourceId, NumberOfActivitiesRq, UseStartDueDate,
-                StartDueDate, ActivityTypeFilter, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, UsePriority, PriorityToRetrieve, out objJobIds, out objRtrnLastDueDate, out objLastPriority, out objWQAct);
+                StartDueDate, ActivityTypeFilter, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, UsePriority, PriorityToRetrieve, out objJobIds, ref objRtrnLastDueDate, out objLastPriority, out objWQAct);
 
             extWrkQ = new Ralbevel.Spp.PlatformManagerData.ExtendedWorkQueue();
             // Requires a boxed DateTime from the component; a null value throws here and is not
@@ -1859,7 +1859,7 @@ namespace Ralbevel.Spp
             // Uses the third version of the COM work-queue call with the same arguments and
             // outputs as the second, so both methods fill ExtendedWorkQueue the same way.
             m_AwAdmin.GetWorkQueueForResource3(SessionId, ResourceId, NumberOfActivitiesRq, UseStartDueDate,
-                StartDueDate, ActivityTypeFilter, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, UsePriority, PriorityToRetrieve, out objJobIds, out objRtrnLastDueDate, out objLastPriority, out objWQAct);
+                StartDueDate, ActivityTypeFilter, WrkQueueDefnName, objFilter, fltOp, ReturnJobIds, UsePriority, PriorityToRetrieve, out objJobIds, ref objRtrnLastDueDate, out objLastPriority, out objWQAct);
 
             extWrkQ = new Ralbevel.Spp.PlatformManagerData.ExtendedWorkQueue();
             // The same unboxing rules apply: a DateTime for the last due date and an Int16 for the

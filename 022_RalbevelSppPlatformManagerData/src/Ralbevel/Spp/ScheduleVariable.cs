@@ -67,9 +67,9 @@ namespace Ralbevel.Spp
 		{
 			this.Name = (string) aData[0];
 			this.Type = (short) aData[1];
-			// Any Array is cast to a two-dimensional object array; a one-dimensional array throws
-			// InvalidCastException here.
-			if (aData[2] is Array)
+			// Only a two-dimensional object array is turned into a jagged one; other values,
+			// one-dimensional and jagged arrays among them, are stored unchanged.
+			if (aData[2] is object[,])
 			{
 				// The grid is stored as a jagged object[][], so a round trip through
 				// getFieldDataAsArray returns jagged data, not a grid.
@@ -77,7 +77,6 @@ namespace Ralbevel.Spp
 			}
 			else
 			{
-				// Non-array values, including null, are stored unchanged.
 				this.Value = aData[2];
 			}
 			this.ServerVariableName = (string) aData[3];
