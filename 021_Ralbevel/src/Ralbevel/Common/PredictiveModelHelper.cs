@@ -64,7 +64,7 @@ namespace Ralbevel.Common
                 }
                 else
                 {
-                    strReturn += " GetWeightageForVariable(\"" + crit.Value.Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("\r", @"\r").Replace("\n", @"\n") + "\",objVar1)";
+                    strReturn += " GetWeightageForVariable(" + SkinHelper.ToStringLiteral(crit.Value) + ",objVar1)";
 
                 }
                 if (crit.EndParenthesis != string.Empty)

@@ -236,7 +236,7 @@ namespace Ralbevel.Common
             CompileHelper helper = new CompileHelper(targetFramework);
             return helper.Compile(csGenerator.Code,ref errors,outputAssemblyFileName);	
         }
-        private static string ToStringLiteral(string value)
+        internal static string ToStringLiteral(string value)
         {
             StringBuilder sb = new StringBuilder("\"");
             foreach (char c in value ?? string.Empty)
